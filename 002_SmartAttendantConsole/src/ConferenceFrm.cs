@@ -6,12 +6,10 @@ using System.Security.Principal;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using XPTable;
 using XPTable.Editors;
 using XPTable.Events;
 using XPTable.Models;
 using XPTable.Renderers;
-using XPTable.Sorting;
 
 using SmartAttendantConsole.Data;
 using SmartAttendantConsole.SELDALIO;
@@ -524,7 +522,7 @@ namespace SmartAttendantConsole
 
                 // Only images 4 and 5 of m_ImgMediaType are used here: 4 for voice-only and 5 for
                 // any other media type.
-                if (oConference.MediaType == MediaType.VoiceOnly)
+                if (oConference.MediaType == MediaType.MT_Audio)
                 {
                     cell = new XPTable.Models.Cell("", m_ImgMediaType.Images[4]);
                 }
@@ -536,7 +534,7 @@ namespace SmartAttendantConsole
 
                 // Voice-only rooms still get an empty layout cell, so every row has seven cells
                 // and stays aligned with the seven columns.
-                if (oConference.MediaType == MediaType.VoiceOnly)
+                if (oConference.MediaType == MediaType.MT_Audio)
                 {
                     cell = new XPTable.Models.Cell("");
                     rowitem.Cells.Add(cell);

@@ -166,7 +166,7 @@ namespace SmartAttendantConsole
 
 			// Runs after InitializeComponent so it replaces the designer title; any other server
 			// type keeps "Setting".
-			if(enServer == Data.ServerType.Call_Manager_App)
+			if(enServer == Data.ServerType.Call_Manager)
 			{
 				m_lblTitle.Text=m_oResources.GetString("StringCallManager.Text", GlobalizationManager.GetCultureInfo());
 			}

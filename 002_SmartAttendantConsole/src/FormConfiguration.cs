@@ -425,32 +425,32 @@ namespace SmartAttendantConsole
 				{
 					#region CallManagerMessages
 
-					case (int)Cmds.SELDALIO_MEDIASERVICEINFO:
+					case (int)Cmds.SELDALIO_ForwardInfo:
 					{
 						Event_ForwardInfo(arg, requestMsg);
 						break;
 					}
-					case (int)Cmds.SELDALIO_MEDIASERVICESET:
+					case (int)Cmds.SELDALIO_ForwardSet:
 					{
 						Event_ForwardSet(arg, requestMsg);
 						break;
 					}
-					case (int)Cmds.SELDALIO_CALLWAITING:
+					case (int)Cmds.SELDALIO_CallWaiting:
 					{
 						Event_CallWaiting(arg, requestMsg);
 						break;
 					}
-					case (int)Cmds.SELDALIO_CALLWAITINGSET:
+					case (int)Cmds.SELDALIO_CallWaitingSet:
 					{
 						Event_CallWaitingSet(arg, requestMsg);
 						break;
 					}
-					case (int)Cmds.SELDALIO_LOGINPASSWORDSET:
+					case (int)Cmds.SELDALIO_LoginPasswordSet:
 					{
 						Event_LoginPasswordSet(arg, requestMsg);
 						break;
 					}
-					case (int)Cmds.SELDALIO_VOICEMAILPASSWORDSET:
+					case (int)Cmds.SELDALIO_VoiceMailPasswordSet:
 					{
 						Event_VoiceMailPasswordSet(arg, requestMsg);
 						break;
@@ -483,7 +483,7 @@ namespace SmartAttendantConsole
 				return;
 			}
 
-			if (oResult.ResultId != (int)ErrorCodes.SELDALIO_SUCCESS)
+			if (oResult.ResultId != (int)SeldalioResultCode.SUCCESS_RESULT_CODE)
 			{
 				Logger.Info("UI", "======= Voice Mail 암호 변경 실패! resultCode["+ oResult.ResultId+"]");
 
@@ -525,7 +525,7 @@ namespace SmartAttendantConsole
 				return;
 			}
 
-			if (oResult.ResultId != (int)ErrorCodes.SELDALIO_SUCCESS)
+			if (oResult.ResultId != (int)SeldalioResultCode.SUCCESS_RESULT_CODE)
 			{
 				Logger.Info("UI", "======= Login 암호 변경 실패! resultCode["+ oResult.ResultId+"]");
 
@@ -569,7 +569,7 @@ namespace SmartAttendantConsole
 				return;
 			}
 
-			if (oSELDALIOForwardInfo.ResultId != (int)ErrorCodes.SELDALIO_SUCCESS)
+			if (oSELDALIOForwardInfo.ResultId != (int)SeldalioResultCode.SUCCESS_RESULT_CODE)
 			{
 				Logger.Info("UI", "======= Forward 정보 요청 실패! resultCode["+ oSELDALIOForwardInfo.ResultId+"]");
 
@@ -603,7 +603,7 @@ namespace SmartAttendantConsole
 				return;
 			}
 
-			if (oResult.ResultId != (int)ErrorCodes.SELDALIO_SUCCESS)
+			if (oResult.ResultId != (int)SeldalioResultCode.SUCCESS_RESULT_CODE)
 			{
 				Logger.Info("UI", "======= Forward 변경 실패! resultCode["+ oResult.ResultId+"]");
 
@@ -645,7 +645,7 @@ namespace SmartAttendantConsole
 				return;
 			}
 
-			if (oSELDALIOCallWaiting.ResultId != (int)ErrorCodes.SELDALIO_SUCCESS)
+			if (oSELDALIOCallWaiting.ResultId != (int)SeldalioResultCode.SUCCESS_RESULT_CODE)
 			{
 				Logger.Info("UI", "======= Call Waiting 정보 요청 실패! resultCode["+ oSELDALIOCallWaiting.ResultId+"]");
 
@@ -693,7 +693,7 @@ namespace SmartAttendantConsole
 				return;
 			}
 
-			if (oResult.ResultId != (int)ErrorCodes.SELDALIO_SUCCESS)
+			if (oResult.ResultId != (int)SeldalioResultCode.SUCCESS_RESULT_CODE)
 			{
 				Logger.Info("UI", "======= Call Waiting 변경 실패! resultCode["+ oResult.ResultId+"]");
 
@@ -2124,32 +2124,32 @@ namespace SmartAttendantConsole
 		{
 			if(this.m_tabMenu.SelectedTab == this.m_tabGeneral)
 			{
-				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.GENERAL);
+				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.General);
 			}
 			else if(this.m_tabMenu.SelectedTab == this.m_tabCall)
 			{
-				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.PHONE);
+				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.Call);
 
 			}
 			else if(this.m_tabMenu.SelectedTab == this.m_tabAttendant)
 			{
-				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.ATTENDANT);
+				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.Attendant);
 			}
 			else if(this.m_tabMenu.SelectedTab == this.m_tabMonitoring)
 			{
-				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.MONITORING);
+				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.Monitoring);
 			}
 			else if(this.m_tabMenu.SelectedTab == this.m_tabPrivacy)
 			{
-				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.PRIVACY);
+				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.Privacy);
 			}
 			else if(this.m_tabMenu.SelectedTab == this.m_tabCallManager)
 			{
-				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.CALLMANAGER);
+				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.CallManager);
 			}
 			else if(this.m_tabMenu.SelectedTab == this.m_tabPresenceServer)
 			{
-				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.PRESENCESERVER);
+				m_tabConfigFeature.SelectTab((int)ConfigTabTypes.PresenceServer);
 			}
 		}
 

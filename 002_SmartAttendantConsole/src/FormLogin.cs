@@ -831,28 +831,28 @@ namespace SmartAttendantConsole
                 {
                     switch (cmd)
                     {
-                        case CommandType.Command.SELDALIO_EVT_RSP_LOGIN:           // 로그인
+                        case (int)Cmds.SELDALIO_Login:                             // 로그인
                             Event_CMLogin(arg);
                             break;
-                        case CommandType.Command.SELDALIO_EVT_RSP_LOGOUT:          // 로그아웃
+                        case (int)Cmds.SELDALIO_Logout:                            // 로그아웃
                             Event_CMLogout(arg);
                             break;
-                        case CommandType.Command.SELDALIO_EVT_FORCE_LOGOUT:        // 강제 로그아웃
+                        case (int)Cmds.SELDALIO_ForceLogout:                       // 강제 로그아웃
                             Event_CMForceLogout(arg);
                             break;
-                        case CommandType.Command.SELDALIO_CM_PREFERENCE_UPDATE:    // CM preference 정보 업데이트
+                        case (int)Cmds.SELDALIO_CMPreferenceUpdate:                // CM preference 정보 업데이트
                             Event_CMPreferenceUpdate(arg);
                             break;
-                        case CommandType.Command.SELDALIO_CM_STATUS_UPDATE:        // CM Status 정보 업데이트
+                        case (int)Cmds.SELDALIO_CMStatusUpdate:                    // CM Status 정보 업데이트
                             Event_CMStatusUpdate(arg);
                             break;
-                        case CommandType.Command.SELDALIO_SCK_CONNECT:             // 서버 접속 성공
+                        case (int)Cmds.SELDALIO_ConnectOk:                         // 서버 접속 성공
                             Event_CMConnedtOk(arg);
                             break;
-                        case CommandType.Command.SELDALIO_SCK_CONNECT_FAIL:        // 서버 접속 실패
+                        case (int)Cmds.SELDALIO_ConnectFail:                       // 서버 접속 실패
                             Event_CMConnectFail(arg);
                             break;
-                        case CommandType.Command.SELDALIO_SCK_DISCONNECT:          // 서버 접속 에러
+                        case (int)Cmds.SELDALIO_Disconnect:                        // 서버 접속 에러
                             Event_CMDisconnect(arg);
                             break;
                     }
@@ -889,25 +889,25 @@ namespace SmartAttendantConsole
                 {
                     switch (cmd)
                     {
-                        case CommandType.Command.SELDALIO_EVT_RSP_LOGIN:           // 로그인
+                        case (int)Cmds.SELDALIO_Login:                             // 로그인
                             Event_PSLogin(arg);
                             break;
-                        case CommandType.Command.SELDALIO_EVT_RSP_LOGOUT:          // 로그아웃
+                        case (int)Cmds.SELDALIO_Logout:                            // 로그아웃
                             Event_PSLogout(arg);
                             break;
-                        case CommandType.Command.SELDALIO_EVT_FORCE_LOGOUT:        // 강제 로그아웃
+                        case (int)Cmds.SELDALIO_ForceLogout:                       // 강제 로그아웃
                             Event_PSForceLogout(arg);
                             break;
-                        case CommandType.Command.SELDALIO_PS_PRESENCE_PREFERENCE:  // PS preference
+                        case (int)Cmds.SELDALIO_PSPreference:                      // PS preference
                             Event_PSPreference(arg);
                             break;
-                        case CommandType.Command.SELDALIO_SCK_CONNECT:             // 서버 접속 성공
+                        case (int)Cmds.SELDALIO_ConnectOk:                         // 서버 접속 성공
                             Event_PSConnedtOk(arg);
                             break;
-                        case CommandType.Command.SELDALIO_SCK_CONNECT_FAIL:        // 서버 접속 실패
+                        case (int)Cmds.SELDALIO_ConnectFail:                       // 서버 접속 실패
                             Event_PSConnectFail(arg);
                             break;
-                        case CommandType.Command.SELDALIO_SCK_DISCONNECT:          // 서버 접속 에러
+                        case (int)Cmds.SELDALIO_Disconnect:                        // 서버 접속 에러
                             Event_PSDisconnect(arg);
                             break;
                     }
@@ -984,32 +984,32 @@ namespace SmartAttendantConsole
                 string sFailureReason = String.Empty;
                 switch (oSELDALIORes.ResultId)
                 {
-                    case LoginResultCode.LoginResultCode_NotExistId:
+                    case (int)SeldalioResultCode.FAIL_NOT_EXIST_USER:
                         sFailureReason = m_oResources.GetString("StringNotExitId", GlobalizationManager.GetCultureInfo());
                         CMReconnectByInvalidUser(true);
                         break;
-                    case LoginResultCode.LoginResultCode_IncorrectPassword:
+                    case (int)SeldalioResultCode.FAIL_PASSWORD_UNMATCHED:
                         sFailureReason = m_oResources.GetString("StringInvalidPassword", GlobalizationManager.GetCultureInfo());
                         break;
-                    case LoginResultCode.LoginResultCode_NotExistTerminal:
+                    case (int)SeldalioResultCode.FAIL_NOT_EXIST_TERMINAL:
                         sFailureReason = m_oResources.GetString("StringNotExistTerminal", GlobalizationManager.GetCultureInfo());
                         break;
-                    case LoginResultCode.LoginResultCode_ExistUser:
+                    case (int)SeldalioResultCode.FAIL_ALREADY_EXIST_SESSION:
                         sFailureReason = m_oResources.GetString("StringExistUser", GlobalizationManager.GetCultureInfo());
                         break;
-                    case LoginResultCode.LoginResultCode_NotConnectManager:
+                    case (int)SeldalioResultCode.FAIL_SERVER_OUT_OF_SERVICE:
                         sFailureReason = m_oResources.GetString("StringNotConnectPresenceServer", GlobalizationManager.GetCultureInfo());
                         CMReconnect(true);
                         break;
-                    case LoginResultCode.LoginResultCode_NotConnectRCM:
+                    case (int)SeldalioResultCode.FAIL_OUT_OF_SERVICE:
                         sFailureReason = m_oResources.GetString("StringNotConnectCallManager", GlobalizationManager.GetCultureInfo());
                         CMReconnect(true);
                         break;
-                    case LoginResultCode.LoginResultCode_UnmatchedPassword:
+                    case (int)SeldalioResultCode.FAIL_AUTHKEY_UNMATCHED:
                         sFailureReason = m_oResources.GetString("StringUnmatchPassword", GlobalizationManager.GetCultureInfo());
                         CMReconnect(true);
                         break;
-                    case LoginResultCode.LoginResultCode_CallManagerAuth:
+                    case (int)SeldalioResultCode.FAIL_UNAUTHORIZED:
                         if (oSELDALIORes.AuthencationKey != String.Empty)
                         {
                             Logger.Info("UI", "Login AuthenticationKey[" + oSELDALIORes.AuthencationKey + "]");
@@ -1022,7 +1022,7 @@ namespace SmartAttendantConsole
                             Trace.WriteLine("Login AuthenticationKey is empty...");
                         }
                         break;
-                    case LoginResultCode.LoginResultCode_UsingAuth:
+                    case (int)SeldalioResultCode.FAIL_UPGRADE_REQUIRE:
                         break;
                     default:
                         sFailureReason = m_oResources.GetString("StringFailLogin", GlobalizationManager.GetCultureInfo());
@@ -1047,7 +1047,7 @@ namespace SmartAttendantConsole
                 }
 
                 // ERROR
-                if (oSELDALIORes.ResultId != LoginResultCode.LoginResultCode_UsingAuth)
+                if (oSELDALIORes.ResultId != (int)SeldalioResultCode.FAIL_UPGRADE_REQUIRE)
                 {
                     m_bIsLogging = false;
                     LoginTimerStart(false);
@@ -1239,35 +1239,35 @@ namespace SmartAttendantConsole
                 string sFailureReason = String.Empty;
                 switch (oSELDALIORes.ResultId)
                 {
-                    case LoginResultCode.LoginResultCode_NotExistId:
+                    case (int)SeldalioResultCode.FAIL_NOT_EXIST_USER:
                         sFailureReason = m_oResources.GetString("StringNotExitId", GlobalizationManager.GetCultureInfo()); //"Id not exist"
                         PSReconnectByInvalidUser(true);
                         break;
-                    case LoginResultCode.LoginResultCode_IncorrectPassword:
+                    case (int)SeldalioResultCode.FAIL_PASSWORD_UNMATCHED:
                         sFailureReason = m_oResources.GetString("StringInvalidPassword", GlobalizationManager.GetCultureInfo()); //"Invalid Password"
                         break;
-                    case LoginResultCode.LoginResultCode_NotExistTerminal:
+                    case (int)SeldalioResultCode.FAIL_NOT_EXIST_TERMINAL:
                         sFailureReason = m_oResources.GetString("StringNotExistTerminal", GlobalizationManager.GetCultureInfo()); //"Terminal not exist"
                         break;
-                    case LoginResultCode.LoginResultCode_ExistUser:
+                    case (int)SeldalioResultCode.FAIL_ALREADY_EXIST_SESSION:
                         sFailureReason = m_oResources.GetString("StringExistUser", GlobalizationManager.GetCultureInfo()); //"User exist already"
                         break;
-                    case LoginResultCode.LoginResultCode_NotConnectManager:
+                    case (int)SeldalioResultCode.FAIL_SERVER_OUT_OF_SERVICE:
                         sFailureReason = m_oResources.GetString("StringNotConnectPresenceServer", GlobalizationManager.GetCultureInfo()); //"Don't connect presence server"; //ERROR
                         PSReconnect(true);
                         break;
-                    case LoginResultCode.LoginResultCode_NotConnectRCM:
+                    case (int)SeldalioResultCode.FAIL_OUT_OF_SERVICE:
                         sFailureReason = m_oResources.GetString("StringNotConnectPresenceServer", GlobalizationManager.GetCultureInfo()); //"Don't connect presence server"; //ERROR
                         PSReconnect(true);
                         break;
-                    case LoginResultCode.LoginResultCode_NotExistVersion:
+                    case (int)SeldalioResultCode.FAIL_RETRY_AFTER:
                         sFailureReason = m_oResources.GetString("StringNotConnectPresenceServer", GlobalizationManager.GetCultureInfo()); //"SELDALIO version not exist"; //ERROR
                         PSReconnect(true);
                         break;
-                    case LoginResultCode.LoginResultCode_UnmatchedPassword:
+                    case (int)SeldalioResultCode.FAIL_AUTHKEY_UNMATCHED:
                         sFailureReason = m_oResources.GetString("StringUnmatchPassword", GlobalizationManager.GetCultureInfo()); //"Different to last configured password"; //ERROR
                         break;
-                    case LoginResultCode.LoginResultCode_CallManagerAuth:
+                    case (int)SeldalioResultCode.FAIL_UNAUTHORIZED:
                         if (oSELDALIORes.AuthencationKey != String.Empty)
                         {
                             sFailureReason = m_oResources.GetString("StringAuthenticationPassword", GlobalizationManager.GetCultureInfo()); //"Password for login support security function with AuthencationKey ";
@@ -1280,7 +1280,7 @@ namespace SmartAttendantConsole
                             Logger.Info("UI", "Login 실패! AuthencationKey is empty...");
                         }
                         break;
-                    case LoginResultCode.LoginResultCode_LicenseFull:
+                    case (int)SeldalioResultCode.FAIL_EXCEED_MAX_LICENSE:
                         sFailureReason = m_oResources.GetString("StringMaxLicense", GlobalizationManager.GetCultureInfo());
                         break;
                     default:
@@ -1575,11 +1575,11 @@ namespace SmartAttendantConsole
             string sReason = String.Empty;
             switch (res.ResultId)
             {
-                case LoginResultCode.LoginResultCode_NotConnectManager:
+                case (int)SeldalioResultCode.FAIL_SERVER_OUT_OF_SERVICE:
                     sReason = m_oResources.GetString("StringNotConnectPresenceServer", GlobalizationManager.GetCultureInfo());//"1PS is not connected";
                     PSReconnect(true);
                     break;
-                case LoginResultCode.LoginResultCode_ConnectOtherPC:
+                case (int)SeldalioResultCode.FAIL_MULTI_LOGIN:
                     sReason = m_oResources.GetString("StringLoginOtherComputer", GlobalizationManager.GetCultureInfo());//"Login to other computer";
                     break;
                 default:
@@ -1610,11 +1610,11 @@ namespace SmartAttendantConsole
             string sReason = String.Empty;
             switch (res.ResultId)
             {
-                case LoginResultCode.LoginResultCode_NotConnectRCM:
+                case (int)SeldalioResultCode.FAIL_OUT_OF_SERVICE:
                     sReason = m_oResources.GetString("StringNotConnectCallManager", GlobalizationManager.GetCultureInfo());//"1CM is not connected";
                     CMReconnect(true);
                     break;
-                case LoginResultCode.LoginResultCode_ConnectOtherPC:
+                case (int)SeldalioResultCode.FAIL_MULTI_LOGIN:
                     sReason = m_oResources.GetString("StringLoginOtherComputer", GlobalizationManager.GetCultureInfo());//"Login to other computer";
                     break;
                 default:

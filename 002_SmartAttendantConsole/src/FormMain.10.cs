@@ -11,7 +11,6 @@ using XPTable.Editors;
 using XPTable.Events;
 using XPTable.Models;
 using XPTable.Renderers;
-using SmartAttendantConsole.UICommon;
 using SmartAttendantConsole.Data;
 using SmartAttendantConsole.CallData;
 using SmartAttendantConsole.SELDALIO;
@@ -58,7 +57,7 @@ namespace SmartAttendantConsole
                     if (m_oAttendantConsoleInfoManager.ConferenceAccessCode.Length > 0)
                     {
                         alAddress.Insert(0, m_oAttendantConsoleInfoManager.ConferenceAccessCode);
-                        SmartAttendantConsole.SELDALIO.SSCPCMProvider.SeldalioReqConferenceStart(m_oAttendantConsoleInfoManager.DefaultTerminalId, m_oAttendantConsoleInfoManager.UserId, m_oAttendantConsoleInfoManager.DefaultPhoneNumber, alAddress);
+                        SmartAttendantConsole.SELDALIO.SSCPCMProvider.SeldalioReqConferenceStart(m_oAttendantConsoleInfoManager.DefaultTerminalId, m_oAttendantConsoleInfoManager.UserId, m_oAttendantConsoleInfoManager.DefaultPhoneNumber, alAddress, 0);
                     }
                     else
                     {
@@ -224,11 +223,11 @@ namespace SmartAttendantConsole
             if (m_oAttendantConsoleInfoManager.HasTerminal)
             {
                 // Call 장치가 있으면 Softkey를 요청함.
-                SELDALIO.SSCPCMProvider.SeldalioReqSoftKeySet();
+                SELDALIO.SSCPCMProvider.SeldalioReqSoftKeySet(0);
             }
             else
             {
-                SSCPCMProvider.SeldalioReqParkGroupList();
+                SSCPCMProvider.SeldalioReqParkGroupList(0, 0);
             }
 
             // Register the PS handler before the address version request for the same reason. The
@@ -238,7 +237,7 @@ namespace SmartAttendantConsole
             // Data Controller에 의해서 코드의 데이터를 업데이트 해야 한다.
             // 처음 시작할 경우 intraPublicVersion, externalPublicVersion, localAddressList = null or empty값을 가지고 
             // 서버의 데이터를 업데이트 한다.
-            SSCPPSProvider.SeldalioReqAddressVersion(Data.ListTypes.AllAddressBook, m_oAttendantConsoleInfoManager.IntraPublicVersion.ToString(), m_oAttendantConsoleInfoManager.ExternalPublicVersion.ToString());
+            SSCPPSProvider.SeldalioReqAddressVersion(Data.ListTypes.AllAddressBook, m_oAttendantConsoleInfoManager.IntraPublicVersion.ToString(), m_oAttendantConsoleInfoManager.ExternalPublicVersion.ToString(), 0);
 
             SetControlText(this.m_lbLoginStatus, m_oResources.GetString("StringLoadingIntraPublicContact", GlobalizationManager.GetCultureInfo()));
             #endregion
@@ -428,7 +427,7 @@ namespace SmartAttendantConsole
                             // The "0" and the empty string are passed as they stand. The pickup is
                             // aimed at this console's default number and terminal.
                             SSCPCMProvider.SeldalioReqAction(ActionDescript.PickupAct, oSelectQueueCall.CallId, "",
-                                                           m_oAttendantConsoleInfoManager.DefaultPhoneNumber, "0", m_oAttendantConsoleInfoManager.DefaultTerminalId);
+                                                           m_oAttendantConsoleInfoManager.DefaultPhoneNumber, "0", m_oAttendantConsoleInfoManager.DefaultTerminalId, 0, 0);
                         }
                     }
                     else
@@ -437,7 +436,7 @@ namespace SmartAttendantConsole
                         if (longWaitCall != null)
                         {
                             SSCPCMProvider.SeldalioReqAction(ActionDescript.PickupAct, longWaitCall.CallId, "",
-                                                           m_oAttendantConsoleInfoManager.DefaultPhoneNumber, "0", m_oAttendantConsoleInfoManager.DefaultTerminalId);
+                                                           m_oAttendantConsoleInfoManager.DefaultPhoneNumber, "0", m_oAttendantConsoleInfoManager.DefaultTerminalId, 0, 0);
                         }
                     }
                 }
@@ -525,7 +524,7 @@ namespace SmartAttendantConsole
                 if (oUserInfo.AddressList.Count > 0)
                 {
                     AddressInfo addressInfo = (AddressInfo)oUserInfo.AddressList[0];
-					SSCPCMProvider.SeldalioReqAction(ActionDescript.RedirectAct, nCalledId, "", addressInfo.Address, "0", -1);
+					SSCPCMProvider.SeldalioReqAction(ActionDescript.RedirectAct, nCalledId, "", addressInfo.Address, "0", -1, 0, 0);
                 }
             }
             else if (m_oTableModelSearch.Selections.SelectedItems.Length > 0)
@@ -546,7 +545,7 @@ namespace SmartAttendantConsole
                 if (oUserInfo.AddressList.Count > 0)
                 {
                     AddressInfo addressInfo = (AddressInfo)oUserInfo.AddressList[0];
-					SSCPCMProvider.SeldalioReqAction(ActionDescript.RedirectAct, nCalledId, "", addressInfo.Address, "0", -1);
+					SSCPCMProvider.SeldalioReqAction(ActionDescript.RedirectAct, nCalledId, "", addressInfo.Address, "0", -1, 0, 0);
                 }
 
                 m_oTableModelSearch.Selections.Clear();
@@ -591,20 +590,11 @@ namespace SmartAttendantConsole
                 // change with the type.
                 switch (queueCallItem.CallType)
                 {
-					case QueueCallTypeName.External:
+					case QueueCallType.External:
 						strTooltip += queueCallItem.CallType;
 						break;
-					case QueueCallTypeName.Internal:
+					case QueueCallType.Internal:
                         strTooltip += queueCallItem.CallType;
-						break;
-					case QueueCallTypeName.Network:
-						strTooltip += queueCallItem.CallType;
-						break;
-					case QueueCallTypeName.Tenant:
-						strTooltip += queueCallItem.CallType;
-						break;
-					case QueueCallTypeName.Tandem:
-						strTooltip += queueCallItem.CallType;
 						break;
 					default:
 						strTooltip += queueCallItem.CallType;
@@ -685,7 +675,7 @@ namespace SmartAttendantConsole
                 if (queueCallItem != null)
                 {
                     SmartAttendantConsole.SELDALIO.SSCPCMProvider.SeldalioReqAction(ActionDescript.PickupAct, queueCallItem.CallId, "",
-                                       m_oAttendantConsoleInfoManager.DefaultPhoneNumber, "0", m_oAttendantConsoleInfoManager.DefaultTerminalId);
+                                       m_oAttendantConsoleInfoManager.DefaultPhoneNumber, "0", m_oAttendantConsoleInfoManager.DefaultTerminalId, 0, 0);
                 }
             }
             else
@@ -744,7 +734,7 @@ namespace SmartAttendantConsole
                 if (parkCallItem != null)
                 {
                     SSCPCMProvider.SeldalioReqAction(ActionDescript.PickupAct, parkCallItem.CallId, "",
-                                       m_oAttendantConsoleInfoManager.DefaultPhoneNumber, "0", m_oAttendantConsoleInfoManager.DefaultTerminalId);
+                                       m_oAttendantConsoleInfoManager.DefaultPhoneNumber, "0", m_oAttendantConsoleInfoManager.DefaultTerminalId, 0, 0);
                 }
             }
             else
@@ -825,7 +815,7 @@ namespace SmartAttendantConsole
                     CallNodeDragDropData dragDropData = (CallNodeDragDropData)dropData[0];
 
                     AddressInfo addressInfo = (AddressInfo)oUserInfo.AddressList[0];
-                    SSCPCMProvider.SeldalioReqAction(ActionDescript.RedirectAct, dragDropData.CallId, "", addressInfo.Address, "0", -1);
+                    SSCPCMProvider.SeldalioReqAction(ActionDescript.RedirectAct, dragDropData.CallId, "", addressInfo.Address, "0", -1, 0, 0);
                 }
             }
         }

@@ -13,79 +13,26 @@ using XPTable.Models;
 using ImageComboBox;
 
 using AppModule.InterProcessComm;
-using AppModule.NamedPipes;
 using MWCommon;
 
 namespace SmartAttendantConsole
 {
     public partial class FormMain : Form
     {
-        private System.Windows.Forms.PictureBox m_pbVideoMute;
-        private System.Windows.Forms.PictureBox m_pbAudioMute;
-        private System.Windows.Forms.PictureBox m_pbAudience;
-        private System.Windows.Forms.PictureBox m_pbPhone;
-        private System.Windows.Forms.PictureBox m_pbAudioPartyCount;
-        private System.Windows.Forms.PictureBox m_pbAudienceCount;
-        private System.Windows.Forms.PictureBox m_pbTerminalStatus;
-        private System.Windows.Forms.PictureBox m_pbStatusPS;
-        private System.Windows.Forms.PictureBox m_pbStatusCM;
-        private System.Windows.Forms.PictureBox m_pbStatusNetwork;
-        private System.Windows.Forms.PictureBox m_pbxNotification;
-        private System.Windows.Forms.PictureBox m_pbFloor;
+        // These image lists are read by position, not by key. Several keys repeat or are empty, so
+        // looking an image up by key name would pick the wrong one or none. Reordering images in
+        // the resource shifts every index that uses them.
 
-        /// <summary>
-        /// These image lists are read by position, not by key. Several keys repeat or are empty, so
-        /// looking an image up by key name would pick the wrong one or none. Reordering images in
-        /// the resource shifts every index that uses them.
-        /// </summary>
-        private System.Windows.Forms.ImageList m_ImgListStatus;
-        private System.Windows.Forms.ImageList m_ImgListCallType;
-        private System.Windows.Forms.ImageList m_ImgListPhoneType;
-        private System.Windows.Forms.ImageList m_ImgListMCallType;
-        private System.Windows.Forms.ImageList m_ImgListMStatus;
-        private System.Windows.Forms.ImageList m_ImgListQueueCallType;
-        private System.Windows.Forms.ImageList m_ImgListQueueType;
-        private System.Windows.Forms.ImageList m_ImgListCallWait;
-        private System.Windows.Forms.ImageList m_imgListTerminalStatus;
-        private System.Windows.Forms.ImageList m_ImgListMPhoneType;
-        private System.Windows.Forms.ImageList m_ImgListCallStatus;
-        private System.Windows.Forms.ImageList m_ImgListAttendantStatus;
-        private System.Windows.Forms.ImageList m_ImgListParkGroup;
-        private System.Windows.Forms.ImageList m_ImgAudience;
-        private System.Windows.Forms.ImageList m_ImgAudioParty;
-        private System.Windows.Forms.ImageList m_ImgListQueueWaitTime;
-        private System.Windows.Forms.ImageList m_ImgListMonitoringStatus;
-        private System.Windows.Forms.ImageList m_ImgListMonitoringStatusFocused;
+        // m_cmsTerminal and m_cmsAddress get no items here, so they stay empty until items are
+        // added at run time.
 
-        /// <summary>
-        /// m_cmsTerminal and m_cmsAddress get no items here, so they stay empty until items are
-        /// added at run time.
-        /// </summary>
-        private System.Windows.Forms.ContextMenuStrip m_cmsTerminal;
-        private System.Windows.Forms.ContextMenuStrip m_cmsTray;
-        private System.Windows.Forms.ContextMenuStrip m_cmsAddress;
-        private System.Windows.Forms.ContextMenuStrip m_cmFavorite;
-
-        /// <summary>
-        /// Only the clock timer (500 ms) and the call-status timer (1000 ms) get an interval here.
-        /// The others keep the Windows Forms default of 100 ms unless it is changed before they are
-        /// started.
-        /// </summary>
+        // Only the clock timer (500 ms) and the call-status timer (1000 ms) get an interval here.
+        // The others keep the Windows Forms default of 100 ms unless it is changed before they are
+        // started.
         private System.Windows.Forms.Timer m_timerMaximizeChange;
         private System.Windows.Forms.Timer m_timerRefreshCallStatus;
-        private System.Windows.Forms.Timer m_timerClock;
-        private System.Windows.Forms.Timer m_timerCMReconnect;
-        private System.Windows.Forms.Timer m_timerPSReconnect;
-        private System.Windows.Forms.Timer m_oKeepAliveTimer;
-        private System.Windows.Forms.Timer m_oTimerCallStatus;
-        private System.Windows.Forms.Timer m_oTimerDraw;
-        private System.Windows.Forms.Timer m_oAutoAnswerTimer;
-        private System.Windows.Forms.Timer m_oSearchTimer;
 
-        /// <summary>
-        /// ShowAlways is set so tooltips appear even when the form is not the active window.
-        /// </summary>
-        private System.Windows.Forms.ToolTip m_oToolTip;
+        // ShowAlways is set so tooltips appear even when the form is not the active window.
 
         /// <summary>
         /// Layout stays suspended while every child's properties and resources are applied. It

@@ -14,14 +14,9 @@ using Microsoft.Win32;
 
 using SmartAttendantConsole.Data;
 
-using SmartAttendantConsole.UI;
-using SmartAttendantConsole.ResourceManager;
 using SmartAttendantConsole.CallData;
-using Translator;
 using SmartAttendantConsole.SELDALIO;
-using AppModule.Web;
 
-using AppModule.NamedPipes;
 using AppModule.InterProcessComm;
 
 
@@ -97,7 +92,7 @@ namespace SmartAttendantConsole
 		public delegate void m_evtDisplaySoftKey();
 		public delegate void m_evtDisplayCallStatus();
 
-		public delegate void m_evtDrawSoftKey(int callId, SoftKeyGroup oSoftKeyGroup);
+		public delegate void m_evtDrawSoftKey(int callId, CallData.SoftKeyGroup oSoftKeyGroup);
 		public delegate void m_evtDrawSoftKeyBtn();
 		public delegate void m_evtShowFavoriteList(bool isShow);
 		public delegate void m_evtDisplayText(string sText);

@@ -12,19 +12,12 @@ using System.Xml.XPath;
 using AppModule.InterProcessComm;
 
 using ImageComboBox;
-using MACTrackBarLib;
 using MWCommon;
 using MWControls;
 
-using SmartAttendantConsole.TransferUI;
-using SmartAttendantConsole.ConferenceUI;
 using SmartAttendantConsole.SELDALIO;
 using SmartAttendantConsole.CallData;
-using SmartAttendantConsole.CallControl;
 using SmartAttendantConsole.Data;
-using SmartAttendantConsole.DB;
-using SmartAttendantConsole.LogUI;
-using SmartAttendantConsole.NewLogViewer;
 
 
 

@@ -7,11 +7,9 @@ using System.Text;
 
 using XPTable.Events;
 using XPTable.Models;
-using CommonLib;
 
 using ImageComboBox;
 using MWControls;
-using MACTrackBarLib;
 
 using SmartAttendantConsole.SELDALIO;
 using SmartAttendantConsole.Data;

@@ -11,12 +11,10 @@ using System.Text;
 
 using XPTable.Models;
 using XPTable.Editors;
-using XPTable.EventArgs;
 using XPTable.Renderers;
 
 using SmartAttendantConsole.Data;
 using SmartAttendantConsole.SELDALIO;
-using SmartAttendantConsole.UI;
 using SmartAttendantConsole.CallData;
 
 

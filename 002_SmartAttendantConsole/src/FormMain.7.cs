@@ -237,7 +237,7 @@ namespace SmartAttendantConsole
                 Logger.Info("UI", "===========================================================================================");
                 
                 // 강제 정상 상태 검사. offline 장비와 PP 버추얼의 경우 PresenceState가 500인 경우가 있기 때문에 
-                if (seldalio.PresenceInfo.Status < Data.UserStatus.PPOnline || seldalio.PresenceInfo.Status > Data.UserStatus.CallISDN)
+                if (seldalio.PresenceInfo.Status < Data.UserStatus.PPOnline || seldalio.PresenceInfo.Status > Data.UserStatus.Call_Queued)
                 {
                     Logger.Info("UI", "===== Presence address [" + seldalio.PresenceInfo.Address + "] status[" + seldalio.PresenceInfo.Status + "] is invalid status. Skip presence status");
                     return;
@@ -295,7 +295,7 @@ namespace SmartAttendantConsole
                         {
                             userInfo.DisplayStatus = Data.UserStatus.PhoneOnline;
                         }
-                        else if (userInfo.Status == Data.UserStatus.Online)
+                        else if (userInfo.Status == Data.UserStatus.PcOnline)
                         {
                             userInfo.DisplayStatus = Data.UserStatus.PPOnline;
                         }
@@ -339,7 +339,7 @@ namespace SmartAttendantConsole
                     // The alert fires only when a user moves from Offline or PhoneOnline to Online
                     // or PPOnline, and only if AlertLogin is on. BeginInvoke queues it on the
                     // form's UI thread and doesn't wait for it.
-                    if ((userInfo.DisplayStatus == Data.UserStatus.Online) || (userInfo.DisplayStatus == Data.UserStatus.PPOnline))
+                    if ((userInfo.DisplayStatus == Data.UserStatus.PcOnline) || (userInfo.DisplayStatus == Data.UserStatus.PPOnline))
                     {
                         if ((nOldDispStatus == Data.UserStatus.Offline)
                             || (nOldDispStatus == Data.UserStatus.PhoneOnline))
@@ -400,7 +400,7 @@ namespace SmartAttendantConsole
                     Logger.Info("UI", "===== Presence Address [" + userInfo.Address + "][" + userInfo.Status + "]");
 
                     // 강제 정상 상태 검사. offline 장비와 PP 버추얼의 경우 PresenceState가 500인 경우가 있기 때문에 
-                    if (userInfo.Status < Data.UserStatus.PPOnline || userInfo.Status > Data.UserStatus.CallISDN)
+                    if (userInfo.Status < Data.UserStatus.PPOnline || userInfo.Status > Data.UserStatus.Call_Queued)
                     {
                         Logger.Info("UI", "===== Presence address [" + userInfo.Address + "] status[" + userInfo.Status + "] is invalid status. Skip presence status");
                         continue;
@@ -451,7 +451,7 @@ namespace SmartAttendantConsole
                             {
                                 oUserInfo.DisplayStatus = Data.UserStatus.PhoneOnline;
                             }
-                            else if (oUserInfo.Status == Data.UserStatus.Online)
+                            else if (oUserInfo.Status == Data.UserStatus.PcOnline)
                             {
                                 oUserInfo.DisplayStatus = Data.UserStatus.PPOnline;
                             }
@@ -520,7 +520,7 @@ namespace SmartAttendantConsole
                 // user presence and address presence are checked against different lower bounds.
                 // Out-of-range values return before any lookup, so the stored user state stays as
                 // it was.
-                if (seldalio.PresenceInfo.Status < Data.UserStatus.Online || seldalio.PresenceInfo.Status > Data.UserStatus.CallISDN)
+                if (seldalio.PresenceInfo.Status < Data.UserStatus.PcOnline || seldalio.PresenceInfo.Status > Data.UserStatus.Call_Queued)
                 {
                     Logger.Info("UI",
                         "===== Presence user [" + seldalio.PresenceInfo.UserId +
@@ -572,7 +572,7 @@ namespace SmartAttendantConsole
                     {
                         oUserInfo.DisplayStatus = Data.UserStatus.PhoneOnline;
                     }
-                    else if (oUserInfo.Status == Data.UserStatus.Online)
+                    else if (oUserInfo.Status == Data.UserStatus.PcOnline)
                     {
                         oUserInfo.DisplayStatus = Data.UserStatus.PPOnline;
                     }
@@ -614,7 +614,7 @@ namespace SmartAttendantConsole
                 // The login check reads DisplayStatus from the incoming notification, not the
                 // DisplayStatus just computed on the stored user. The other handlers compare the
                 // computed value.
-                if ((seldalio.PresenceInfo.DisplayStatus == Data.UserStatus.Online) || (seldalio.PresenceInfo.DisplayStatus == Data.UserStatus.PPOnline))
+                if ((seldalio.PresenceInfo.DisplayStatus == Data.UserStatus.PcOnline) || (seldalio.PresenceInfo.DisplayStatus == Data.UserStatus.PPOnline))
                 {
                     if ((nOldDispStatus == Data.UserStatus.Offline)
                         || (nOldDispStatus == Data.UserStatus.PhoneOnline))
@@ -676,7 +676,7 @@ namespace SmartAttendantConsole
                         "][" + oPresenceInfo.DisplayName + "][" + Constant.GetUserStatusText(oPresenceInfo.Status) + "]");
 
                     // 강제 정상 상태 검사. offline 장비와 PP 버추얼의 경우 PresenceState가 500인 경우가 있기 때문에 
-                    if (oPresenceInfo.Status < Data.UserStatus.Online || oPresenceInfo.Status > Data.UserStatus.CallISDN)
+                    if (oPresenceInfo.Status < Data.UserStatus.PcOnline || oPresenceInfo.Status > Data.UserStatus.Call_Queued)
                     {
                         Logger.Info("UI",
                             "===== Presence user [" + oPresenceInfo.UserId +
@@ -727,7 +727,7 @@ namespace SmartAttendantConsole
                             {
                                 oUserInfo.DisplayStatus = Data.UserStatus.PhoneOnline;
                             }
-                            else if (oUserInfo.Status == Data.UserStatus.Online)
+                            else if (oUserInfo.Status == Data.UserStatus.PcOnline)
                             {
                                 oUserInfo.DisplayStatus = Data.UserStatus.PPOnline;
                             }

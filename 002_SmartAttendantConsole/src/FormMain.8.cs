@@ -9,7 +9,6 @@ using SmartAttendantConsole.SELDALIO;
 using SmartAttendantConsole.Data;
 using SmartAttendantConsole.CallData;
 
-using XPTable.Border;
 using XPTable.Editors;
 using XPTable.Events;
 using XPTable.Models;
@@ -61,7 +60,7 @@ namespace SmartAttendantConsole
                     for (int i = 0; i < oPresenceInfo.AddressList.Count; i++)
                     {
                         AddressInfo oAddressInfo = (AddressInfo)oPresenceInfo.AddressList[i];
-                        if (oAddressInfo.Status < AddressStatus.Idle || oAddressInfo.Status > AddressStatus.CallPark)
+                        if (oAddressInfo.Status < UserStatus.Call_Unknown || oAddressInfo.Status > UserStatus.Call_Queued)
                         {
                             Logger.Info("UI", "===== Presence address [" + oAddressInfo.Address + "] status[" + oAddressInfo.Status + "] is invalid status. Skip presence status");
                             continue;
@@ -130,7 +129,7 @@ namespace SmartAttendantConsole
                     {
                         oTargetUser.DisplayStatus = UserStatus.PhoneOnline;
                     }
-                    else if (oTargetUser.Status == UserStatus.Online)
+                    else if (oTargetUser.Status == UserStatus.PcOnline)
                     {
                         oTargetUser.DisplayStatus = UserStatus.PPOnline;
                     }
@@ -984,7 +983,7 @@ namespace SmartAttendantConsole
 
         private void DisplaySoftKeyGroup(int callId, int softKeyGroup)
         {
-            SoftKeyGroup oSoftKeyGroup = SoftKeyManager.getSoftKey((int)m_enTerminalType, softKeyGroup);
+            CallData.SoftKeyGroup oSoftKeyGroup = SoftKeyManager.getSoftKey((int)m_enTerminalType, softKeyGroup);
 
             if (oSoftKeyGroup == null)
             {

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using SmartAttendantConsole.CallData;
 using SmartAttendantConsole.Data;
-using SmartAttendantConsole.DebugManager;
 using SmartAttendantConsole.SELDALIO;
 using XPTable.Editors;
 using XPTable.Events;
@@ -24,7 +23,7 @@ namespace SmartAttendantConsole
 		/// Shows one page of up to six soft keys on F1–F6 and puts the "&gt;&gt;" paging button on
 		/// F7. Runs on the UI thread; calls from other threads are re-posted through BeginInvoke.
 		/// </summary>
-		private void DrawSoftKeyMoreThenButton(int callId, SoftKeyGroup oSoftKeyGroup)
+		private void DrawSoftKeyMoreThenButton(int callId, CallData.SoftKeyGroup oSoftKeyGroup)
 		{
 			if(this.InvokeRequired == false)
 			{
@@ -172,7 +171,7 @@ namespace SmartAttendantConsole
 		/// Used when the group fits without paging. Index n goes straight to F(n+1), up to F7. Any
 		/// key at index 7 or beyond gets no button.
 		/// </summary>
-		private void DrawSoftKeyLessThenButton(int callId, SoftKeyGroup oSoftKeyGroup)
+		private void DrawSoftKeyLessThenButton(int callId, CallData.SoftKeyGroup oSoftKeyGroup)
 		{
 			if(this.InvokeRequired == false)
 			{
@@ -594,7 +593,7 @@ namespace SmartAttendantConsole
 				// Only the first call on the selected address is acted on.
 				Call oCall = oSelectAddr.getCallByIndex(0);
 
-				string strState = this.GetCallStateImage(oCall._callState);
+				string strState = this.GetCallStateImage(oCall._callState).ToString();
 				string strDesc = this.GetCallStateName(oCall._callState);
 				string strName = this.GetCallerName(oCall);
 

@@ -4,12 +4,10 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using AppModule.NamedPipes;
 using AppModule.InterProcessComm;
 using SmartAttendantConsole.CallData;
 using SmartAttendantConsole.Data;
 using SmartAttendantConsole.SELDALIO;
-using SmartAttendantConsole.SELDALIO.IPC;
 using ImageComboBox;
 using SELDALIO = SmartAttendantConsole.SELDALIO;
 
@@ -117,7 +115,7 @@ namespace SmartAttendantConsole {
         private DeviceType m_enTerminalType;
         private int m_nSoftKeyMoreCount;
         private int m_nCurrentCall;
-        private SoftKeyGroup m_oCurrentSoftKeyGroup;
+        private CallData.SoftKeyGroup m_oCurrentSoftKeyGroup;
 
         private PromptFrm m_oPromptFrm;
         private ParkGroupFrm m_oParkGroupFrm;

@@ -229,7 +229,7 @@ namespace SmartAttendantConsole {
                 Logger.Info("UI", "===== Session Event cmd[" + cmd + "] [" + c.ToString() + "] cmdType[" + cmdType + "] target[" + target + "]");
                 Logger.Info("UI", "===========================================================================================");
                 switch (cmd) {
-                    case (int)SELDALIO.Cmds.CmNsPromptCancel   : Event_PromptCancel(arg);      break;
+                    case (int)SELDALIO.Cmds.SELDALIO_PromptCancelNotify: Event_PromptCancel(arg);      break;
                 }
             }
             catch (Exception exp) {

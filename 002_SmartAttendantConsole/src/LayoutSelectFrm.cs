@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SmartAttendantConsole.CallData;
 using SmartAttendantConsole.SELDALIO;
-using SmartAttendantConsole.Utils;
 
 namespace SmartAttendantConsole
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Resources;
 
-using AppModule.NamedPipes;
 using SmartAttendantConsole.Data;
 
 namespace SmartAttendantConsole

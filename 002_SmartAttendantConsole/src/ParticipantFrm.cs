@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using XPTable.Models;
 using XPTable.Renderers;
-using XPTable.Sorting;
 using XPTable.Editors;
 using XPTable.Events;
 
@@ -12,7 +11,6 @@ using System.Collections.Generic;
 
 using SmartAttendantConsole.Data;
 using SmartAttendantConsole.CallData;
-using SmartAttendantConsole.Util.OSD;
 using SmartAttendantConsole.SELDALIO;
 
 namespace SmartAttendantConsole
@@ -1047,37 +1045,37 @@ namespace SmartAttendantConsole
 
                 switch (cmd)
                 {
-                    case (int)Cmds.DN_ACTION_DESCRIPT:
+                    case (int)Cmds.SELDALIO_ActionDescript:
                         {
                             Event_ActionDescript(arg);
                         }
                         break;
-                    case (int)Cmds.DN_PARTICIPANT_LIST:
+                    case (int)Cmds.SELDALIO_ParticipantList:
                         {
                             Event_ParticipantList(arg);
                         }
                         break;
-                    case (int)Cmds.DN_REMOVE_PARTICIPANT:
+                    case (int)Cmds.SELDALIO_RemoveParticipant:
                         {
                             Event_RemoveParty(arg, requestMsg);
                         }
                         break;
-                    case (int)Cmds.DN_ASSIGN_FLOOR:
+                    case (int)Cmds.SELDALIO_AssignFloor:
                         {
                             Event_AssignFloor(arg, requestMsg);
                         }
                         break;
-                    case (int)Cmds.DN_CHANGE_PARTY_MUTE:
+                    case (int)Cmds.SELDALIO_ChangePartyMute:
                         {
                             Event_ChangePartyMute(arg, requestMsg);
                         }
                         break;
-                    case (int)Cmds.DN_CHANGE_PARTY_POSITION:
+                    case (int)Cmds.SELDALIO_ChangePartyPosition:
                         {
                             Event_ChangePartyPosition(arg, requestMsg);
                         }
                         break;
-                    case (int)Cmds.DN_CHANGE_PARTY_USERCLASS:
+                    case (int)Cmds.SELDALIO_ChangePartyUserClass:
                         {
                             Event_ChangePartyUserClass(arg, requestMsg);
                         }
@@ -1131,7 +1129,7 @@ namespace SmartAttendantConsole
                 }
 
                 // Conference Descript
-                if (seldaLioActionDescript.ActionId == (int)DisplayActionId.DISPLAY_CONFERENCE_DESCRIPTOR)
+                if (seldaLioActionDescript.ActionId == (int)ActionDescript.ParticipantListViewUpdateAct)
                 {
                     // A conference descriptor means the participant set may have changed, so the
                     // whole list is requested again with the descriptor's call id. The reply

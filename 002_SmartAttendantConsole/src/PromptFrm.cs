@@ -4,7 +4,6 @@ namespace SmartAttendantConsole {
     using System.Drawing;
     using System.Windows.Forms;
     using SmartAttendantConsole.SELDALIO;
-    using CommonHelper;
 
     public partial class PromptFrm : Form {
         private SELDALIOPrompt m_oPrompt;
@@ -281,7 +280,7 @@ namespace SmartAttendantConsole {
                 }
 
                 switch (cmd) {
-                    case (int)Cmds.CmdPromptCancel:
+                    case (int)Cmds.SELDALIO_PromptCancelNotify:
                         Event_PromptCancel(arg);
                         break;
                 }

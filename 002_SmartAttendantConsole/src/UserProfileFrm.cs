@@ -479,10 +479,10 @@ namespace SmartAttendantConsole
 					return;
 				}
 
-				if(Cmds.PS_GET_PROFILE == enCmd) Event_ProfileInfo(arg, requestMsg);
-				else if(Cmds.PS_SET_PROFILE == enCmd) Event_ProfileSet(arg, requestMsg);
-				else if(Cmds.PM_GET_USER_PHOTO == enCmd) Event_UserPhotoInfo(arg);
-				else if(Cmds.PM_SET_USER_PHOTO == enCmd) Event_SetUserPhoto(arg);
+				if(Cmds.SELDALIO_ProfileInfo == enCmd) Event_ProfileInfo(arg, requestMsg);
+				else if(Cmds.SELDALIO_ProfileSet == enCmd) Event_ProfileSet(arg, requestMsg);
+				else if(Cmds.SELDALIO_UserPhotoInfo == enCmd) Event_UserPhotoInfo(arg);
+				else if(Cmds.SELDALIO_SetUserPhoto == enCmd) Event_SetUserPhoto(arg);
 			}
 			catch(Exception ex)
 			{

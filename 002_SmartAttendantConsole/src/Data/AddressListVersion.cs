@@ -2,7 +2,6 @@ using System;
 
 
 
-using XPTable;
 using XPTable.Models;
 using XPTable.Events;
 

@@ -2,11 +2,9 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Collections;
 using System.Xml.XPath;
-using AppModule.NamedPipes;
 using AppModule.InterProcessComm;
 
 using SmartAttendantConsole.SELDALIO;
-using SmartAttendantConsole.Xml;
 
 namespace SmartAttendantConsole.Data
 {

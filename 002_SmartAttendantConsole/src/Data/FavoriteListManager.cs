@@ -6,7 +6,6 @@ using System.IO;
 using System.Collections;
 using System.Windows.Forms;
 
-using XPTable;
 using XPTable.Models;
 using XPTable.Events;
 

@@ -260,7 +260,7 @@ namespace SmartAttendantConsole.Data
 
 			if(!File.Exists(sPath)) 
 			{
-				Logger.Info(TagConstant.UI, sPath + "이 존재하지 않음.");
+				Logger.Info("UI", sPath + "이 존재하지 않음.");
 				return null;
 			}
 
@@ -434,8 +434,8 @@ namespace SmartAttendantConsole.Data
 			}
 			catch(Exception e)
 			{
-				Logger.Debug(TagConstant.UI, e.StackTrace.ToString());
-				Logger.Debug(TagConstant.UI, "====Xml Source====\r\n" + oXmlNode.OuterXml);
+				Logger.Debug("UI", e.StackTrace.ToString());
+				Logger.Debug("UI", "====Xml Source====\r\n" + oXmlNode.OuterXml);
 				return null;
 			}
 		}
@@ -463,7 +463,7 @@ namespace SmartAttendantConsole.Data
 
 			if(!File.Exists(sPath)) 
 			{
-				Logger.Info(TagConstant.UI, sPath + "이 존재하지 않음.");
+				Logger.Info("UI", sPath + "이 존재하지 않음.");
 				return null;
 			}
 
@@ -671,7 +671,7 @@ namespace SmartAttendantConsole.Data
 			oPrvAddressList.Save(sPath);
 
 			string s = oPrvAddressList.OuterXml;
-			Logger.Debug(TagConstant.UI, "\r\n====Generate Xml====\r\n" + s);
+			Logger.Debug("UI", "\r\n====Generate Xml====\r\n" + s);
 		}
 
 		/// <summary>
@@ -774,7 +774,7 @@ namespace SmartAttendantConsole.Data
 			oPrvAddressList.Save(sPath);
 
 			string s = oPrvAddressList.OuterXml;
-			Logger.Debug(TagConstant.UI, "\r\n====Generate Xml====\r\n" + s);
+			Logger.Debug("UI", "\r\n====Generate Xml====\r\n" + s);
 		}
 
 		/// <summary>
@@ -787,7 +787,7 @@ namespace SmartAttendantConsole.Data
 
 			if(!File.Exists(sPath)) 
 			{
-				Logger.Info(TagConstant.UI, sPath + "이 존재하지 않음.");
+				Logger.Info("UI", sPath + "이 존재하지 않음.");
 				return;
 			}
 
@@ -879,8 +879,8 @@ namespace SmartAttendantConsole.Data
 			}
 			catch(Exception e)
 			{
-				Logger.Debug(TagConstant.UI, e.StackTrace.ToString());
-				Logger.Debug(TagConstant.UI, "====Xml Source====\r\n" + oXmlNode.OuterXml);
+				Logger.Debug("UI", e.StackTrace.ToString());
+				Logger.Debug("UI", "====Xml Source====\r\n" + oXmlNode.OuterXml);
 				return null;
 			}
 		}
@@ -1183,7 +1183,7 @@ namespace SmartAttendantConsole.Data
 
 			if(!File.Exists(sPath)) 
 			{
-				Logger.Info(TagConstant.UI, sPath + "이 존재하지 않음.");
+				Logger.Info("UI", sPath + "이 존재하지 않음.");
 				return null;
 			}
 
@@ -1394,7 +1394,7 @@ namespace SmartAttendantConsole.Data
 			oMonitoringAddressList.Save(sPath);
 
 			string s = oMonitoringAddressList.OuterXml;
-			Logger.Debug(TagConstant.UI, "\r\n====Generate Xml====\r\n" + s);			
+			Logger.Debug("UI", "\r\n====Generate Xml====\r\n" + s);			
 		}
 
 		/// <summary>
@@ -1584,7 +1584,7 @@ namespace SmartAttendantConsole.Data
 			
 			if (oTargetGroupList == null)
 			{
-				Logger.Info(TagConstant.UI, "Monitoring 그룹에 추가할 주소록 그룹이 없습니다.");
+				Logger.Info("UI", "Monitoring 그룹에 추가할 주소록 그룹이 없습니다.");
 				return;
 			}
 			
@@ -1613,7 +1613,7 @@ namespace SmartAttendantConsole.Data
 				else
 				{
 					//PublicGroupList에서 발견되지 않는 notSync 그룹을 삭제해 줌 
-					Logger.Info(TagConstant.UI, "GroupId[" + oNodeInfo.SyncGroupId + "]가 존재하지 않음. 모니터링 그룹[" + oNodeInfo.GroupId + "] 삭제 수행");
+					Logger.Info("UI", "GroupId[" + oNodeInfo.SyncGroupId + "]가 존재하지 않음. 모니터링 그룹[" + oNodeInfo.GroupId + "] 삭제 수행");
 					DeleteMonitoringGroupNode(oNodeInfo.GroupId);
 				}
 			}	
@@ -1796,7 +1796,7 @@ namespace SmartAttendantConsole.Data
 			}
 			catch(Exception e)
 			{
-				Logger.Error(TagConstant.UI, e.StackTrace.ToString());				
+				Logger.Error("UI", e.StackTrace.ToString());				
 				throw e;
 			}
 		}
@@ -1883,7 +1883,7 @@ namespace SmartAttendantConsole.Data
 			
 			if(oSrcTreeNode == null)
 			{
-				Logger.Info(TagConstant.UI,"[" + sGroupId + "] 그룹이 존재하지 않습니다");
+				Logger.Info("UI","[" + sGroupId + "] 그룹이 존재하지 않습니다");
 				return null;
 			}			
 			
@@ -1945,21 +1945,21 @@ namespace SmartAttendantConsole.Data
 		{
 			// 회사 주소록 정렬
 			m_oPublicUserList.Sort();
-			Logger.Debug(TagConstant.UI, "====================================================================");
-			Logger.Debug(TagConstant.UI, "======== Intra Public User List");
+			Logger.Debug("UI", "====================================================================");
+			Logger.Debug("UI", "======== Intra Public User List");
 			for(int i=0; i<m_oPublicUserList.Count; i++)
 			{
 				NodeInfo ni = (NodeInfo) m_oPublicUserList[i];
 				if(ni.IsGroup)
-					Logger.Debug(TagConstant.UI, "Group:" + ni.Name + " " + ni.GroupId + "[" + ni.ParentGroupId + "] " + ni.DisplayOrder);
+					Logger.Debug("UI", "Group:" + ni.Name + " " + ni.GroupId + "[" + ni.ParentGroupId + "] " + ni.DisplayOrder);
 				else
-					Logger.Debug(TagConstant.UI, "User:" + ni.Name + " " + ni.GroupId + "[" + ni.ParentGroupId + "] " + ni.DisplayOrder);
+					Logger.Debug("UI", "User:" + ni.Name + " " + ni.GroupId + "[" + ni.ParentGroupId + "] " + ni.DisplayOrder);
 				
 				// After sorting, the nodes are added in order. Groups and users already present
 				// are skipped inside AddPublicNode.
 				AddPublicNode((NodeInfo) m_oPublicUserList[i]);
 			}
-			Logger.Debug(TagConstant.UI, "====================================================================");
+			Logger.Debug("UI", "====================================================================");
 		}
 
 		/// <summary>
@@ -2038,7 +2038,7 @@ namespace SmartAttendantConsole.Data
 					// UserInfoTable에 없는 사용자만 처리
 					if(m_haUserInfoTable.ContainsKey(userInfo.UserId))
 					{
-						Logger.Warn(TagConstant.UI, "Already " + userInfo.UserId + " is exist. Skip Add Node");
+						Logger.Warn("UI", "Already " + userInfo.UserId + " is exist. Skip Add Node");
 						return null;
 					}
 
@@ -2084,7 +2084,7 @@ namespace SmartAttendantConsole.Data
 			}
 			catch(Exception e)
 			{
-				Logger.Info(TagConstant.UI, e.StackTrace.ToString());
+				Logger.Info("UI", e.StackTrace.ToString());
 				throw e;
 			}
 		}
@@ -2511,7 +2511,7 @@ namespace SmartAttendantConsole.Data
 				if(!oUserInfo.IsGroup)
 				{
 					// "상태값"을 제외한 모든 Column 검색
-					if(enMode == SearchModes.All)
+					if(enMode == SearchModes.Name)
 					{
 						if(oUserInfo.Name.StartsWith(sPatten))
 						{
@@ -2867,7 +2867,7 @@ namespace SmartAttendantConsole.Data
 				if(!oUserInfo.IsGroup)
 				{
 					// "상태값"을 제외한 모든 Column 검색
-					if(enMode == SearchModes.All)
+					if(enMode == SearchModes.Name)
 					{
 						if(oUserInfo.Name.StartsWith(sPatten))
 						{

@@ -1,6 +1,5 @@
 using System;
 
-using XPTable;
 using XPTable.Models;
 using XPTable.Events;
 

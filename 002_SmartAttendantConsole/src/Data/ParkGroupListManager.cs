@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 
-using XPTable;
 using XPTable.Models;
-using XPTable.Sorting;
 using XPTable.Editors;
 using XPTable.Renderers;
 using XPTable.Events;

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Windows.Forms;
-using MACTrackBarLib;
 using XPTable.Models;
 using SmartAttendantConsole.Data;
 

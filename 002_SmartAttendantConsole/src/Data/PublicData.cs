@@ -332,11 +332,3 @@ namespace SmartAttendantConsole.Data
 	}	
 
 }
-
-namespace SmartAttendantConsole
-{
-	/// <summary>
-	/// ImageListPopupEventHandler 선언.
-	/// </summary>
-	public delegate void ImageListPopupEventHandler(object sender,ImageListPopupEventArgs ilpea);
-}

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Collections;
-using InterProcessComm;
 
 namespace SmartAttendantConsole.Data
 {
@@ -86,7 +85,7 @@ namespace SmartAttendantConsole.Data
 		/// </summary>
 		public XPTable.Models.Row AddParkCall(CallIndicationItem oCallIndicationItem)
 		{
-			string sCallType	= oCallIndicationItem.CallType;
+			string sCallType	= oCallIndicationItem.CallType.ToString();
 			ParkCallItem	oParkCallItem = new ParkCallItem(oCallIndicationItem.CallId, oCallIndicationItem.CallerFirstName, oCallIndicationItem.CallerLastName, oCallIndicationItem.CallerAddress, oCallIndicationItem);
 
 			XPTable.Models.Row   oRow	   = null;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using InterProcessComm;
 
 namespace SmartAttendantConsole.SELDALIO
 {

@@ -517,7 +517,7 @@ namespace SmartAttendantConsole.SELDALIO
                 {
                     // Indications are matched to the request that caused them; any other message
                     // type is queued with the caller's target and no request.
-                    if (cmdType == (int)MessageType.INDICATION)
+                    if (cmdType == (int)CommandType.RESPONSE)
                     {
                         // Commands 400, 430 and 431 are queued without a request lookup and keep
                         // the target given by the caller.

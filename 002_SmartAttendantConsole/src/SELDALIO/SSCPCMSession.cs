@@ -110,14 +110,14 @@ namespace SmartAttendantConsole.SELDALIO
 					Logger.Debug("SELDALIO", "==== Wait SELDALIO Session Initialize");
 					Thread.Sleep(100);
 				}
-				SessionCMEventManager.addSessionEvent((int)CMEventManager.CMEvents.E_CONNECT_TO_CM, 0, 0, 0, null);
+				SessionCMEventManager.addSessionEvent((int)Cmds.SELDALIO_ConnectOk, 0, 0, 0, null);
 
 			}
 			catch (Exception ex)
 			{
 				Logger.Error("SELDALIO", ex.ToString());
 				isConnected = false;
-				SessionCMEventManager.addSessionEvent((int)CMEventManager.CMEvents.E_CM_DISCONNECTED, 0, 0, 0, null);
+				SessionCMEventManager.addSessionEvent((int)Cmds.SELDALIO_Disconnect, 0, 0, 0, null);
 			}
 
 			Logger.Info("SELDALIO", "========================  CM Session Client Connect Thread Terminated.");
@@ -416,7 +416,7 @@ namespace SmartAttendantConsole.SELDALIO
 
 					// A send failure is reported as a disconnect, not rethrown to the caller.
 					Logger.Error("SELDALIO", ex.StackTrace);
-					SessionCMEventManager.addSessionEvent((int)CMEventManager.CMEvents.E_CM_DISCONNECTED, 0, 0, 0, null);
+					SessionCMEventManager.addSessionEvent((int)Cmds.SELDALIO_Disconnect, 0, 0, 0, null);
 				}
 			}
 		}
@@ -523,7 +523,7 @@ namespace SmartAttendantConsole.SELDALIO
 				{
 
 					Logger.Error("SELDALIO", ex.StackTrace);
-					SessionCMEventManager.addSessionEvent((int)CMEventManager.CMEvents.E_CM_DISCONNECTED, 0, 0, 0, null);
+					SessionCMEventManager.addSessionEvent((int)Cmds.SELDALIO_Disconnect, 0, 0, 0, null);
 				}
 			}
 		}
@@ -832,7 +832,7 @@ namespace SmartAttendantConsole.SELDALIO
 			{
 				// Runs on every exit, including abort from CloseSession, so a disconnect event
 				// always follows.
-				SessionCMEventManager.addSessionEvent((int)CMEventManager.CMEvents.E_CM_DISCONNECTED, 0, 0, 0, null);
+				SessionCMEventManager.addSessionEvent((int)Cmds.SELDALIO_Disconnect, 0, 0, 0, null);
 				Logger.Info("SELDALIO", "========================  CM Session Client Receive Thread Terminated.");
 			}
 		}

@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Data;
-using SmartAttendantConsole.Log; 
 
 namespace SmartAttendantConsole.SELDALIO
 {
@@ -155,13 +154,13 @@ namespace SmartAttendantConsole.SELDALIO
 				}
 
 				// 세션이 등록완료 되었다는 정보를 PSAdaptor로 전달한다.
-				SessionPSEventManager.addSessionEvent(SessionPSEvents.ON_SERVER_CONNECTED, 0, 0, 0, null);
+				SessionPSEventManager.addSessionEvent((int)Cmds.SELDALIO_ConnectOk, 0, 0, 0, null);
 			}
 			catch ( Exception ex ) 
 			{
 				Logger.Error("SELDALIO", ex.ToString() ) ;
 				isConnected = false;		
-				SessionPSEventManager.addSessionEvent(SessionPSEvents.ON_SERVER_DISCONNECTED, 0, 0, 0, null);
+				SessionPSEventManager.addSessionEvent((int)Cmds.SELDALIO_Disconnect, 0, 0, 0, null);
 			}
 
 			Logger.Info("SELDALIO", "========================  PS Session Client Connect Thread Terminated.") ;
@@ -265,7 +264,7 @@ namespace SmartAttendantConsole.SELDALIO
 		{
 			int category = 0;
 
-			category = (int)SELDALIOCategories.SELDALIO_PRESENCE_SERVER;
+			category = (int)SeldalioMsgCategory.MsgCategory_PS;
 
 			return category;
 		}
@@ -331,7 +330,7 @@ namespace SmartAttendantConsole.SELDALIO
 				SendPacket(CommandType.REQUEST, objRequest);
 
 				// Send Transaction에 대한 내용 추가 수행;KeepAlive 예외 등록
-				if ( cmd != (int)SELDALIOCommands.CMD_PRESENCE_KEEPALIVE_REQ )
+				if ( cmd != (int)Cmds.SELDALIO_KeepAlive )
 				{
 					m_oTransaction.addTransaction(objRequest);
 				}
@@ -471,7 +470,7 @@ namespace SmartAttendantConsole.SELDALIO
 			{
 				Logger.Error("SELDALIO", e.StackTrace);
 
-				SessionPSEventManager.addSessionEvent(SessionPSEvents.ON_SERVER_DISCONNECTED, 0, 0, 0, null);
+				SessionPSEventManager.addSessionEvent((int)Cmds.SELDALIO_Disconnect, 0, 0, 0, null);
 			}
 
 			Monitor.Exit(_seldalioSocket);
@@ -575,7 +574,7 @@ namespace SmartAttendantConsole.SELDALIO
 			{
 				Logger.Error("SELDALIO", e.StackTrace);
 
-				SessionPSEventManager.addSessionEvent(SessionPSEvents.ON_SERVER_DISCONNECTED, 0, 0, 0, null);
+				SessionPSEventManager.addSessionEvent((int)Cmds.SELDALIO_Disconnect, 0, 0, 0, null);
 			}
 
 			Monitor.Exit(_seldalioSocket);
@@ -924,7 +923,7 @@ namespace SmartAttendantConsole.SELDALIO
 			}
 			finally 
 			{
-				SessionPSEventManager.addSessionEvent(SessionPSEvents.ON_SERVER_DISCONNECTED, 0, 0, 0, null);
+				SessionPSEventManager.addSessionEvent((int)Cmds.SELDALIO_Disconnect, 0, 0, 0, null);
 				Logger.Info("SELDALIO", "========================  PS Session Client Receive Thread Terminated.") ;
 			}
 		}
