@@ -34,6 +34,12 @@ namespace StandIn
 
 		void HandleCM(Session oSession, Request oReq)
 		{
+			// The console keeps every message but 217 until a response with its message id comes back
+			// (and sends it again); notifications, the prompt answer and the keep-alive get an empty one.
+			if (oReq.m_nCmd != 217 && (oReq.m_oXml == null || oReq.m_oXml.Name != "Request"))
+			{
+				Send(oSession, 1, oReq.m_nCmd, oReq.m_nMsgId, oReq.m_nMsgId, HEAD + TAIL);
+			}
 			if (oReq.m_nCmd == 201)
 			{
 				CMLogin(oSession, oReq);
@@ -54,9 +60,6 @@ namespace StandIn
 					Reply(oSession, oReq, 0, "");
 					Log("CM logout: " + oSession.m_oUser.m_sId);
 					oSession.m_oUser = null;
-					break;
-				case 10:    // KeepAlive: a body that parses to nothing, as a bare header would wait in the console
-					Send(oSession, 1, 10, oReq.m_nMsgId, oReq.m_nMsgId, HEAD + TAIL);
 					break;
 				case 14:    // SoftKeySet
 					{

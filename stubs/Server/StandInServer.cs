@@ -25,6 +25,7 @@ namespace StandIn
 		public string m_sNonce = "";        // key of a pending MD5 challenge
 		public User m_oPhotoUser;           // PS: whose photo the next UserPhotoInfo pages
 		public int m_nPhotoPage;
+		public uint m_nLastMsgId;
 	}
 
 	/// <summary>One frame from a console: the header fields and the message element of its body.</summary>
@@ -177,6 +178,14 @@ namespace StandIn
 						{
 							Log((oSession.m_bCM ? "CM" : "PS") + " " + oSession.m_nId + " <- " + oReq.m_nCmd + " " + Encoding.UTF8.GetString(aBody));
 						}
+						// The console files a message after sending it, so a quick response can miss it and
+						// the message comes again with its old message id: answer again, handle once.
+						if (oReq.m_nMsgId != 0 && oReq.m_nMsgId <= oSession.m_nLastMsgId)
+						{
+							Send(oSession, 1, oReq.m_nCmd, oReq.m_nMsgId, oSession.m_bCM ? oReq.m_nMsgId : oReq.m_nKey, oSession.m_bCM ? HEAD + TAIL : "");
+							continue;
+						}
+						oSession.m_nLastMsgId = oReq.m_nMsgId;
 						if (oSession.m_bCM)
 						{
 							HandleCM(oSession, oReq);
