@@ -29,18 +29,25 @@ build_if_needed() {
 build_if_needed "$APP_PROJECT" "$APP_EXE" 001_apshare 002_SmartAttendantConsole stubs/Controls stubs/Win32
 build_if_needed "$SERVER_PROJECT" "$SERVER_EXE" stubs/Server
 
+# True when a socket listens on port $1 (state 0A in /proc/net/tcp).
+listening() {
+    awk -v sPort=":$(printf '%04X' "$1")" '$4 == "0A" && substr($2, length($2) - 4) == sPort { bFound = 1 } END { exit !bFound }' /proc/net/tcp
+}
+for PORT in "$PS_PORT" "$CM_PORT"; do
+    if listening "$PORT"; then
+        echo "Port $PORT is in use by another program; the console's servers are set to $PS_PORT and $CM_PORT." >&2
+        exit 1
+    fi
+done
+
 # The explicit 0<&0 keeps this script's standard input for the background server.
 mono "$SERVER_EXE" "$PS_PORT" "$CM_PORT" 0<&0 &
 SERVER_PID=$!
 trap 'kill "$SERVER_PID" 2>/dev/null || true' EXIT
 trap 'exit 130' INT TERM
 
-# Waits until both ports are listening (state 0A in /proc/net/tcp), so the first login finds them.
-for _ in $(seq 1 100); do
-    LISTENING=$(awk '$4 == "0A" { print $2 }' /proc/net/tcp)
-    if grep -qi ":$(printf '%04X' "$PS_PORT")\$" <<<"$LISTENING" && grep -qi ":$(printf '%04X' "$CM_PORT")\$" <<<"$LISTENING"; then
-        break
-    fi
+# Waits until both ports listen, so the first login finds the server.
+until listening "$PS_PORT" && listening "$CM_PORT"; do
     kill -0 "$SERVER_PID" 2>/dev/null || { echo "The stand-in server did not start." >&2; exit 1; }
     sleep 0.1
 done

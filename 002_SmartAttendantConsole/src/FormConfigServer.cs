@@ -103,7 +103,6 @@ namespace SmartAttendantConsole
 			// m_btnOk
 			// 
 			this.m_btnOk.BackColor = System.Drawing.Color.Transparent;
-			this.m_btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.m_btnOk.Font = new System.Drawing.Font("Arial", 9F);
 			this.m_btnOk.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.m_btnOk.Location = new System.Drawing.Point(234, 93);

@@ -345,7 +345,9 @@ namespace SmartAttendantConsole
 			}
 
 			// Subscribed only after the login check; replies to the requests below arrive through
-			// this handler.
+			// this handler. The window handle is made first, because a reply that comes before
+			// ShowDialog would otherwise fail in BeginInvoke.
+			CreateHandle();
 			SessionCMEventManager.SessionEvent +=new SmartAttendantConsole.SELDALIO.SessionCMEventManager._sessionEvent(SessionEvent);
 			
 			// Without a terminal the address combo stays empty. The forward and call-waiting
@@ -802,13 +804,13 @@ namespace SmartAttendantConsole
 				{
 					// Adds or removes the per-user Windows Run entry so the console starts at
 					// logon. Both branches must use the same value name.
-					oRegistryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
+					oRegistryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
 					oRegistryKey.SetValue("SmartAttendantConsole", System.Windows.Forms.Application.ExecutablePath);
 					oRegistryKey.Close();
 				}
 				else
 				{
-					oRegistryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
+					oRegistryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
 					// false: no exception when the value does not exist.
 					oRegistryKey.DeleteValue("SmartAttendantConsole", false);
 					oRegistryKey.Close();
@@ -971,6 +973,7 @@ namespace SmartAttendantConsole
 					if (oPhoneAddressItem.CallWaitingChanged)
 					{
 						SSCPCMProvider.SeldalioReqCallWatingSet(oPhoneAddressItem.Address, oPhoneAddressItem.CallWaitEnable, 0);
+						m_nRequestCount++;
 					}
 
 					if (m_nRequestCount == 0)
@@ -3362,16 +3365,19 @@ namespace SmartAttendantConsole
 			// 
 			this.m_tsmiCMAdd.Name = "m_tsmiCMAdd";
 			resources.ApplyResources(this.m_tsmiCMAdd, "m_tsmiCMAdd");
+			this.m_tsmiCMAdd.Click += new System.EventHandler(this.m_tsmiCMAdd_Click);
 			// 
 			// m_tsmiCMModify
 			// 
 			this.m_tsmiCMModify.Name = "m_tsmiCMModify";
 			resources.ApplyResources(this.m_tsmiCMModify, "m_tsmiCMModify");
+			this.m_tsmiCMModify.Click += new System.EventHandler(this.m_tsmiCMModify_Click);
 			// 
 			// m_tsmiCMRemove
 			// 
 			this.m_tsmiCMRemove.Name = "m_tsmiCMRemove";
 			resources.ApplyResources(this.m_tsmiCMRemove, "m_tsmiCMRemove");
+			this.m_tsmiCMRemove.Click += new System.EventHandler(this.m_tsmiCMDelete_Click);
 			// 
 			// m_oTMCallManager
 			// 
@@ -3485,16 +3491,19 @@ namespace SmartAttendantConsole
 			// 
 			this.m_tsmiPSAdd.Name = "m_tsmiPSAdd";
 			resources.ApplyResources(this.m_tsmiPSAdd, "m_tsmiPSAdd");
+			this.m_tsmiPSAdd.Click += new System.EventHandler(this.m_tsmiPSAdd_Click);
 			// 
 			// m_tsmiPSModify
 			// 
 			this.m_tsmiPSModify.Name = "m_tsmiPSModify";
 			resources.ApplyResources(this.m_tsmiPSModify, "m_tsmiPSModify");
+			this.m_tsmiPSModify.Click += new System.EventHandler(this.m_tsmiPSModify_Click);
 			// 
 			// m_tsmiPSRemove
 			// 
 			this.m_tsmiPSRemove.Name = "m_tsmiPSRemove";
 			resources.ApplyResources(this.m_tsmiPSRemove, "m_tsmiPSRemove");
+			this.m_tsmiPSRemove.Click += new System.EventHandler(this.m_tsmiPSRemove_Click);
 			// 
 			// m_oTMPresenceServer
 			// 
@@ -3631,6 +3640,7 @@ namespace SmartAttendantConsole
 			this.MinimizeBox = false;
 			this.Name = "FormConfiguration";
 			this.ShowInTaskbar = false;
+			this.Closed += new System.EventHandler(this.EnvConfigFrm_Closed);
 			this.m_tabConfigFeature.ResumeLayout(false);
 			this.m_tpGeneral.ResumeLayout(false);
 			this.m_pnlGeneral.ResumeLayout(false);

@@ -44,6 +44,7 @@ namespace SmartAttendantConsole
 
 		private void InitializeComponent()
 		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormFavorite));
 			this.m_lblName = new System.Windows.Forms.Label();
 			this.m_lblPhoneNumber = new System.Windows.Forms.Label();
 			this.m_lblDescription = new System.Windows.Forms.Label();
@@ -56,69 +57,51 @@ namespace SmartAttendantConsole
 			// 
 			// m_lblName
 			// 
-			this.m_lblName.Location = new System.Drawing.Point(12, 15);
+			resources.ApplyResources(this.m_lblName, "m_lblName");
 			this.m_lblName.Name = "m_lblName";
-			this.m_lblName.Size = new System.Drawing.Size(90, 20);
-			this.m_lblName.Text = "Name";
 			// 
 			// m_tbName
 			// 
-			this.m_tbName.Location = new System.Drawing.Point(108, 12);
+			resources.ApplyResources(this.m_tbName, "m_tbName");
 			this.m_tbName.Name = "m_tbName";
-			this.m_tbName.Size = new System.Drawing.Size(220, 20);
-			this.m_tbName.TabIndex = 0;
 			// 
 			// m_lblPhoneNumber
 			// 
-			this.m_lblPhoneNumber.Location = new System.Drawing.Point(12, 43);
+			resources.ApplyResources(this.m_lblPhoneNumber, "m_lblPhoneNumber");
 			this.m_lblPhoneNumber.Name = "m_lblPhoneNumber";
-			this.m_lblPhoneNumber.Size = new System.Drawing.Size(90, 20);
-			this.m_lblPhoneNumber.Text = "Phone number";
 			// 
 			// m_tbPhoneNumber
 			// 
-			this.m_tbPhoneNumber.Location = new System.Drawing.Point(108, 40);
+			resources.ApplyResources(this.m_tbPhoneNumber, "m_tbPhoneNumber");
 			this.m_tbPhoneNumber.Name = "m_tbPhoneNumber";
-			this.m_tbPhoneNumber.Size = new System.Drawing.Size(220, 20);
-			this.m_tbPhoneNumber.TabIndex = 1;
 			// 
 			// m_lblDescription
 			// 
-			this.m_lblDescription.Location = new System.Drawing.Point(12, 71);
+			resources.ApplyResources(this.m_lblDescription, "m_lblDescription");
 			this.m_lblDescription.Name = "m_lblDescription";
-			this.m_lblDescription.Size = new System.Drawing.Size(90, 20);
-			this.m_lblDescription.Text = "Description";
 			// 
 			// m_tbDescription
 			// 
-			this.m_tbDescription.Location = new System.Drawing.Point(108, 68);
+			resources.ApplyResources(this.m_tbDescription, "m_tbDescription");
 			this.m_tbDescription.Name = "m_tbDescription";
-			this.m_tbDescription.Size = new System.Drawing.Size(220, 20);
-			this.m_tbDescription.TabIndex = 2;
 			// 
 			// m_btnOk
 			// 
 			this.m_btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.m_btnOk.Location = new System.Drawing.Point(172, 104);
+			resources.ApplyResources(this.m_btnOk, "m_btnOk");
 			this.m_btnOk.Name = "m_btnOk";
-			this.m_btnOk.Size = new System.Drawing.Size(75, 23);
-			this.m_btnOk.TabIndex = 3;
-			this.m_btnOk.Text = "OK";
 			// 
 			// m_btnCancel
 			// 
 			this.m_btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.m_btnCancel.Location = new System.Drawing.Point(253, 104);
+			resources.ApplyResources(this.m_btnCancel, "m_btnCancel");
 			this.m_btnCancel.Name = "m_btnCancel";
-			this.m_btnCancel.Size = new System.Drawing.Size(75, 23);
-			this.m_btnCancel.TabIndex = 4;
-			this.m_btnCancel.Text = "Cancel";
 			// 
 			// FormFavorite
 			// 
 			this.AcceptButton = this.m_btnOk;
 			this.CancelButton = this.m_btnCancel;
-			this.ClientSize = new System.Drawing.Size(340, 139);
+			resources.ApplyResources(this, "$this");
 			this.Controls.Add(this.m_lblName);
 			this.Controls.Add(this.m_tbName);
 			this.Controls.Add(this.m_lblPhoneNumber);
@@ -132,8 +115,6 @@ namespace SmartAttendantConsole
 			this.MinimizeBox = false;
 			this.Name = "FormFavorite";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Favorite";
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

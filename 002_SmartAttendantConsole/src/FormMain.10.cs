@@ -218,6 +218,8 @@ namespace SmartAttendantConsole
             // The CM session handler is registered before the soft key or park group request is
             // sent, so a reply that comes back quickly is not missed.
             SessionCMEventManager.SessionEvent += new SessionCMEventManager._sessionEvent(this.CMSessionEvent);
+            // The CM login has completed: KeepAlive goes out at the period it computed.
+            KeepAliveTimerEnable(m_oAttendantConsoleInfoManager.KeepAliveTime, true);
             // A console with a call device asks for soft keys. One without asks only for the park
             // group list.
             if (m_oAttendantConsoleInfoManager.HasTerminal)
@@ -455,7 +457,7 @@ namespace SmartAttendantConsole
         {
             m_tbFirstName.Text = "";
             m_tbLastName.Text = "";
-            m_tbNumber.Text = "";
+            m_tbPhoneNumber.Text = "";
             m_tbDepartment.Text = "";
         }
 

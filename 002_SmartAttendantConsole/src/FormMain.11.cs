@@ -636,6 +636,8 @@ namespace SmartAttendantConsole
 					{
 						DeleteTableRow(this.m_oTableModelFavorite, item);
 					}
+
+					m_oFavoriteListManager.SaveFavoriteListToLocal();
 				}
 			}
 		}
@@ -678,7 +680,7 @@ namespace SmartAttendantConsole
 					m_btnF5.PerformClick();
 					return;
 				case Keys.F6:
-					m_btnF4.PerformClick();
+					m_btnF6.PerformClick();
 					return;
 				case Keys.F7:
 					m_btnF7.PerformClick();

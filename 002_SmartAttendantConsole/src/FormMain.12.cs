@@ -600,6 +600,7 @@ namespace SmartAttendantConsole
             this.m_lbDialList.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.m_lbDialList, "m_lbDialList");
             this.m_lbDialList.Name = "m_lbDialList";
+            this.m_lbDialList.MouseDown += new System.Windows.Forms.MouseEventHandler(this.m_lbDialList_MouseDown);
             // 
             // m_pbTerminalStatus
             // 

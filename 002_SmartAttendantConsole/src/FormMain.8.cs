@@ -332,9 +332,9 @@ namespace SmartAttendantConsole
                 return;
             }
 
-            for (int i = 0; i < m_cmsTerminal.Items.Count; i++)
+            for (int i = 0; i < m_cmsAddress.Items.Count; i++)
             {
-                ToolStripMenuItem oItem = (ToolStripMenuItem)m_cmsTerminal.Items[i];
+                ToolStripMenuItem oItem = (ToolStripMenuItem)m_cmsAddress.Items[i];
                 oItem.CheckState = CheckState.Unchecked;
             }
 

@@ -464,13 +464,15 @@ namespace SmartAttendantConsole
 
 			Button oSoftKeyBtn = (sender as Button);
 
-			// Only a button whose text is exactly ">>" pages. Every other button sends its
-			// SoftKeyButton to the server as a soft-key event.
-			if(oSoftKeyBtn.Text == ">>")
+			// The paging button, captioned ">>(F7)", shows the next page of the same group, so the
+			// current group is forgotten first. Every other button sends its SoftKeyButton to the
+			// server as a soft-key event.
+			if(oSoftKeyBtn.Text == ">>(F7)")
 			{
 				SoftKeyButton oSoftKey = (SoftKeyButton)oSoftKeyBtn.Tag;
 
 				m_nSoftKeyMoreCount++;
+				m_oCurrentSoftKeyGroup = null;
 
 				DisplaySoftKeyGroup(oSoftKey._callId,oSoftKey._groupId);
 			}

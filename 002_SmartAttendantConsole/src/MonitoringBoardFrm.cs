@@ -1996,6 +1996,7 @@ namespace SmartAttendantConsole
 					m_cmiMonitoringUserCallToHome.Enabled				= true;
 					m_cmiMonitoringUserSendMail.Enabled					= true;
 					m_cmiMonitoringUserConference.Enabled				= true;
+					m_cmiMonitoringUserProfile.Enabled					= true;
 					m_cmiMonitoringUserRemove.Enabled					= true;
 
 					m_oSelectedMonitoringItem							= oMonitoringItem;
@@ -2287,13 +2288,14 @@ namespace SmartAttendantConsole
 			// a zero count, as in "Name(0)".
 			string sGroupDN = "ou=" + sGroupName + ",ou=" + m_oAttendantConsoleInfoManager.UserId + ",ou=monitoring,ou=addresses,ou=messenger,dc=minetor,dc=com";
 			string sGroupDisplayName = sGroupName + "(0)";
-			NodeInfo oNodeInfo = new NodeInfo(sGroupDN, sGroupDisplayName, true);
+			NodeInfo oNodeInfo = new NodeInfo(sGroupDN, sGroupName, true);
 
 			TreeNode oTreeNode	= m_oIntraListManager.AddMonitoringNode(oNodeInfo);
 			m_oIntraListManager.AddMonitoringItem(oNodeInfo, m_ImgListStatus, m_ImgListCallType, m_ImgListPhoneType, m_ImgListMonitoringStatusFocused, m_ImgListMonitoringStatus);
 
 			if (oTreeNode != null)
 			{
+				oTreeNode.Text = sGroupDisplayName;
 				// The handler runs on the UI thread, so the node is added synchronously and the
 				// button rebuild that follows already includes the new group.
 				AddTreeNodeEx(m_tvGroupList, oTreeNode);
@@ -2355,8 +2357,9 @@ namespace SmartAttendantConsole
 		{
 			if (m_tvGroupList.SelNode != null)
 			{
-				// Only a group with no child nodes may be deleted.
-				if (m_tvGroupList.SelNode.Nodes.Count > 0)
+				// Only a group with no members may be deleted.
+				ArrayList oUsers = m_oIntraListManager.GetMonitoringGroup(((NodeInfo)m_tvGroupList.SelNode.Tag).GroupId);
+				if (oUsers != null && oUsers.Count > 0)
 				{
 					string sMessage = ("You can only delete groups that are empty\r\n\r\nPlease move all users in this group to another group\t\t");
 					MessageBox.Show(this, sMessage, "Group Delete", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -2460,16 +2463,16 @@ namespace SmartAttendantConsole
 
 		private void m_cmiMonitoringUserCallToMobile_Click(object sender, EventArgs e)
 		{
-			// The selected tree node's Tag must be a UserInfo, because the dialling branches cast
-			// it directly. The external prefix, when enabled and set, goes in front of the stored
-			// number. When enabled but empty, the configuration dialog opens instead of dialling.
-			if (m_tvGroupList.SelNode != null)
+			// The number is the right-clicked tile's user's. The external prefix, when enabled and
+			// set, goes in front of the stored number. When enabled but empty, the configuration
+			// dialog opens instead of dialling.
+			if (m_oSelectedMonitoringItem != null)
 			{
 				// if using external prefix, should configure external prefix number
 				if (m_oAttendantConsoleInfoManager.IsUseExternalPrefix 
 					&& m_oAttendantConsoleInfoManager.ExternalPrefix.Length > 0)
 				{
-					UserInfo oUserInfo			= (UserInfo)m_tvGroupList.SelNode.Tag;
+					UserInfo oUserInfo			= m_oSelectedMonitoringItem.UserInfo;
 					int nTerminalId				= m_oAttendantConsoleInfoManager.DefaultTerminalId;
 					string sSourcePhoneNumber	= m_oAttendantConsoleInfoManager.DefaultPhoneNumber;
 					string sDestPhoneNumber		= m_oAttendantConsoleInfoManager.ExternalPrefix + oUserInfo.MobilePhoneNumber;
@@ -2493,7 +2496,7 @@ namespace SmartAttendantConsole
 				}
 				else
 				{
-					UserInfo oUserInfo			= (UserInfo)m_tvGroupList.SelNode.Tag;
+					UserInfo oUserInfo			= m_oSelectedMonitoringItem.UserInfo;
 					int nTerminalId				= m_oAttendantConsoleInfoManager.DefaultTerminalId;
 					string sSourcePhoneNumber	= m_oAttendantConsoleInfoManager.DefaultPhoneNumber;
 					string sDestPhoneNumber		= oUserInfo.MobilePhoneNumber;
@@ -2505,13 +2508,13 @@ namespace SmartAttendantConsole
 
 		private void m_cmiMonitoringUserCallToHome_Click(object sender, EventArgs e)
 		{
-			if (m_tvGroupList.SelNode != null)
+			if (m_oSelectedMonitoringItem != null)
 			{
 				// if using external prefix, should configure external prefix number
 				if (m_oAttendantConsoleInfoManager.IsUseExternalPrefix 
 					&& m_oAttendantConsoleInfoManager.ExternalPrefix.Length > 0)
 				{
-					UserInfo oUserInfo			= (UserInfo)m_tvGroupList.SelNode.Tag;
+					UserInfo oUserInfo			= m_oSelectedMonitoringItem.UserInfo;
 					int nTerminalId				= m_oAttendantConsoleInfoManager.DefaultTerminalId;
 					string sSourcePhoneNumber	= m_oAttendantConsoleInfoManager.DefaultPhoneNumber;
 					string sDestPhoneNumber		= m_oAttendantConsoleInfoManager.ExternalPrefix + oUserInfo.HomePhoneNumber;
@@ -2534,7 +2537,7 @@ namespace SmartAttendantConsole
 				}
 				else
 				{
-					UserInfo oUserInfo			= (UserInfo)m_tvGroupList.SelNode.Tag;
+					UserInfo oUserInfo			= m_oSelectedMonitoringItem.UserInfo;
 					int nTerminalId				= m_oAttendantConsoleInfoManager.DefaultTerminalId;
 					string sSourcePhoneNumber	= m_oAttendantConsoleInfoManager.DefaultPhoneNumber;
 					string sDestPhoneNumber		= oUserInfo.HomePhoneNumber;
@@ -2546,23 +2549,15 @@ namespace SmartAttendantConsole
 
 		private void m_cmiMonitoringUserSendMail_Click(object sender, EventArgs e)
 		{
-			if (m_tvGroupList.SelNodes != null)
+			if (m_oSelectedMonitoringItem != null)
 			{
 				StringBuilder oBuilder = new StringBuilder();
-				UserInfo oUserInfo = null;
+				UserInfo oUserInfo = m_oSelectedMonitoringItem.UserInfo;
 
-				ArrayList arrSelectedNodes = new ArrayList(m_tvGroupList.SelNodes.Values);
-				foreach (MWTreeNodeWrapper oLoopSelected in arrSelectedNodes)
+				// Without an e-mail address, an empty "mailto:" is opened.
+				if (oUserInfo.EmailAddress.Length > 0)
 				{
-					oUserInfo = (UserInfo)oLoopSelected.Node.Tag;
-					// Only users with an e-mail address are included, joined by ";", as in
-					// "a@x;b@y". If none qualify, an empty "mailto:" is opened.
-					if (oUserInfo.EmailAddress.Length > 0)
-					{
-						if (oBuilder.Length != 0)
-							oBuilder.Append(";");
-						oBuilder.Append(oUserInfo.EmailAddress);
-					}
+					oBuilder.Append(oUserInfo.EmailAddress);
 				}
 
 				Process.Start("mailto:" + oBuilder.ToString());
@@ -2619,17 +2614,16 @@ namespace SmartAttendantConsole
 
 						else
 						{
-							UserInfo oCheckUserExist = null;
-							// A user already in the target group ends the handler.
-							for(int i=0; i< oTargetTreeNode.Nodes.Count; i++)
+							bool bIsUserExist = false;
+							// A user already in the target group is skipped.
+							ArrayList arrTargetItems = m_oIntraListManager.GetMonitoringGroup(oTargetNodeInfo.GroupId);
+							for(int i=0; i< arrTargetItems.Count; i++)
 							{
-								oCheckUserExist = oTargetTreeNode.Nodes[i].Tag as UserInfo;
-								if (oCheckUserExist != null)
-								{
-									if (oCheckUserExist.UserId.CompareTo(oSourceNodeInfo.UserId) == 0)
-										return;
-								}
+								if (((MonitoringItem)arrTargetItems[i]).UserInfo.UserId.CompareTo(oSourceNodeInfo.UserId) == 0)
+									bIsUserExist = true;
 							}
+							if (bIsUserExist)
+								continue;
 
 							TreeNode oMonitoringGroupNode = m_oIntraListManager.GetMonitoringGroupNode(oTargetNodeInfo.GroupId);
 							NodeInfo oUserNodeInfo = m_oIntraListManager.GetUserInfo(oSourceNodeInfo.UserId);
@@ -2674,16 +2668,15 @@ namespace SmartAttendantConsole
 
 						else
 						{
-							UserInfo oCheckUserExist = null;
-							for(int i=0; i< oTargetTreeNode.Nodes.Count; i++)
+							bool bIsUserExist = false;
+							ArrayList arrTargetItems = m_oIntraListManager.GetMonitoringGroup(oTargetNodeInfo.GroupId);
+							for(int i=0; i< arrTargetItems.Count; i++)
 							{
-								oCheckUserExist = oTargetTreeNode.Nodes[i].Tag as UserInfo;
-								if (oCheckUserExist != null)
-								{
-									if (oCheckUserExist.UserId.CompareTo(oSourceNodeInfo.UserId) == 0)
-										return;
-								}
+								if (((MonitoringItem)arrTargetItems[i]).UserInfo.UserId.CompareTo(oSourceNodeInfo.UserId) == 0)
+									bIsUserExist = true;
 							}
+							if (bIsUserExist)
+								continue;
 
 							TreeNode oMonitoringGroupNode = m_oIntraListManager.GetMonitoringGroupNode(oTargetNodeInfo.GroupId);
 							NodeInfo oUserNodeInfo = m_oIntraListManager.GetUserInfo(oSourceNodeInfo.UserId);
@@ -2768,9 +2761,9 @@ namespace SmartAttendantConsole
 
 		private void m_cmiMonitoringUserProfile_Click(object sender, EventArgs e)
 		{
-			if (m_tvGroupList.SelNode != null)
+			if (m_oSelectedMonitoringItem != null)
 			{
-				UserInfo oUserInfo = (UserInfo)m_tvGroupList.SelNode.Tag;
+				UserInfo oUserInfo = m_oSelectedMonitoringItem.UserInfo;
 		
 				UserProfileFrm oFrm = new UserProfileFrm(oUserInfo.UserId, oUserInfo.GroupId, false);
 				
@@ -2780,28 +2773,23 @@ namespace SmartAttendantConsole
 
 		private void m_cmiMonitoringUserConference_Click(object sender, EventArgs e)
 		{
-			if (m_tvGroupList.SelNodes != null)
+			if (m_oSelectedMonitoringItem != null)
 			{
 				ArrayList arrNumbers		= new ArrayList();
-				UserInfo oUserInfo			= null;
+				UserInfo oUserInfo			= m_oSelectedMonitoringItem.UserInfo;
 				
 				string sPhoneNumber = string.Empty;
 
-				ArrayList arrSelectedNodes	= new ArrayList(m_tvGroupList.SelNodes.Values);
-				foreach (MWTreeNodeWrapper oWrapper in arrSelectedNodes)
+				if (oUserInfo != null && oUserInfo.AddressList.Count > 0)
 				{
-					oUserInfo = oWrapper.Node.Tag as UserInfo;
-					if (oUserInfo != null && oUserInfo.AddressList.Count > 0)
-					{
-						AddressInfo oAddressInfo = ((AddressInfo)oUserInfo.AddressList[0]);
-						sPhoneNumber = oAddressInfo.Address;
+					AddressInfo oAddressInfo = ((AddressInfo)oUserInfo.AddressList[0]);
+					sPhoneNumber = oAddressInfo.Address;
 
-						// Each selected user contributes only their first address. The operator's
-						// own default number is left out.
-						if (sPhoneNumber.CompareTo(m_oAttendantConsoleInfoManager.DefaultPhoneNumber) != 0)
-						{
-							arrNumbers.Add(sPhoneNumber);
-						}
+					// The tile's user contributes only their first address. The operator's own
+					// default number is left out.
+					if (sPhoneNumber.CompareTo(m_oAttendantConsoleInfoManager.DefaultPhoneNumber) != 0)
+					{
+						arrNumbers.Add(sPhoneNumber);
 					}
 				}
 
@@ -2809,8 +2797,8 @@ namespace SmartAttendantConsole
 				{
 					if (m_oAttendantConsoleInfoManager.ConferenceAccessCode.Length > 0)
 					{
-						// The access code always goes first. Code "8" with users at 201 and 202
-						// sends ["8","201","202"].
+						// The access code always goes first. Code "8" with a user at 201 sends
+						// ["8","201"].
 						arrNumbers.Insert(0, m_oAttendantConsoleInfoManager.ConferenceAccessCode);
 						SSCPCMProvider.SeldalioReqConferenceStart(m_oAttendantConsoleInfoManager.DefaultTerminalId, m_oAttendantConsoleInfoManager.UserId, m_oAttendantConsoleInfoManager.DefaultPhoneNumber, arrNumbers, 0);
 					}
@@ -3044,10 +3032,7 @@ namespace SmartAttendantConsole
 					if (oTargetNode != null)
 					{
 						NodeInfo oMonitoringGroupNodeInfo = oTargetNode.Tag as NodeInfo;
-						oMonitoringGroupNodeInfo.Name = e.Label;
-
-
-						string sGruopName	= oMonitoringGroupNodeInfo.Name;
+						string sGruopName	= e.Label;
 				
 						// Anything from the first "(" onward is dropped before the real count is
 						// appended. Typing "Team(9)" into a group with 4 members shows "Team(4)".
@@ -3057,6 +3042,7 @@ namespace SmartAttendantConsole
 						{
 							sGruopName = arrTemp[0];
 						}
+						oMonitoringGroupNodeInfo.Name = sGruopName;
 
 						ArrayList arrTemps	= m_oIntraListManager.GetMonitoringGroup(oMonitoringGroupNodeInfo.GroupId);
 						int nSize			= 0;

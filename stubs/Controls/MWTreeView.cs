@@ -37,6 +37,7 @@ namespace MWControls
 		private Hashtable m_htSelNodes = new Hashtable();
 		private Hashtable m_htCheckedNodes = new Hashtable();
 		private TreeNode m_oSelNode;
+		private bool m_bSelecting;
 
 		public event EventHandler AfterSelNodeChanged;
 
@@ -102,9 +103,21 @@ namespace MWControls
 			}
 			m_oSelNode = oNode;
 			if (SelectedNode != oNode)
+			{
+				m_bSelecting = true;
 				SelectedNode = oNode;
+				m_bSelecting = false;
+			}
 			if (bRaiseEvent)
 				OnAfterSelNodeChanged();
+		}
+
+		/// <summary>Only SelectNode, a click or a key selects a node: focus alone selects none.</summary>
+		protected override void OnBeforeSelect(TreeViewCancelEventArgs e)
+		{
+			if (e.Action == TreeViewAction.Unknown && !m_bSelecting)
+				e.Cancel = true;
+			base.OnBeforeSelect(e);
 		}
 
 		public void DeselectNode(TreeNode oNode, bool bRaiseEvent)

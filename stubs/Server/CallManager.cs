@@ -18,7 +18,8 @@ namespace StandIn
 			"Add a party to a conference", "Show the participant list", "Change the conference layout" };
 		// Soft-key groups: 0 no call (dial), 1 off hook, 2 ringing, 3 ringback/busy, 4 connected, 5 held, 6 conference.
 		// The end key sits where the console's hang-up shortcut presses it (F4 off hook, F1 ringing, F2 connected).
-		static readonly int[][] GROUP_KEYS = { new[] { 1, 2, 3, 4 }, new[] { 2, 3, 4, 5 }, new[] { 5, 6 }, new[] { 5 }, new[] { 7, 5, 9 }, new[] { 8, 5 }, new[] { 9, 5, 10, 11 } };
+		// The softkeys command changes a group; consoles get it at their next login.
+		readonly int[][] m_aGroupKeys = { new[] { 1, 2, 3, 4 }, new[] { 2, 3, 4, 5 }, new[] { 5, 6 }, new[] { 5 }, new[] { 7, 5, 9 }, new[] { 8, 5 }, new[] { 9, 5, 10, 11 } };
 		// Soft-key group for each CallState (index).
 		static readonly int[] GROUP_OF_STATE = { 0, 1, 0, 3, 2, 4, 3, 0, 5, 2, 0, 0, 3, 0, 0, 0, 0, 0, 6 };
 
@@ -64,10 +65,10 @@ namespace StandIn
 				case 14:    // SoftKeySet
 					{
 						StringBuilder oXml = new StringBuilder("<Device" + A("type", oDevice.m_sType) + ">");
-						for (int i = 0; i < GROUP_KEYS.Length; i++)
+						for (int i = 0; i < m_aGroupKeys.Length; i++)
 						{
 							oXml.Append("<SoftKeyGroup" + A("id", i) + ">");
-							foreach (int nKey in GROUP_KEYS[i])
+							foreach (int nKey in m_aGroupKeys[i])
 							{
 								oXml.Append("<Key" + A("id", nKey) + A("name", KEY_NAMES[nKey]) + "/>");
 							}
@@ -565,15 +566,15 @@ namespace StandIn
 		/// <summary>A party hangs up: a conference goes on while two parties remain, any other call ends.</summary>
 		void Leave(Call oCall, Party oParty)
 		{
-			oCall.m_oParties.Remove(oParty);
-			SendOnHook(oCall, oParty);
-			if (oCall.m_bConference && oCall.m_oParties.Count >= 2)
+			if (oCall.m_nPlace != Call.ACTIVE || !oCall.m_bConference || oCall.m_oParties.Count <= 2)
 			{
-				Update(oCall);
-				ConferenceChanged(oCall);
+				EndCall(oCall);
 				return;
 			}
-			EndCall(oCall);
+			oCall.m_oParties.Remove(oParty);
+			SendOnHook(oCall, oParty);
+			Update(oCall);
+			ConferenceChanged(oCall);
 		}
 
 		void EndCall(Call oCall)

@@ -449,6 +449,8 @@ namespace StandIn
 			"  status <userId> <status>        sets a user's presence (0-9 or PcOnline, Away, Offline ...)\n" +
 			"  adduser <id> <password> <groupName> <last> <first> <number>   adds a user with one line\n" +
 			"  deluser <id>                    removes a user from the directory\n" +
+			"  softkeys <group> <key,key,...>  sets the keys of a soft-key group (0 no call, 1 off hook, 2 ringing,\n" +
+			"                                  3 ringback/busy, 4 connected, 5 held, 6 conference; keys 1-11) for the next logins\n" +
 			"  list                            shows sessions, users and calls\n" +
 			"  trace                           prints every frame received and sent (again: stops)\n" +
 			"  quit                            stops the server";
@@ -533,6 +535,21 @@ namespace StandIn
 						Leave(oCall, oParty);
 						return "call " + oCall.m_nId + ": " + oParty.m_sNumber + " hung up";
 					}
+				case "softkeys":
+					if (aArgs.Length < 3)
+					{
+						break;
+					}
+					{
+						int nGroup = Int(aArgs[1]);
+						int[] aKeys = Array.ConvertAll(aArgs[2].Split(','), Int);
+						if (nGroup < 0 || nGroup >= m_aGroupKeys.Length || Array.Exists(aKeys, k => k < 1 || k >= KEY_NAMES.Length))
+						{
+							return "softkeys: unknown group or key";
+						}
+						m_aGroupKeys[nGroup] = aKeys;
+						return "soft-key group " + nGroup + ": " + string.Join(",", Array.ConvertAll(aKeys, k => KEY_NAMES[k]));
+					}
 				case "status":
 					if (aArgs.Length < 3)
 					{
@@ -596,9 +613,9 @@ namespace StandIn
 					}
 					{
 						User oUser = m_oData.FindUser(aArgs[1]);
-						if (oUser == null)
+						if (oUser == null || m_oSessions.Exists(s => s.m_oUser == oUser))
 						{
-							return "no user " + aArgs[1];
+							return oUser == null ? "no user " + aArgs[1] : aArgs[1] + " is logged in";
 						}
 						m_oData.m_oUsers.Remove(oUser);
 						if (oUser.m_oDevice != null)

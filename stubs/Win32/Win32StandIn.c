@@ -5,7 +5,8 @@
  * stubs/Win32/Win32.targets and reached through the <dllmap> entries of SmartAttendantConsole.exe.config,
  * which apply only when not on Windows; on Windows the real DLLs are used.
  * Parameter types follow the console's declarations. It never changes this machine's clock, windows
- * or settings.
+ * or settings. SetWindowPos (Util/ToolTipNativeMethods.cs) is not here: on Mono that code returns
+ * before the call.
  */
 #include <pthread.h>
 #include <stdint.h>

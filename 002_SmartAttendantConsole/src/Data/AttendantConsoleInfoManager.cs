@@ -1157,6 +1157,7 @@ namespace SmartAttendantConsole.Data
 
                 // Load Login Server Info
                 m_nTotalPSCount = oIni.ReadInteger("PresenceServer", "TotalPSCount", 0);
+                m_oPresenceServerList.Clear();
                 ServerItem oPresenceServerItem = null;
                 String sPresenceServerTag = string.Empty;
                 for (int i = 0; i < m_nTotalPSCount; i++)
@@ -1173,6 +1174,7 @@ namespace SmartAttendantConsole.Data
                 }
 
                 m_nTotalCMCount = oIni.ReadInteger("CallManagerServer", "TotalCMCount", 0);
+                m_oCallManagerServerList.Clear();
                 ServerItem oCallManagerServerItem = null;
                 String sCallManagerServerTag = string.Empty;
                 for (int i = 0; i < m_nTotalCMCount; i++)

@@ -384,6 +384,9 @@ namespace SmartAttendantConsole.Data
 						userInfo.FirstName			= sFirstName;
 						userInfo.LastName			= sUserName;
 
+						if(tempNode.Attributes["t"] != null)
+							userInfo.Title				= tempNode.Attributes["t"].Value;
+
 						if(tempNode.Attributes["d"] != null)
 							userInfo.DisplayName		= tempNode.Attributes["d"].Value;
 
