@@ -55,6 +55,7 @@ namespace SmartAttendantConsole
 
 		private void InitializeComponent()
 		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ContactPropFrm));
 			this.m_lblName = new System.Windows.Forms.Label();
 			this.m_lblEmail = new System.Windows.Forms.Label();
 			this.m_lblOffice = new System.Windows.Forms.Label();
@@ -73,112 +74,82 @@ namespace SmartAttendantConsole
 			// 
 			// m_lblName
 			// 
-			this.m_lblName.Location = new System.Drawing.Point(12, 15);
+			resources.ApplyResources(this.m_lblName, "m_lblName");
 			this.m_lblName.Name = "m_lblName";
-			this.m_lblName.Size = new System.Drawing.Size(90, 20);
-			this.m_lblName.Text = "Name";
 			// 
 			// m_tbName
 			// 
-			this.m_tbName.Location = new System.Drawing.Point(108, 12);
+			resources.ApplyResources(this.m_tbName, "m_tbName");
 			this.m_tbName.Name = "m_tbName";
-			this.m_tbName.Size = new System.Drawing.Size(220, 20);
-			this.m_tbName.TabIndex = 0;
 			// 
 			// m_lblEmail
 			// 
-			this.m_lblEmail.Location = new System.Drawing.Point(12, 43);
+			resources.ApplyResources(this.m_lblEmail, "m_lblEmail");
 			this.m_lblEmail.Name = "m_lblEmail";
-			this.m_lblEmail.Size = new System.Drawing.Size(90, 20);
-			this.m_lblEmail.Text = "E-mail";
 			// 
 			// m_tbEmail
 			// 
-			this.m_tbEmail.Location = new System.Drawing.Point(108, 40);
+			resources.ApplyResources(this.m_tbEmail, "m_tbEmail");
 			this.m_tbEmail.Name = "m_tbEmail";
-			this.m_tbEmail.Size = new System.Drawing.Size(220, 20);
-			this.m_tbEmail.TabIndex = 1;
 			// 
 			// m_lblOffice
 			// 
-			this.m_lblOffice.Location = new System.Drawing.Point(12, 71);
+			resources.ApplyResources(this.m_lblOffice, "m_lblOffice");
 			this.m_lblOffice.Name = "m_lblOffice";
-			this.m_lblOffice.Size = new System.Drawing.Size(90, 20);
-			this.m_lblOffice.Text = "Office";
 			// 
 			// m_tbOffice
 			// 
-			this.m_tbOffice.Location = new System.Drawing.Point(108, 68);
+			resources.ApplyResources(this.m_tbOffice, "m_tbOffice");
 			this.m_tbOffice.Name = "m_tbOffice";
-			this.m_tbOffice.Size = new System.Drawing.Size(220, 20);
-			this.m_tbOffice.TabIndex = 2;
 			// 
 			// m_lblMobile
 			// 
-			this.m_lblMobile.Location = new System.Drawing.Point(12, 99);
+			resources.ApplyResources(this.m_lblMobile, "m_lblMobile");
 			this.m_lblMobile.Name = "m_lblMobile";
-			this.m_lblMobile.Size = new System.Drawing.Size(90, 20);
-			this.m_lblMobile.Text = "Mobile";
 			// 
 			// m_tbMobile
 			// 
-			this.m_tbMobile.Location = new System.Drawing.Point(108, 96);
+			resources.ApplyResources(this.m_tbMobile, "m_tbMobile");
 			this.m_tbMobile.Name = "m_tbMobile";
-			this.m_tbMobile.Size = new System.Drawing.Size(220, 20);
-			this.m_tbMobile.TabIndex = 3;
 			// 
 			// m_lblHome
 			// 
-			this.m_lblHome.Location = new System.Drawing.Point(12, 127);
+			resources.ApplyResources(this.m_lblHome, "m_lblHome");
 			this.m_lblHome.Name = "m_lblHome";
-			this.m_lblHome.Size = new System.Drawing.Size(90, 20);
-			this.m_lblHome.Text = "Home";
 			// 
 			// m_tbHome
 			// 
-			this.m_tbHome.Location = new System.Drawing.Point(108, 124);
+			resources.ApplyResources(this.m_tbHome, "m_tbHome");
 			this.m_tbHome.Name = "m_tbHome";
-			this.m_tbHome.Size = new System.Drawing.Size(220, 20);
-			this.m_tbHome.TabIndex = 4;
 			// 
 			// m_ckPrivatePrefix
 			// 
-			this.m_ckPrivatePrefix.Location = new System.Drawing.Point(12, 153);
+			resources.ApplyResources(this.m_ckPrivatePrefix, "m_ckPrivatePrefix");
 			this.m_ckPrivatePrefix.Name = "m_ckPrivatePrefix";
-			this.m_ckPrivatePrefix.Size = new System.Drawing.Size(94, 20);
-			this.m_ckPrivatePrefix.TabIndex = 5;
-			this.m_ckPrivatePrefix.Text = "Prefix";
 			// 
 			// m_tbPrivatePrefix
 			// 
-			this.m_tbPrivatePrefix.Location = new System.Drawing.Point(108, 152);
+			resources.ApplyResources(this.m_tbPrivatePrefix, "m_tbPrivatePrefix");
 			this.m_tbPrivatePrefix.Name = "m_tbPrivatePrefix";
-			this.m_tbPrivatePrefix.Size = new System.Drawing.Size(220, 20);
-			this.m_tbPrivatePrefix.TabIndex = 6;
 			// 
 			// m_btnOk
 			// 
+			resources.ApplyResources(this.m_btnOk, "m_btnOk");
 			this.m_btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.m_btnOk.Location = new System.Drawing.Point(172, 188);
 			this.m_btnOk.Name = "m_btnOk";
-			this.m_btnOk.Size = new System.Drawing.Size(75, 23);
-			this.m_btnOk.TabIndex = 7;
-			this.m_btnOk.Text = "OK";
 			// 
 			// m_btnCancel
 			// 
+			resources.ApplyResources(this.m_btnCancel, "m_btnCancel");
 			this.m_btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.m_btnCancel.Location = new System.Drawing.Point(253, 188);
 			this.m_btnCancel.Name = "m_btnCancel";
-			this.m_btnCancel.Size = new System.Drawing.Size(75, 23);
-			this.m_btnCancel.TabIndex = 8;
-			this.m_btnCancel.Text = "Cancel";
 			// 
 			// ContactPropFrm
 			// 
 			this.AcceptButton = this.m_btnOk;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+			resources.ApplyResources(this, "$this");
 			this.CancelButton = this.m_btnCancel;
-			this.ClientSize = new System.Drawing.Size(340, 223);
 			this.Controls.Add(this.m_lblName);
 			this.Controls.Add(this.m_tbName);
 			this.Controls.Add(this.m_lblEmail);
@@ -198,8 +169,6 @@ namespace SmartAttendantConsole
 			this.MinimizeBox = false;
 			this.Name = "ContactPropFrm";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Contact";
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

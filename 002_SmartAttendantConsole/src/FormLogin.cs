@@ -330,10 +330,6 @@ namespace SmartAttendantConsole
         {
             if (m_bIsLogging == false)
             {
-                // 로그인 시작 설정 및 버튼막기
-                LoginTimerStart(true);
-                LoginPannelEnableChange(false);
-
                 PSReconnect(false);
 
                 // 유효성 체크
@@ -347,6 +343,9 @@ namespace SmartAttendantConsole
                     SetControlText(m_lbLoginStatus, m_oResources.GetString("StringInputPassword", GlobalizationManager.GetCultureInfo()));
                     return;
                 }
+                // 로그인 시작 설정 및 버튼막기
+                LoginTimerStart(true);
+                LoginPannelEnableChange(false);
                 SetControlText(m_lbLoginStatus, m_oResources.GetString("StringLogingOn", GlobalizationManager.GetCultureInfo()));
 
                 // 환경정보의 성정을 사람이 상태에 로그인 , 자동 로그인 셋팅
@@ -388,6 +387,7 @@ namespace SmartAttendantConsole
             {
                 SSCPPSProvider.SeldalioReqLogout(m_oAttendantConsoleInfoManager.UserId, LogoutCause.LogoutCause_Normal, 0);
                 SetControlText(m_lbLoginStatus, "");
+                CMReconnect(false);
                 System.Threading.Thread.Sleep(1000);
                 InitAfterLogout();
             }
@@ -1049,7 +1049,6 @@ namespace SmartAttendantConsole
                 // ERROR
                 if (oSELDALIORes.ResultId != (int)SeldalioResultCode.FAIL_UPGRADE_REQUIRE)
                 {
-                    m_bIsLogging = false;
                     LoginTimerStart(false);
 
                     SessionCMEventManager.SessionEvent -= new SessionCMEventManager._sessionEvent(CMSessionEvent);

@@ -148,6 +148,9 @@ namespace SmartAttendantConsole
                     case 46:
                         Event_Prompt(arg);
                         break;
+                    case 68:
+                        Event_PromptCancel(arg);
+                        break;
                     case 31:
                         if (target == 0)
                             Event_ParkGroupAllList(arg);

@@ -694,7 +694,6 @@ namespace SmartAttendantConsole
 				if(m_oAttendantConsoleInfoManager.isNeedIntraPublicUpdate)
 				{
 					Logger.Info("UI", "=== Public Intra 주소록 갱신 요청");
-					SSCPPSProvider.SeldalioReqAddressList(m_oAttendantConsoleInfoManager.IntraPublicId, ListTypes.IntraPublic, 1, m_oAttendantConsoleInfoManager.IntraPublicVersion, 0);					
 					return;
 				}
 				else

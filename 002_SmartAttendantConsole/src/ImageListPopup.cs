@@ -63,13 +63,15 @@ namespace SmartAttendantConsole {
 		public ImageListPopup() {
 			// Showing and hiding while minimized creates the window handle without the form
 			// flashing on screen. The state goes back to Normal before the first real Show.
+			// ShowInTaskbar comes first: changed after the handle exists, it recreates the window,
+			// which Mono maps and paints before Init.
 			FormBorderStyle = FormBorderStyle.None;
+			ShowInTaskbar = false;
 			WindowState = FormWindowState.Minimized;
 			Show ();
 			Hide ();
 			WindowState = FormWindowState.Normal;
 
-			ShowInTaskbar = false;
 			TopMost	 = true;
 			MaximizeBox = false;
 			MinimizeBox = false;

@@ -313,7 +313,7 @@ namespace SmartAttendantConsole
             else
             {
                 oTreeView.BeginUpdate();
-                oTreeView.Nodes.Remove(oNode);
+                oNode.Remove();
                 oTreeView.EndUpdate();
             }
         }

@@ -90,9 +90,11 @@ namespace SmartAttendantConsole
 			// Subscribe SELDALIO event 
 			SessionPSEventManager.SessionEvent += new SessionPSEventManager._sessionEvent(SessionEvent);
 
-			// The handler is subscribed before these requests go out, so an early reply is not
-			// lost. The photo is fetched from page 1, and later pages are asked for in
+			// The handler is subscribed and the window handle made before these requests go out,
+			// so an early reply is not lost and can be passed to the UI thread with BeginInvoke.
+			// The photo is fetched from page 1, and later pages are asked for in
 			// Event_UserPhotoInfo.
+			CreateHandle();
 			SSCPPSProvider.SeldalioReqProfileInfo(m_sUserId, m_sGroupId, 0);
             SSCPPSProvider.SeldalioReqUserPhotoInfo(m_sUserId, 1, 0);
 		}

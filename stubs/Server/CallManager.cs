@@ -473,7 +473,8 @@ namespace StandIn
 
 		/// <summary>
 		/// Puts a call whose only party is its caller through to a number: the line's forward-all, then
-		/// forward-busy, the attendant queue, call waiting or busy, else the number rings.
+		/// forward-busy, the attendant queue, a conference room (the caller joins its conference, busy
+		/// when the room is idle or full), call waiting or busy, else the number rings.
 		/// </summary>
 		void Route(Call oCall, string sNumber, int nReason, int nDepth)
 		{
@@ -500,7 +501,22 @@ namespace StandIn
 				Indicate(oCall, true);
 				return;
 			}
-			if (sNumber == "" || sNumber == oCaller.m_sNumber || (bBusy && (oLine == null || !oLine.m_bCallWaiting)))
+			Room oRoom = m_oData.m_oRooms.Find(r => r.m_sNumber == sNumber);
+			Call oConf = m_oCalls.Find(c => oRoom != null && c.m_oRoom == oRoom);
+			if (oConf != null && oConf.m_oParties.Count < oRoom.m_nMax)
+			{
+				EndCall(oCall);
+				Party oJoin = new Party();
+				oJoin.m_sNumber = oCaller.m_sNumber;
+				oJoin.m_sName = oCaller.m_sName;
+				oJoin.m_nState = 18;
+				oJoin.m_nPos = oConf.m_oParties.Count;
+				oConf.m_oParties.Add(oJoin);
+				Update(oConf);
+				ConferenceChanged(oConf);
+				return;
+			}
+			if (sNumber == "" || sNumber == oCaller.m_sNumber || oRoom != null || (bBusy && (oLine == null || !oLine.m_bCallWaiting)))
 			{
 				oCaller.m_nState = 6;
 				Update(oCall);

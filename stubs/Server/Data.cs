@@ -11,7 +11,7 @@ namespace StandIn
 	{
 		public string m_sId, m_sPassword, m_sVmPassword, m_sLast, m_sFirst, m_sTitle, m_sGroup;
 		public string m_sOffice, m_sMobile, m_sHome, m_sEmail, m_sIntro, m_sPhoto;
-		public bool m_bOpen, m_bMd5;
+		public bool m_bOpen, m_bMd5, m_bSingle;
 		public int m_nStatus = 3;           // UserStatus: 0 PcOnline ... 3 Offline ... 9 Disconnect
 		public int m_nSentStatus = 3;       // last status told to the presence clients
 		public Device m_oDevice;
@@ -118,6 +118,7 @@ namespace StandIn
 				oUser.m_sIntro = oEle.GetAttribute("intro");
 				oUser.m_bOpen = oEle.GetAttribute("open") != "false";
 				oUser.m_bMd5 = oEle.GetAttribute("md5") == "true";
+				oUser.m_bSingle = oEle.GetAttribute("single") == "true";
 				oUser.m_sPhoto = "";
 				if (oEle.GetAttribute("photo") != "")
 				{

@@ -152,7 +152,7 @@ namespace StandIn
 		}
 
 		/// <summary>
-		/// Login result: 0 OK, 5 unknown id, 6 wrong password, 11 already logged in on this connection,
+		/// Login result: 0 OK, 5 unknown id, 6 wrong password, 11 already logged in on this connection (for users marked single: on any),
 		/// 18 challenge issued (users marked md5), 19 the challenge key does not match.
 		/// The challenge answer is hex MD5 of password + ":@" + key + "@".
 		/// </summary>
@@ -164,7 +164,7 @@ namespace StandIn
 			{
 				return 5;
 			}
-			if (oSession.m_oUser != null)
+			if (oSession.m_oUser != null || oUser.m_bSingle && m_oSessions.Exists(s => s.m_bCM == oSession.m_bCM && s.m_oUser == oUser))
 			{
 				return 11;
 			}
