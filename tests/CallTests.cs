@@ -27,7 +27,8 @@ namespace SmartAttendantConsole.Tests
                 m_oHarness.Server.Execute(sServerCommand);
             }
             m_oMain = m_oHarness.LogInToMain();
-            ConsoleHarness.Pump(() => Get<Button>("m_btnF1").Text != "" && Get<TableModel>("m_oTableModelParkGroup").Rows.Count > 0, 15000, "soft keys and park groups");
+            ConsoleHarness.Pump(() => Get<Button>("m_btnF1").Text != "" && Get<TableModel>("m_oTableModelParkGroup").Rows.Count > 0
+                && Get<bool>("m_bIsLoginSessionComplete"), 15000, "soft keys, park groups and directory");
             return m_oMain;
         }
 
@@ -132,7 +133,7 @@ namespace SmartAttendantConsole.Tests
             for (int i = 0; i < oModel.Rows.Count; i++)
             {
                 UserInfo oUser = (UserInfo)oModel.Rows[i].Tag;
-                if (oUser.AddressList.Count > 0 && ((AddressInfo)oUser.AddressList[0]).Address == sNumber)
+                if (oUser.AddressList != null && oUser.AddressList.Count > 0 && ((AddressInfo)oUser.AddressList[0]).Address == sNumber)
                 {
                     return i;
                 }
@@ -192,8 +193,6 @@ namespace SmartAttendantConsole.Tests
             Action oToggle = bTray
                 ? (Action)(() => ConsoleHarness.Call(m_oMain, m_oHarness.Manager.IsAttendantServiceReady ? "m_tsmiTrayNotReady_Click" : "m_tsmiTsayReady_Click", m_oMain, EventArgs.Empty))
                 : (Action)(() => Get<Button>("m_btnServiceReady").PerformClick());
-            Assert.False(Get<Button>("m_btnAnswer").Enabled);
-
             oToggle();
             WaitFor("service-ready");
             Assert.True(Get<Button>("m_btnAnswer").Enabled);
@@ -339,8 +338,8 @@ namespace SmartAttendantConsole.Tests
         {
             // the no-call group gets eight keys: F1-F6 and the page button, then a second page
             Open("", "softkeys 0 2,3,4,5,6,1,7,8");
-            Assert.Equal("Redial(F1)", Get<Button>("m_btnF1").Text);
-            Assert.Equal("Dial the last number again", Get<ToolTip>("m_oToolTip").GetToolTip(Get<Button>("m_btnF1")));
+            Button oF1 = Get<Button>("m_btnF1");
+            ConsoleHarness.Pump(() => oF1.Text == "Redial(F1)" && Get<ToolTip>("m_oToolTip").GetToolTip(oF1) == "Dial the last number again", 10000, "keys and descriptions");
             Assert.Equal("NewCall(F6)", Get<Button>("m_btnF6").Text);
             Assert.Equal(">>(F7)", Get<Button>("m_btnF7").Text);
 

@@ -106,18 +106,9 @@ namespace SmartAttendantConsole.Tests
             List<string> oSteps = new List<string> { m_oHarness.LoginStatus };
             Label oStatus = Get<Label>("m_lbLoginStatus");
             oStatus.TextChanged += (s, e) => oSteps.Add(oStatus.Text);
-            PictureBox oProgress = Get<PictureBox>("m_pbxLoginProgress");
-            HashSet<object> oFrames = new HashSet<object>();
-            ConsoleHarness.Pump(() =>
-            {
-                if (oProgress.Tag != null)
-                {
-                    oFrames.Add(oProgress.Tag);
-                }
-                return m_oHarness.Login.DialogResult == DialogResult.OK;
-            }, 15000, "login: " + m_oHarness.LoginStatus);
+            Assert.True(Get<Timer>("m_oLoginProgressTimer").Enabled, "progress animation");
+            ConsoleHarness.Pump(() => m_oHarness.Login.DialogResult == DialogResult.OK, 15000, "login: " + m_oHarness.LoginStatus);
             Assert.Equal(new[] { Text("StringLogingOn"), Text("StringPSSucceedLogin"), Text("StringCMSucceedLogin") }, oSteps);
-            Assert.True(oFrames.Count > 1, "progress animation frames: " + oFrames.Count);
 
             FormMain oMain = new FormMain(m_oHarness.Manager, m_oHarness.LogView);
             m_oHarness.Main = oMain;

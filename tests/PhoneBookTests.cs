@@ -44,7 +44,7 @@ namespace SmartAttendantConsole.Tests
         }
 
         /// <summary>Runs oAction on the next shown form that matches; a timer also runs inside a modal loop.</summary>
-        static void WhenShown(Func<Form, bool> oMatch, Action<Form> oAction)
+        static Timer WhenShown(Func<Form, bool> oMatch, Action<Form> oAction)
         {
             Timer oTimer = new Timer();
             oTimer.Interval = 50;
@@ -61,6 +61,7 @@ namespace SmartAttendantConsole.Tests
                 }
             };
             oTimer.Start();
+            return oTimer;
         }
 
         /// <summary>Fills the contact dialog (name, e-mail, office, mobile, home; prefix when not null) and presses OK or Cancel.</summary>
@@ -266,7 +267,7 @@ namespace SmartAttendantConsole.Tests
 
                 string sCaption = null;
                 bool bConfig = false;
-                WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
+                Timer oWatch = WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
                 {
                     sCaption = f.Text;
                     WhenShown(g => g is FormConfiguration, g => { bConfig = true; g.DialogResult = DialogResult.Cancel; });
@@ -294,6 +295,7 @@ namespace SmartAttendantConsole.Tests
                     ConsoleHarness.Pump(() => oHarness.Server.Execute("list").Contains("2000 ringback " + sDialled + " "), 5000, "call to " + sDialled);
                     Assert.Null(sCaption);
                 }
+                oWatch.Dispose();
             }
         }
 

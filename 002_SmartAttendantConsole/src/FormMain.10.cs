@@ -285,6 +285,30 @@ namespace SmartAttendantConsole
             ShowMonitoringBoard();
         }
 
+        private void m_miConference_Click(object sender, EventArgs e)
+        {
+            // 회의실 목록 요청. 응답(ConferenceListInfo)이 오면 ConferenceFrm이 뜬다.
+            SSCPCMProvider.SeldalioReqConferenceListInfo(0);
+        }
+
+        private void m_miView_Popup(object sender, EventArgs e)
+        {
+            m_miAlwaysTop.Checked = m_oAttendantConsoleInfoManager.AlwaysTop;
+        }
+
+        private void m_miAlwaysTop_Click(object sender, EventArgs e)
+        {
+            m_oAttendantConsoleInfoManager.AlwaysTop = !m_oAttendantConsoleInfoManager.AlwaysTop;
+            m_oAttendantConsoleInfoManager.SaveData();
+        }
+
+        private void m_miAbout_Click(object sender, EventArgs e)
+        {
+            FormAbout oAboutFrm = new FormAbout();
+            oAboutFrm.ShowDialog(this);
+            oAboutFrm.Dispose();
+        }
+
         private void FormMain_Move(object sender, System.EventArgs e)
         {
         }

@@ -1509,6 +1509,7 @@ namespace SmartAttendantConsole
             // 
             resources.ApplyResources(this.m_miLogout, "m_miLogout");
             this.m_miLogout.Index = 0;
+            this.m_miLogout.Click += new System.EventHandler(this.m_tsmiTrayLogout_Click);
             // 
             // menuItem13
             // 
@@ -1519,6 +1520,7 @@ namespace SmartAttendantConsole
             // 
             this.m_miExit.Index = 2;
             resources.ApplyResources(this.m_miExit, "m_miExit");
+            this.m_miExit.Click += new System.EventHandler(this.m_tsmiTrayExit_Click);
             // 
             // m_miAction
             // 
@@ -1531,6 +1533,7 @@ namespace SmartAttendantConsole
             // 
             resources.ApplyResources(this.m_miConference, "m_miConference");
             this.m_miConference.Index = 0;
+            this.m_miConference.Click += new System.EventHandler(this.m_miConference_Click);
             // 
             // m_miConfig
             // 
@@ -1559,11 +1562,13 @@ namespace SmartAttendantConsole
             this.m_miView.Index = 2;
             this.m_miView.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.m_miAlwaysTop});
+            this.m_miView.Popup += new System.EventHandler(this.m_miView_Popup);
             // 
             // m_miAlwaysTop
             // 
             resources.ApplyResources(this.m_miAlwaysTop, "m_miAlwaysTop");
             this.m_miAlwaysTop.Index = 0;
+            this.m_miAlwaysTop.Click += new System.EventHandler(this.m_miAlwaysTop_Click);
             // 
             // menuItem32
             // 
@@ -1574,6 +1579,7 @@ namespace SmartAttendantConsole
             // 
             this.m_miEnvConfig.Index = 4;
             resources.ApplyResources(this.m_miEnvConfig, "m_miEnvConfig");
+            this.m_miEnvConfig.Click += new System.EventHandler(this.m_btnConfiguration_Click);
             // 
             // m_miHelp
             // 
@@ -1586,6 +1592,7 @@ namespace SmartAttendantConsole
             // 
             this.m_miAbout.Index = 0;
             resources.ApplyResources(this.m_miAbout, "m_miAbout");
+            this.m_miAbout.Click += new System.EventHandler(this.m_miAbout_Click);
             // 
             // m_pnlMainTop
             // 
@@ -2450,6 +2457,7 @@ namespace SmartAttendantConsole
             this.Controls.Add(this.m_pnlMainTop);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.KeyPreview = true;
+            this.Menu = this.m_MainMenu;
             this.Name = "FormMain";
             this.Load += new System.EventHandler(this.FormMain_Load);
             this.SizeChanged += new System.EventHandler(this.FormMain_SizeChanged);

@@ -971,6 +971,8 @@ namespace SmartAttendantConsole
                 //Call 이 없으면 다이얼키만 그린다.
                 if (oAddress.getCallCount() == 0)
                 {					
+                    // 새로 받은 소프트키와 설명으로 다시 그린다.
+                    m_oCurrentSoftKeyGroup = null;
                     DisplaySoftKeyGroup(0, (int)SoftKeyGroupType.Group_Dial);
                 }
 

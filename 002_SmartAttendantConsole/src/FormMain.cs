@@ -32,6 +32,11 @@ namespace SmartAttendantConsole
             m_pnlTopTopCenter.MouseUp += new System.Windows.Forms.MouseEventHandler(this.m_Pannel_MouseUp);
             m_pnlTopTopCenter.MouseLeave += m_Pannel_MouseLeave;
 
+            m_lbLoginStatus.MouseDown += new System.Windows.Forms.MouseEventHandler(this.m_Pannel_MouseDown);
+            m_lbLoginStatus.MouseMove += new System.Windows.Forms.MouseEventHandler(this.m_Pannel_MouseMove);
+            m_lbLoginStatus.MouseUp += new System.Windows.Forms.MouseEventHandler(this.m_Pannel_MouseUp);
+            m_lbLoginStatus.MouseLeave += m_Pannel_MouseLeave;
+
             m_pnlTopBottomRight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.m_Pannel_MouseDown);
             m_pnlTopBottomRight.MouseMove += new System.Windows.Forms.MouseEventHandler(this.m_Pannel_MouseMove);
             m_pnlTopBottomRight.MouseUp += new System.Windows.Forms.MouseEventHandler(this.m_Pannel_MouseUp);
@@ -200,12 +205,13 @@ namespace SmartAttendantConsole
         private void Form_MouseDown(object sender, MouseEventArgs e)
         {
             // The title strip sits inside the edge bands and is m_nTop high. Example: with Width
-            // 600 and an edge band of 5, it covers x 5 to 594 and starts 5 pixels down.
+            // 600 and an edge band of 5, it covers x 5 to 594 and starts 5 pixels down. Points are
+            // client coordinates, below the menu bar, so the bands use the client height.
             Rectangle innerRectangle = new Rectangle(m_nMouseRegion, m_nMouseRegion, this.Width - (m_nMouseRegion * 2), m_nTop);
             Rectangle topLine = new Rectangle(0, 0, this.Width, m_nMouseRegion);
-            Rectangle leftLine = new Rectangle(0, 0, m_nMouseRegion, this.Height);
-            Rectangle rightLine = new Rectangle(this.Width - m_nMouseRegion, 0, m_nMouseRegion, this.Height);
-            Rectangle bottomLine = new Rectangle(0, this.Height - m_nMouseRegion, this.Width, m_nMouseRegion);
+            Rectangle leftLine = new Rectangle(0, 0, m_nMouseRegion, this.ClientSize.Height);
+            Rectangle rightLine = new Rectangle(this.Width - m_nMouseRegion, 0, m_nMouseRegion, this.ClientSize.Height);
+            Rectangle bottomLine = new Rectangle(0, this.ClientSize.Height - m_nMouseRegion, this.Width, m_nMouseRegion);
 
             // The title strip is tested first and starts a move; a press in the edge bands starts
             // a resize. A press anywhere else does nothing and leaves m_bIsMoving as it was.
@@ -270,6 +276,8 @@ namespace SmartAttendantConsole
                 {
                     Logger.Debug("UI", "Main Size[" + this.ClientSize.Width + "," + this.ClientSize.Height + "]");
                     m_oAttendantConsoleInfoManager.MainSize = this.ClientSize;
+                    // A resize at the left or top edge also moves the window.
+                    m_oAttendantConsoleInfoManager.MainPosition = this.Location;
                     m_oAttendantConsoleInfoManager.SaveData();
                     m_bIsLayoutChanged = false;
                 }
@@ -503,12 +511,12 @@ namespace SmartAttendantConsole
                     this.Cursor = Cursors.SizeNESW;
                     m_enResizeType = ResizeType.RIGHT_TOP_CORNER;
                 }
-                else if (e.X < m_nConerMouseRegion && e.Y > this.Height - m_nConerMouseRegion)
+                else if (e.X < m_nConerMouseRegion && e.Y > this.ClientSize.Height - m_nConerMouseRegion)
                 {
                     this.Cursor = Cursors.SizeNESW;
                     m_enResizeType = ResizeType.LEFT_BOTTOM_CORNER;
                 }
-                else if (e.X > this.Width - m_nConerMouseRegion && e.Y > this.Height - m_nConerMouseRegion)
+                else if (e.X > this.Width - m_nConerMouseRegion && e.Y > this.ClientSize.Height - m_nConerMouseRegion)
                 {
                     this.Cursor = Cursors.SizeNWSE;
                     m_enResizeType = ResizeType.RIGHT_BOTTOM_CORNER;
@@ -528,7 +536,7 @@ namespace SmartAttendantConsole
                     this.Cursor = Cursors.SizeWE;
                     m_enResizeType = ResizeType.RIGHT;
                 }
-                else if (e.Y > this.Height - m_nMouseRegion)
+                else if (e.Y > this.ClientSize.Height - m_nMouseRegion)
                 {
                     this.Cursor = Cursors.SizeNS;
                     m_enResizeType = ResizeType.BOTTOM;
@@ -564,10 +572,10 @@ namespace SmartAttendantConsole
                 }
                 else if (m_enResizeType == ResizeType.RIGHT_BOTTOM_CORNER)
                 {
-                    // The pointer position is relative to the form's top-left corner, so using it
-                    // directly as the new size keeps the bottom-right corner under the pointer.
-                    // The other cases use deltas from the press point instead.
-                    this.m_oFormRect = new Rectangle(new Point(this.Bounds.X, this.Bounds.Y), new Size(e.X, e.Y));
+                    // The pointer position is relative to the client area's top-left corner, so it
+                    // plus the menu bar's height is the new size that keeps the bottom-right corner
+                    // under the pointer. The other cases use deltas from the press point instead.
+                    this.m_oFormRect = new Rectangle(new Point(this.Bounds.X, this.Bounds.Y), new Size(e.X, e.Y + this.Height - this.ClientSize.Height));
                 }
                 else if (m_enResizeType == ResizeType.TOP)
                 {

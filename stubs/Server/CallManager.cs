@@ -883,7 +883,7 @@ namespace StandIn
 			Update(oCall);
 		}
 
-		/// <summary>Participant operations of the participant window and the layout picker (63 carries the name ChangePartyMute).</summary>
+		/// <summary>Participant operations of the participant window and the layout picker (63).</summary>
 		void PartyChange(Session oSession, Request oReq)
 		{
 			if (oReq.m_nCmd == 63)

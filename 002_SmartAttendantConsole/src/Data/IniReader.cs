@@ -50,13 +50,14 @@ namespace SmartAttendantConsole.Data
 		}
 
 		/// <summary>
-		/// A missing key, or a value that is not an int, gives nDefault.
+		/// A missing key, or a value that is not a number, gives nDefault. A uint stored through
+		/// Write(long), such as a negative window position, reads back as the same bits.
 		/// </summary>
 		public int ReadInteger(string sSection, string sKey, int nDefault)
 		{
-			int nValue;
-			if (int.TryParse(ReadString(sSection, sKey, null), out nValue))
-				return nValue;
+			long nValue;
+			if (long.TryParse(ReadString(sSection, sKey, null), out nValue))
+				return (int)nValue;
 
 			return nDefault;
 		}

@@ -1480,9 +1480,7 @@ namespace SmartAttendantConsole.SELDALIO
 		public static uint SeldalioReqChangeConferenceLayout(int nTerminalId, 
 			LayoutMode enLayoutMode, string sLayout, int nCallId, uint nRequesterId)
 		{
-			// Registers under the same command name as the mute request, while sending the layout
-			// message code below.
-			string sSeldalioCmdType = MsgConstant.SELDALIO_MSG_CHANGE_PARTY_MUTE;
+			string sSeldalioCmdType = MsgConstant.SELDALIO_MSG_CHANGE_CONFERENCE_LAYOUT;
 			uint nMsgKey = (uint)CMMessageKeyManager.getMsgKey();
 
 			RequestMsg oRequestMsg = new RequestMsg(sSeldalioCmdType, nMsgKey, nRequesterId, null);

@@ -82,9 +82,11 @@ namespace SmartAttendantConsole.SELDALIO
 
 			_threadConnector = new Thread(new ThreadStart(ConnectorSessionThread));
 			_threadConnector.IsBackground = false;
-			_threadConnector.Start();
 
+			// Set up before the connector runs: setting up clears the event queue, which would
+			// drop a connect result raised before it.
 			SessionCMEventManager.InitializeSessionEvent();
+			_threadConnector.Start();
 
 			return true;
 		}

@@ -113,11 +113,11 @@ namespace SmartAttendantConsole.SELDALIO
 
 			_threadConnector = new Thread(new ThreadStart(ConnectorSessionThread));
 			_threadConnector.IsBackground = false;
-			_threadConnector.Start();
 			
-			// 이벤트 구독을 시작 수행
+			// 이벤트 구독을 시작 수행 (큐를 비우므로 Connect 결과보다 먼저)
 
 			SessionPSEventManager.InitializeSessionEvent();
+			_threadConnector.Start();
 			
 			return true ;
 		}
