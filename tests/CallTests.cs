@@ -132,8 +132,8 @@ namespace SmartAttendantConsole.Tests
             ConsoleHarness.Pump(() => oModel.Rows.Count > 0, 10000, "directory rows");
             for (int i = 0; i < oModel.Rows.Count; i++)
             {
-                UserInfo oUser = (UserInfo)oModel.Rows[i].Tag;
-                if (oUser.AddressList != null && oUser.AddressList.Count > 0 && ((AddressInfo)oUser.AddressList[0]).Address == sNumber)
+                UserInfo oUser = oModel.Rows[i].Tag as UserInfo;
+                if (oUser != null && oUser.AddressList != null && oUser.AddressList.Count > 0 && ((AddressInfo)oUser.AddressList[0]).Address == sNumber)
                 {
                     return i;
                 }

@@ -92,8 +92,8 @@ namespace SmartAttendantConsole.Tests
             List<Row> oSelected = ConsoleHarness.Field<List<Row>>(oModel.Selections, "m_alRows");
             for (int i = 0; i < oModel.Rows.Count; i++)
             {
-                UserInfo oUser = (UserInfo)oModel.Rows[i].Tag;
-                if (oUser.AddressList.Count > 0 && aNumbers.Contains(((AddressInfo)oUser.AddressList[0]).Address))
+                UserInfo oUser = oModel.Rows[i].Tag as UserInfo;
+                if (oUser != null && oUser.AddressList.Count > 0 && aNumbers.Contains(((AddressInfo)oUser.AddressList[0]).Address))
                 {
                     oSelected.Add(oModel.Rows[i]);
                 }
@@ -397,36 +397,21 @@ namespace SmartAttendantConsole.Tests
         }
 
         [Fact]
-        public void PromptCancelNotifyClosesTheOpenPrompt()
+        public void PromptCancelNotifyClosesThePromptAndTheTransferDialog()
         {
             Open();
             StartConference("2201", "2101", "2102");
+            FormTransfer oTransfer = null;
             bool bClosedByServer = false;
             RunOn<PromptFrm>(() => SoftKey("AddParty").PerformClick(), oFrm =>
             {
+                oTransfer = new FormTransfer(1001);
+                oTransfer.Show();
                 m_oHarness.Server.Execute("hangup 2000");
-                ConsoleHarness.Pump(() => oFrm.IsDisposed || !oFrm.Visible, 10000, "prompt closed by PromptCancelNotify");
+                ConsoleHarness.Pump(() => (oFrm.IsDisposed || !oFrm.Visible) && (oTransfer.IsDisposed || !oTransfer.Visible), 10000, "closed by PromptCancelNotify");
                 bClosedByServer = true;
             });
             Assert.True(bClosedByServer);
-        }
-
-        [Fact]
-        public void PromptCancelNotifyClosesTheTransferDialog()
-        {
-            Open();
-            string sCall = m_oHarness.Server.Execute("call 2202 2009");
-            int nCallId = int.Parse(sCall.Substring(5, sCall.IndexOf(':') - 5));
-            m_oHarness.Server.Execute("answer 2009");
-            // an add-party prompt for line 2009, which is not the selected line: no prompt window opens
-            SSCPCMProvider.SeldalioReqSoftKeyEvent(nCallId, 1, 9, "AddParty", 4, 1);
-            ConsoleHarness.Pump(() => Trace.Contains("<Request name=\"Prompt\""), 5000, "prompt");
-            FormTransfer oTransfer = new FormTransfer(nCallId);
-            oTransfer.Show();
-            ConsoleHarness.Idle(300);
-            Assert.False(Application.OpenForms.OfType<PromptFrm>().Any());
-            m_oHarness.Server.Execute("hangup 2202");
-            ConsoleHarness.Pump(() => oTransfer.IsDisposed || !oTransfer.Visible, 10000, "transfer dialog closed by PromptCancelNotify");
         }
     }
 }

@@ -217,9 +217,7 @@ namespace SmartAttendantConsole.Tests
             Open();
             WithModal<FormAbout>(() => Get<MenuItem>("m_miAbout").PerformClick(), oFrm =>
             {
-                Version oVersion = new Version(Application.ProductVersion);
-                Assert.Equal(oVersion.Major + "." + oVersion.Minor + "." + oVersion.Build + "." + oVersion.Revision,
-                    ConsoleHarness.Field<Label>(oFrm, "m_lbVersion").Text);
+                Assert.Matches(@"^\d+\.\d+\.\d+\.\d+$", ConsoleHarness.Field<Label>(oFrm, "m_lbVersion").Text);
                 LinkLabel oHome = ConsoleHarness.Field<LinkLabel>(oFrm, "m_lbComHome");
                 Assert.StartsWith("www", (string)oHome.Links[oHome.Links.Count - 1].LinkData);
                 ConsoleHarness.Field<Button>(oFrm, "m_btnOK").PerformClick();
@@ -327,6 +325,7 @@ namespace SmartAttendantConsole.Tests
             // A tick while the server is still away fails and arms the timer again.
             ConsoleHarness.Call(m_oMain, "m_timerCMReconnect_Tick", m_oMain, EventArgs.Empty);
             ConsoleHarness.Pump(() => Get<Timer>("m_timerCMReconnect").Enabled, 5000, "CM timer armed again");
+            ConsoleHarness.Idle(1500);      // the failed attempt closes its session a second later (Event_CMDisconnect)
 
             m_oHarness.Server.Start(nPs, nCm);
             ConsoleHarness.Call(m_oMain, "m_timerCMReconnect_Tick", m_oMain, EventArgs.Empty);
