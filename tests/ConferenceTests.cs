@@ -23,6 +23,7 @@ namespace SmartAttendantConsole.Tests
         ConsoleHarness m_oHarness;
         FormMain m_oMain;
         TextWriter m_oTrace;
+        readonly StringWriter m_oTraceText = new StringWriter();
         readonly List<int> m_oReplies = new List<int>();
         readonly List<Exception> m_oPaintFaults = new List<Exception>();
 
@@ -56,13 +57,14 @@ namespace SmartAttendantConsole.Tests
         void Open()
         {
             m_oHarness = new ConsoleHarness("[Application]\r\nConferenceAccessCode=7000\r\n");
-            m_oTrace = TextWriter.Synchronized(new StringWriter());
+            m_oTrace = TextWriter.Synchronized(m_oTraceText);
             m_oHarness.Server.Output = m_oTrace;
             m_oHarness.Server.Execute("trace");
             Application.ThreadException += RecordFault;
             SessionCMEventManager.SessionEvent += RecordReply;
             m_oMain = m_oHarness.LogInToMain();
-            ConsoleHarness.Pump(() => Get<TableModel>("m_oTableModelSearch").Rows.Count > 0 && SoftKey("NewCall") != null, 15000, "directory and soft keys");
+            TableModel oDirectory = Get<TableModel>("m_oTableModelSearch");
+            ConsoleHarness.Pump(() => oDirectory.Rows.Count > 1 && SoftKey("NewCall") != null, 15000, "directory and soft keys");
         }
 
         T Get<T>(string sName)
@@ -77,7 +79,13 @@ namespace SmartAttendantConsole.Tests
 
         string Trace
         {
-            get { return m_oTrace.ToString(); }
+            get
+            {
+                lock (m_oTrace)
+                {
+                    return m_oTraceText.ToString();
+                }
+            }
         }
 
         Button SoftKey(string sName)
@@ -215,7 +223,10 @@ namespace SmartAttendantConsole.Tests
             Assert.StartsWith("Conf ", Get<TreeView>("m_tvCallList").Nodes[0].Text);
         }
 
-        /// <summary>Column 0 is the user class popup, column 7 the layout position popup; -1 a button.</summary>
+        /// <summary>
+        /// Column 0 is the user class popup, column 7 the layout position popup; -1 a button. The reply
+        /// handler updates Kim's shown row; the server's participant change then reloads the list.
+        /// </summary>
         [Theory]
         [InlineData("m_btnFloor", -1, 0, 67)]
         [InlineData("m_btnRemove", -1, 0, 37)]
@@ -227,12 +238,14 @@ namespace SmartAttendantConsole.Tests
         {
             Open();
             StartConference("2201", "2101", "2102");
-            PartyItem oKim = null;
+            Row oShown = null;
+            PartyItem oReloaded = null;
             int nRows = 0;
             RunOn<ParticipantFrm>(() => SoftKey("Parties").PerformClick(), oFrm =>
             {
                 XPTable.Models.Table oTable = ConsoleHarness.Field<XPTable.Models.Table>(oFrm, "m_oTableParty");
                 ConsoleHarness.Pump(() => oTable.TableModel.Rows.Count == 4, 10000, "participant rows");
+                oShown = oTable.TableModel.Rows[RowOf(oTable.TableModel, "2101")];
                 ClickCell(oTable, RowOf(oTable.TableModel, "2101"), iColumn < 0 ? 2 : iColumn);
                 Assert.True(ConsoleHarness.Field<Button>(oFrm, "m_btnFloor").Enabled, "the chair manages the conference");
                 if (sButton != "")
@@ -244,28 +257,32 @@ namespace SmartAttendantConsole.Tests
                     PickCell(ConsoleHarness.Field<ImageListPopup>(oFrm, iColumn == 0 ? "m_oImageListUserClassPopup" : "m_oImageListLayoutPositionPopup"), nItem);
                 }
                 ConsoleHarness.Pump(() => m_oReplies.Contains(nReply), 10000, "reply " + nReply);
-                ConsoleHarness.Idle(300);
-                oKim = Party(oTable.TableModel, "2101");
+                ConsoleHarness.Pump(() => RowOf(oTable.TableModel, "2101") < 0 || oTable.TableModel.Rows[RowOf(oTable.TableModel, "2101")] != oShown, 10000, "list reloaded");
+                oReloaded = Party(oTable.TableModel, "2101");
                 nRows = oTable.TableModel.Rows.Count;
             });
             Assert.Empty(m_oPaintFaults);
+            PartyItem oParty = (PartyItem)oShown.Tag;
             switch (nReply)
             {
                 case 37:
-                    Assert.Null(oKim);
+                    Assert.Null(oReloaded);
                     Assert.Equal(3, nRows);
                     break;
                 case 67:
-                    Assert.True(oKim.IsFloor);
+                    Assert.NotNull(oShown.Cells[1].Image);
+                    Assert.True(oReloaded.IsFloor);
                     break;
                 case 66:
-                    Assert.True(sButton == "m_btnAudio" ? oKim.IsAudioMute && !oKim.IsVideoMute : oKim.IsVideoMute && !oKim.IsAudioMute);
+                    bool bAudio = sButton == "m_btnAudio";
+                    Assert.Equal(new[] { bAudio, !bAudio, bAudio, !bAudio }, new[] { oParty.IsAudioMute, oParty.IsVideoMute, oReloaded.IsAudioMute, oReloaded.IsVideoMute });
                     break;
                 case 65:
-                    Assert.Equal(ConferenceUserClassType.UserClass_Audience, oKim.UserClassType);
+                    Assert.Equal("Audience", oShown.Cells[0].Text);
+                    Assert.Equal(ConferenceUserClassType.UserClass_Audience, oReloaded.UserClassType);
                     break;
                 case 64:
-                    Assert.Equal(0, oKim.LayoutPosition);
+                    Assert.Equal(new[] { 0, 0 }, new[] { oParty.LayoutPosition, oReloaded.LayoutPosition });
                     break;
             }
         }

@@ -218,7 +218,7 @@ namespace SmartAttendantConsole {
 
         #region Session Event
         /// <summary>
-        /// Every event is logged, but only CmNsPromptCancel acts. The exception is logged before it
+        /// Every event is logged, but only PromptCancelNotify acts. The exception is logged before it
         /// is thrown again.
         /// </summary>
         private void SessionEvent(int cmd, int cmdType, uint target, object requestMsg, object arg) {

@@ -1133,7 +1133,7 @@ namespace SmartAttendantConsole
                 {
                     // A conference descriptor means the participant set may have changed, so the
                     // whole list is requested again with the descriptor's call id. The reply
-                    // arrives as DN_PARTICIPANT_LIST and rebuilds the table.
+                    // arrives as ParticipantList and rebuilds the table.
                     SSCPCMProvider.SeldalioReqParticipantList(m_nTerminalId, seldaLioActionDescript.CallId, "", true, (uint)m_nTerminalId);
                 }
             }
@@ -2270,7 +2270,7 @@ namespace SmartAttendantConsole
             Close();
         }
         /// <summary>
-        /// Acts on the first selected row. The row disappears only when DN_REMOVE_PARTICIPANT
+        /// Acts on the first selected row. The row disappears only when RemoveParticipant
         /// reports success.
         /// </summary>
         private void m_btnRemove_Click(object sender, EventArgs e)
@@ -2293,7 +2293,7 @@ namespace SmartAttendantConsole
             Close();
         }
         /// <summary>
-        /// The floor icon moves only when DN_ASSIGN_FLOOR reports success.
+        /// The floor icon moves only when AssignFloor reports success.
         /// </summary>
         private void m_btnFloor_Click(object sender, EventArgs e)
         {
