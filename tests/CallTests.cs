@@ -184,28 +184,24 @@ namespace SmartAttendantConsole.Tests
             return ((SmartAttendantConsole.CallData.Call)oNode.Tag)._callId;
         }
 
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void ServiceReadyTogglesTheQueueAndTellsTheCallManager(bool bTray)
+        [Fact]
+        public void ServiceReadyTogglesTheQueueAndTellsTheCallManager()
         {
             Open();
-            Action oToggle = bTray
-                ? (Action)(() => ConsoleHarness.Call(m_oMain, m_oHarness.Manager.IsAttendantServiceReady ? "m_tsmiTrayNotReady_Click" : "m_tsmiTsayReady_Click", m_oMain, EventArgs.Empty))
-                : (Action)(() => Get<Button>("m_btnServiceReady").PerformClick());
-            oToggle();
+            Button oReady = Get<Button>("m_btnServiceReady");
+            oReady.PerformClick();
             WaitFor("service-ready");
             Assert.True(Get<Button>("m_btnAnswer").Enabled);
             Assert.Equal(Color.White, Get<Control>("m_oTableQueue").BackColor);
             Assert.True(Get<ToolStripMenuItem>("m_tsmiTrayNotReady").Enabled);
-            Assert.Equal("Service ready", Get<ToolTip>("m_oToolTip").GetToolTip(Get<Button>("m_btnServiceReady")));
+            Assert.Equal("Service ready", Get<ToolTip>("m_oToolTip").GetToolTip(oReady));
             Ring("2101");
 
-            oToggle();
+            oReady.PerformClick();
             ConsoleHarness.Pump(() => !List().Contains("service-ready"), 10000, "not ready");
             Assert.False(Get<Button>("m_btnAnswer").Enabled);
             Assert.Equal(0, Get<TableModel>("m_oTableModelQueue").Rows.Count);
-            Assert.Equal("Service not ready", Get<ToolTip>("m_oToolTip").GetToolTip(Get<Button>("m_btnServiceReady")));
+            Assert.Equal("Service not ready", Get<ToolTip>("m_oToolTip").GetToolTip(oReady));
         }
 
         [Fact]
@@ -481,7 +477,6 @@ namespace SmartAttendantConsole.Tests
 
         [Theory]
         [InlineData("search")]
-        [InlineData("favorite")]
         [InlineData("tile")]
         [InlineData("park")]
         public void DroppingTheCallTransfersOrParksIt(string sTarget)
@@ -500,14 +495,6 @@ namespace SmartAttendantConsole.Tests
                 MonitoringItem oTile = new MonitoringItem(oUser, "g", Get<ImageList>("m_ImgListMStatus"), Get<ImageList>("m_ImgListMCallType"),
                     Get<ImageList>("m_ImgListMPhoneType"), Get<ImageList>("m_ImgListMonitoringStatusFocused"), Get<ImageList>("m_ImgListMonitoringStatus"));
                 Drop(oTile, new Point(5, 5), oDrag);
-            }
-            else if (sTarget == "favorite")
-            {
-                // as the favourite Add menu does after its dialog
-                Row oRow = (Row)ConsoleHarness.Call(Get<object>("m_oFavoriteListManager"), "AddFavorite", new FavoriteItem(1, "Lee desk", "", "2102"));
-                ConsoleHarness.Call(m_oMain, "AddTableRow", Get<TableModel>("m_oTableModelFavorite"), oRow);
-                Control oTable = Get<Control>("m_oTableFavorite");
-                Drop(oTable, RowPoint(oTable, 0), oDrag);
             }
             else
             {

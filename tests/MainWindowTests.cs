@@ -91,6 +91,14 @@ namespace SmartAttendantConsole.Tests
             return oSeen;
         }
 
+        /// <summary>Moves a window and waits until the window system has placed it there.</summary>
+        static void Place(Form oForm, Point oWhere)
+        {
+            oForm.Location = oWhere;
+            ConsoleHarness.Pump(() => oForm.Location == oWhere, 5000, "window placed");
+            ConsoleHarness.Idle(100);
+        }
+
         static void Click(object oItem)
         {
             oItem.GetType().GetMethod("PerformClick").Invoke(oItem, null);
@@ -100,8 +108,7 @@ namespace SmartAttendantConsole.Tests
         public void DraggingTheTitleMovesTheWindowAndTheNextStartUsesThePosition()
         {
             Open();
-            m_oMain.Location = new Point(10, 20);
-            ConsoleHarness.Idle(100);
+            Place(m_oMain, new Point(10, 20));
 
             // A move partly off the left edge is saved as the INI's unsigned number and read back.
             Drag(Get<Label>("m_lbLoginStatus"), new Point(300, 12), -30, 40);
@@ -123,8 +130,7 @@ namespace SmartAttendantConsole.Tests
         public void DraggingAnEdgeResizesAndSavesTheClientSize(string sPanel, int x, int y, int nDx, int nDy, int nDw, int nDh)
         {
             Open();
-            m_oMain.Location = new Point(100, 50);
-            ConsoleHarness.Idle(100);
+            Place(m_oMain, new Point(100, 50));
             Size oBefore = m_oMain.ClientSize;
             Point oWhere = m_oMain.Location;
 
@@ -252,9 +258,8 @@ namespace SmartAttendantConsole.Tests
             Get<Button>("m_btnMonitoring").PerformClick();
             MonitoringBoardFrm oBoard = Get<MonitoringBoardFrm>("m_oMonitoringFrm");
             Assert.True(oBoard.Visible);
-            m_oMain.Location = new Point(30, 40);
-            oBoard.Location = new Point(200, 100);
-            ConsoleHarness.Idle(100);
+            Place(m_oMain, new Point(30, 40));
+            Place(oBoard, new Point(200, 100));
             Rectangle oMainBefore = new Rectangle(m_oMain.Location, m_oMain.ClientSize);
             Rectangle oBoardBefore = new Rectangle(oBoard.Location, oBoard.ClientSize);
 
