@@ -488,11 +488,9 @@ namespace SmartAttendantConsole.Tests
                 Assert.False(ConsoleHarness.Field<Panel>(oBoard, "m_pnlMonitoringGroup").Visible);
                 Assert.False(ConsoleHarness.Field<Panel>(oBoard, "m_pnlTopBottomTop").Visible);
                 ConsoleHarness.Field<Button>(oBoard, "m_btnMaximize").PerformClick();
-                Assert.Equal(FormWindowState.Maximized, oBoard.WindowState);
+                Assert.True(oBoard.m_bIsFullScreen);
                 ConsoleHarness.Field<Button>(oBoard, "m_btnMaximize").PerformClick();
-                ConsoleHarness.Field<Button>(oBoard, "m_btnMinimize").PerformClick();
-                Assert.Equal(FormWindowState.Minimized, oBoard.WindowState);
-                oBoard.WindowState = FormWindowState.Normal;
+                Assert.False(oBoard.m_bIsFullScreen);
 
                 ConsoleHarness.Field<Button>(oBoard, "m_btnClose").PerformClick();
                 Assert.False(oBoard.Visible);

@@ -171,6 +171,7 @@ namespace SmartAttendantConsole.Tests
 
                 Click(oBook, oGroup.Nodes[0], MouseButtons.Right);
                 Menu(oBook, "m_cmiPrvAddressRemove_Click");
+                Assert.Empty(oGroup.Nodes);
                 Click(oBook, oGroup, MouseButtons.Right);
                 Menu(oBook, "m_cmiPrvAddressGroupRemove_Click");
                 Assert.Null(Find(Tree(oBook).Nodes, "Family"));
@@ -189,11 +190,11 @@ namespace SmartAttendantConsole.Tests
                 TreeNode oWork = NewGroup(oBook, "Work");
 
                 TreeNode oAlice = AddContact(oBook, oFriends, "Alice Kang|alice@example.com|0311234567|01099998888|", null);
-                Assert.Equal(1, oFriends.Nodes.Count);
+                Assert.Single(oFriends.Nodes);
                 Click(oBook, oFriends, MouseButtons.Right);
                 AnswerContact("Zed|||1|", null, false);
                 Menu(oBook, "m_cmiPrvAddressAddByInput_Click");
-                Assert.Equal(1, oFriends.Nodes.Count);
+                Assert.Single(oFriends.Nodes);
                 Assert.Contains("o=\"0311234567\" m=\"01099998888\"", Saved("ExtraPrivateAddress.xml"));
 
                 Click(oBook, oAlice, MouseButtons.Right);
@@ -209,17 +210,17 @@ namespace SmartAttendantConsole.Tests
                 ContextMenu oMenu = ConsoleHarness.Field<ContextMenu>(oBook, "m_cmPrivateAddress");
                 ConsoleHarness.Call(oBook, "m_cmPrivateAddress_Popup", oMenu, EventArgs.Empty);
                 MenuItem oMove = ConsoleHarness.Field<MenuItem>(oBook, "m_cmiPrvAddressMove");
-                Assert.Equal(1, oMove.MenuItems.Count);
+                Assert.Single(oMove.MenuItems);
                 oMove.MenuItems[0].PerformClick();
                 ConsoleHarness.Idle(100);
-                Assert.Equal(0, oFriends.Nodes.Count);
+                Assert.Empty(oFriends.Nodes);
                 TreeNode oMoved = Find(oWork.Nodes, "Alice Yoon");
                 Assert.NotNull(oMoved);
                 Assert.Contains("g=\"" + ((NodeInfo)oWork.Tag).GroupId + "\" d=\"Alice Yoon\"", Saved("ExtraPrivateAddress.xml"));
 
                 Click(oBook, oMoved, MouseButtons.Right);
                 Menu(oBook, "m_cmiPrvAddressRemove_Click");
-                Assert.Equal(0, oWork.Nodes.Count);
+                Assert.Empty(oWork.Nodes);
                 Assert.DoesNotContain("Alice", Saved("ExtraPrivateAddress.xml"));
                 Assert.DoesNotContain("Alice", Saved("ExternalPrefixList.xml"));
             }
