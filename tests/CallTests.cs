@@ -129,16 +129,20 @@ namespace SmartAttendantConsole.Tests
         int SearchRow(string sNumber)
         {
             TableModel oModel = Get<TableModel>("m_oTableModelSearch");
-            ConsoleHarness.Pump(() => oModel.Rows.Count > 0, 10000, "directory rows");
-            for (int i = 0; i < oModel.Rows.Count; i++)
+            int iFound = -1;
+            ConsoleHarness.Pump(() =>
             {
-                UserInfo oUser = oModel.Rows[i].Tag as UserInfo;
-                if (oUser != null && oUser.AddressList != null && oUser.AddressList.Count > 0 && ((AddressInfo)oUser.AddressList[0]).Address == sNumber)
+                for (iFound = oModel.Rows.Count - 1; iFound >= 0; iFound--)
                 {
-                    return i;
+                    UserInfo oUser = oModel.Rows[iFound].Tag as UserInfo;
+                    if (oUser != null && oUser.AddressList != null && oUser.AddressList.Count > 0 && ((AddressInfo)oUser.AddressList[0]).Address == sNumber)
+                    {
+                        return true;
+                    }
                 }
-            }
-            throw new InvalidOperationException("no directory row " + sNumber);
+                return false;
+            }, 10000, "directory row " + sNumber);
+            return iFound;
         }
 
         /// <summary>Runs an action while a modal window opens; the handler acts on that window once it is shown.</summary>

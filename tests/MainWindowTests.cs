@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
+using System.Threading;
 using System.Windows.Forms;
 using SmartAttendantConsole.Data;
 using SmartAttendantConsole.SELDALIO;
@@ -338,6 +339,34 @@ namespace SmartAttendantConsole.Tests
             ConsoleHarness.Pump(() => oTip("m_pbStatusCM") == oText("StringCMOn") && oTip("m_pbStatusPS") == oText("StringPSOn"), 15000, "both on again");
             Assert.Contains("CM attendant", m_oHarness.Server.Execute("list"));
             Assert.Contains("PS attendant", m_oHarness.Server.Execute("list"));
+        }
+
+        [Fact]
+        public void SettingsSavedFromTheCmAndPsThreadsAtOnceAreAllWritten()
+        {
+            m_oHarness = new ConsoleHarness();
+            Exception oFault = null;
+            ThreadStart oSave = delegate
+            {
+                try
+                {
+                    for (int i = 0; i < 50; i++)
+                    {
+                        m_oHarness.Manager.SaveData();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    oFault = ex;
+                }
+            };
+            Thread oCm = new Thread(oSave), oPs = new Thread(oSave);
+            oCm.Start();
+            oPs.Start();
+            oCm.Join();
+            oPs.Join();
+            Assert.Null(oFault);
+            Assert.Equal(m_oHarness.Server.CmPort, Saved().getTryCallManagerServer().PORT);
         }
 
         [Fact]

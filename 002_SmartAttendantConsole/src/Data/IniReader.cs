@@ -15,13 +15,20 @@ namespace SmartAttendantConsole.Data
 		private string		m_sFileName = string.Empty;
 		private ArrayList	m_oLines = new ArrayList();
 
+		// The CM and PS event threads both save the settings (on login, for one); like the
+		// profile calls this class stands in for, a read or a write is never cut into by another.
+		private static readonly object s_oFileLock = new object();
+
 		public IniReader(string sFileName)
 		{
 			m_sFileName = sFileName;
 
-			if (File.Exists(m_sFileName))
+			lock (s_oFileLock)
 			{
-				m_oLines.AddRange(File.ReadAllLines(m_sFileName));
+				if (File.Exists(m_sFileName))
+				{
+					m_oLines.AddRange(File.ReadAllLines(m_sFileName));
+				}
 			}
 		}
 
@@ -147,7 +154,10 @@ namespace SmartAttendantConsole.Data
 		#region Private
 		private void Save()
 		{
-			File.WriteAllLines(m_sFileName, (string[])m_oLines.ToArray(typeof(string)));
+			lock (s_oFileLock)
+			{
+				File.WriteAllLines(m_sFileName, (string[])m_oLines.ToArray(typeof(string)));
+			}
 		}
 
 		private static bool IsSection(string sLine)
