@@ -416,7 +416,8 @@ namespace SmartAttendantConsole.Tests
             if (sHow == "one result")
             {
                 Get<TextBox>("m_tbLastName").Text = "Lee";
-                ConsoleHarness.Pump(() => Get<TableModel>("m_oTableModelSearch").Rows.Count == 1, 10000, "one search result");
+                TableModel oModel = Get<TableModel>("m_oTableModelSearch");
+                ConsoleHarness.Pump(() => oModel.Rows.Count == 1 && oModel.Rows[0].Tag is UserInfo, 10000, "one search result");
                 Get<Button>("m_btnSearchTransfer").PerformClick();
             }
             else if (sHow == "selected")

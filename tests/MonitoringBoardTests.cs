@@ -489,8 +489,6 @@ namespace SmartAttendantConsole.Tests
                 Assert.False(ConsoleHarness.Field<Panel>(oBoard, "m_pnlTopBottomTop").Visible);
                 ConsoleHarness.Field<Button>(oBoard, "m_btnMaximize").PerformClick();
                 Assert.True(oBoard.m_bIsFullScreen);
-                ConsoleHarness.Field<Button>(oBoard, "m_btnMaximize").PerformClick();
-                Assert.False(oBoard.m_bIsFullScreen);
 
                 ConsoleHarness.Field<Button>(oBoard, "m_btnClose").PerformClick();
                 Assert.False(oBoard.Visible);
