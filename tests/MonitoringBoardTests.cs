@@ -371,16 +371,16 @@ namespace SmartAttendantConsole.Tests
         [Fact]
         public void TileColourFollowsPresenceAndTheBusyThresholds()
         {
-            using (ConsoleHarness oHarness = new ConsoleHarness("[Attendant]\r\nMonitoringCallBusyNormalTime=2\r\nMonitoringCallBusyWarningTime=4\r\n"))
+            using (ConsoleHarness oHarness = new ConsoleHarness("[Attendant]\r\nMonitoringCallBusyNormalTime=1\r\nMonitoringCallBusyWarningTime=3\r\n"))
             {
                 MonitoringBoardFrm oBoard = BoardWithKimRightClicked(oHarness);
                 MonitoringItem oTile = Tile(oBoard, "kim");
                 Func<MonitoringStatus> oStatus = () => ConsoleHarness.Field<MonitoringStatus>(oTile, "m_enMonitoringStatus");
                 oHarness.Server.Execute("call 2102 2101");
                 oHarness.Server.Execute("answer 2101");
-                ConsoleHarness.Pump(() => oStatus() == MonitoringStatus.Busy_Normal, 8000, "busy");
-                ConsoleHarness.Pump(() => oStatus() == MonitoringStatus.Busy_Alert, 8000, "alert");
-                ConsoleHarness.Pump(() => oStatus() == MonitoringStatus.Busy_Warning, 8000, "warning");
+                ConsoleHarness.Pump(() => oStatus() == MonitoringStatus.Busy_Normal, 5000, "busy");
+                ConsoleHarness.Pump(() => oStatus() == MonitoringStatus.Busy_Alert, 5000, "alert");
+                ConsoleHarness.Pump(() => oStatus() == MonitoringStatus.Busy_Warning, 5000, "warning");
                 ConsoleHarness.Call(oTile, "MonitoringItem_MouseEnter", oTile, EventArgs.Empty);
                 Assert.StartsWith("Kim Minsu[", ConsoleHarness.Field<ToolTip>(oTile, "m_toolTip").GetToolTip(oTile));
 
