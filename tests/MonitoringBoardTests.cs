@@ -19,7 +19,7 @@ namespace SmartAttendantConsole.Tests
         static ArrayList s_oWatchers = new ArrayList();
         static IntraUserListManager s_oList;
 
-        /// <summary>Nothing closes the board or its tiles with the main window, so each test disposes them (their timers would outlive the test).</summary>
+        /// <summary>The harness disposes the main window without closing it, which leaves the board and its tiles, so each test disposes them (their timers would outlive the test).</summary>
         public void Dispose()
         {
             foreach (Timer oWatcher in s_oWatchers)
@@ -371,7 +371,7 @@ namespace SmartAttendantConsole.Tests
         [Fact]
         public void TileColourFollowsPresenceAndTheBusyThresholds()
         {
-            using (ConsoleHarness oHarness = new ConsoleHarness("[Attendant]\r\nMonitoringCallBusyNormalTime=1\r\nMonitoringCallBusyWarningTime=3\r\n"))
+            using (ConsoleHarness oHarness = new ConsoleHarness("[Attendant]\r\nMonitoringCallBusyNormalTime=1\r\nMonitoringCallBusyWarningTime=5\r\n"))
             {
                 MonitoringBoardFrm oBoard = BoardWithKimRightClicked(oHarness);
                 MonitoringItem oTile = Tile(oBoard, "kim");
@@ -380,7 +380,7 @@ namespace SmartAttendantConsole.Tests
                 oHarness.Server.Execute("answer 2101");
                 ConsoleHarness.Pump(() => oStatus() == MonitoringStatus.Busy_Normal, 5000, "busy");
                 ConsoleHarness.Pump(() => oStatus() == MonitoringStatus.Busy_Alert, 5000, "alert");
-                ConsoleHarness.Pump(() => oStatus() == MonitoringStatus.Busy_Warning, 5000, "warning");
+                ConsoleHarness.Pump(() => oStatus() == MonitoringStatus.Busy_Warning, 8000, "warning");
                 ConsoleHarness.Call(oTile, "MonitoringItem_MouseEnter", oTile, EventArgs.Empty);
                 Assert.StartsWith("Kim Minsu[", ConsoleHarness.Field<ToolTip>(oTile, "m_toolTip").GetToolTip(oTile));
 
@@ -498,6 +498,10 @@ namespace SmartAttendantConsole.Tests
                 Assert.Equal(new Point(SystemInformation.VirtualScreen.Width / 2, 0), oBoard.Location);
                 ConsoleHarness.Field<Button>(oMain, "m_btnLayoutVertical").PerformClick();
                 Assert.Equal(new Point(130, 115), oBoard.Location);
+
+                // a logout closes the main window, and the board with it
+                oMain.Close();
+                Assert.True(oBoard.IsDisposed);
             }
         }
 

@@ -271,6 +271,7 @@ namespace SmartAttendantConsole
         private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             m_oTrayIcon.Visible = false;
+            if (m_oMonitoringFrm != null) HideMonitoringBoard();
             InitAfterLogout();
         }
 

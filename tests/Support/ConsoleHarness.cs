@@ -116,7 +116,9 @@ namespace SmartAttendantConsole.Tests
             Main = new FormMain(Manager, LogView);
             Manager.FormMain = Main;
             Main.Show();
-            Idle(500);
+            // The directory and the cached phone book load on the session's thread; wait for their end.
+            Pump(() => Field<bool>(Main, "m_bIsLoginSessionComplete"), 15000, "the directory");
+            Idle(300);
             return Main;
         }
 
