@@ -292,8 +292,12 @@ namespace SmartAttendantConsole.Tests
                 {
                     ConsoleHarness.Pump(() => F<ComboBox>(oForm, "m_cbxAddress").SelectedIndex == 0, 5000, "the lines' settings");
                     F<CheckBox>(oForm, "m_ckCallWaiting").Checked = false;
-                    F<Button>(oForm, "m_btnOk").PerformClick();
-                    Assert.False(oForm.IsDisposed);
+                    // the stand-in answers no request while its lock is held
+                    lock (ConsoleHarness.Field<object>(oHarness.Server, "m_oLock"))
+                    {
+                        F<Button>(oForm, "m_btnOk").PerformClick();
+                        Assert.False(oForm.IsDisposed);
+                    }
                     ConsoleHarness.Pump(() => oForm.IsDisposed, 5000, "the reply");
                     Assert.Equal(0, F<int>(oForm, "m_nRequestCount"));
                 });

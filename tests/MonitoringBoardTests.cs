@@ -19,7 +19,7 @@ namespace SmartAttendantConsole.Tests
         static ArrayList s_oWatchers = new ArrayList();
         static IntraUserListManager s_oList;
 
-        /// <summary>The harness disposes the main window without closing it, which leaves the board and its tiles, so each test disposes them (their timers would outlive the test).</summary>
+        /// <summary>Disposes what a test leaves of boards and tiles (their timers would outlive the test).</summary>
         public void Dispose()
         {
             foreach (Timer oWatcher in s_oWatchers)

@@ -126,6 +126,8 @@ namespace SmartAttendantConsole.Tests
         {
             if (Main != null && !Main.IsDisposed)
             {
+                // closed as a logout does, so its session handlers are gone before the sessions close
+                Main.Close();
                 Main.Dispose();
             }
             if (Login != null && !Login.IsDisposed)
