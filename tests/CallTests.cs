@@ -507,9 +507,10 @@ namespace SmartAttendantConsole.Tests
                 Drop(oTable, RowPoint(oTable, 0), oDrag);
                 WaitFor("parked in group 1: 2101");
                 WaitForNodes("");
+                ConsoleHarness.Pump(() => Get<TableModel>("m_oTableModelParkGroup").Rows[0].Cells[1].Text == "0/1", 10000, "parked call count");
                 ClickRow("m_oTableParkGroup", 0, 1);
                 TableModel oParked = Get<TableModel>("m_oTableModelParkCall");
-                ConsoleHarness.Pump(() => oParked.Rows.Count == 1 && Get<TableModel>("m_oTableModelParkGroup").Rows[0].Cells[1].Text == "0/1", 10000, "parked call row");
+                ConsoleHarness.Pump(() => oParked.Rows.Count == 1, 10000, "parked call row");
                 Assert.Equal(" Lobby", Get<Label>("m_lblParkGroupName").Text);
 
                 ClickRow("m_oTableParkCall", 0, 2);
