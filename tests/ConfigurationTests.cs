@@ -272,7 +272,7 @@ namespace SmartAttendantConsole.Tests
                     F<TextBox>(oForm, "m_tbConferenceAccessCode").Text = "88";
 
                     F<Button>(oForm, "m_btnOk").PerformClick();
-                    ConsoleHarness.Pump(() => oForm.IsDisposed && Line(oHarness, "2009").m_aForwardOn[2], 5000, "the replies");
+                    ConsoleHarness.Pump(() => oForm.IsDisposed && Line(oHarness, "2009").m_aForwardOn[2] && Line(oHarness, "2009").m_bCallWaiting, 5000, "the replies");
                 });
                 Assert.Equal("2102", Line(oHarness, "2000").m_aForward[1]);
                 Assert.True(Line(oHarness, "2009").m_bCallWaiting);

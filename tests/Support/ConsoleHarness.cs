@@ -138,6 +138,12 @@ namespace SmartAttendantConsole.Tests
             SSCPPSSession.CloseSession();
             Server.Stop();
             Idle(200);
+            if (Main != null)
+            {
+                // a reconnect that the session thread posted before the close must not fire in a later test
+                Field<Timer>(Main, "m_timerPSReconnect").Enabled = false;
+                Field<Timer>(Main, "m_timerCMReconnect").Enabled = false;
+            }
         }
     }
 }
