@@ -126,8 +126,6 @@ namespace SmartAttendantConsole.Tests
         {
             if (Main != null && !Main.IsDisposed)
             {
-                // closed as a logout does, so its session handlers are gone before the sessions close
-                Main.Close();
                 Main.Dispose();
             }
             if (Login != null && !Login.IsDisposed)
@@ -140,7 +138,7 @@ namespace SmartAttendantConsole.Tests
             Idle(200);
             if (Main != null)
             {
-                // a reconnect that the session thread posted before the close must not fire in a later test
+                // a reconnect that the session thread posted before the disposal must not fire in a later test
                 Field<Timer>(Main, "m_timerPSReconnect").Enabled = false;
                 Field<Timer>(Main, "m_timerCMReconnect").Enabled = false;
             }
