@@ -8,6 +8,8 @@
  * or settings. SetWindowPos (Util/ToolTipNativeMethods.cs) is not here: on Mono that code returns
  * before the call.
  */
+#define _GNU_SOURCE
+#include <dlfcn.h>
 #include <pthread.h>
 #include <stdint.h>
 #include <stdlib.h>
@@ -22,7 +24,8 @@
  * run one at a time (on Windows the message loop of the setting thread calls them) and no thread
  * Mono attached for a callback lives on to hold the program open at exit. A timer is keyed by
  * window and id; for a NULL window Windows uses the id only if it matches a running timer, the
- * stand-in always uses it, so the callers' own ids reach the callback and KillTimer. */
+ * stand-in always uses it, so the callers' own ids reach the callback and KillTimer. No callback runs
+ * once Mono is shutting down: attaching a new thread to the ending runtime aborts the process. */
 typedef void (*TIMERPROC)(void *hWnd, unsigned int nMsg, int nIDEvent, int dwTime);
 
 typedef struct Timer
@@ -39,6 +42,7 @@ static Timer *s_pTimers = NULL;
 static pthread_mutex_t s_oLock = PTHREAD_MUTEX_INITIALIZER;
 static pthread_cond_t s_oWake;
 static pthread_once_t s_oOnce = PTHREAD_ONCE_INIT;
+static int (*s_pfnShuttingDown)(void);	/* Mono's mono_runtime_is_shutting_down; NULL outside Mono */
 
 static void AddMs(struct timespec *t, int nMs)
 {
@@ -101,7 +105,8 @@ static void *TimerThread(void *pArg)
 		AddMs(&pFirst->tDue, pFirst->nElapse);
 
 		pthread_mutex_unlock(&s_oLock);
-		if (pthread_create(&oThread, NULL, CallThread, &oCall) == 0) pthread_join(oThread, NULL);
+		if ((s_pfnShuttingDown == NULL || !s_pfnShuttingDown())
+			&& pthread_create(&oThread, NULL, CallThread, &oCall) == 0) pthread_join(oThread, NULL);
 		pthread_mutex_lock(&s_oLock);
 	}
 	return NULL;
@@ -112,6 +117,7 @@ static void StartTimerThread(void)
 	pthread_condattr_t oAttr;
 	pthread_t oThread;
 
+	s_pfnShuttingDown = (int (*)(void))dlsym(RTLD_DEFAULT, "mono_runtime_is_shutting_down");
 	pthread_condattr_init(&oAttr);
 	pthread_condattr_setclock(&oAttr, CLOCK_MONOTONIC);
 	pthread_cond_init(&s_oWake, &oAttr);
