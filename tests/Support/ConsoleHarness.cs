@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -132,6 +133,21 @@ namespace SmartAttendantConsole.Tests
             {
                 Login.Dispose();
             }
+            // the requests' retry timers run in the native stand-in: none may fire after the test domain is gone
+            lock (SSCPCMSession.m_oTransaction.SyncObject)
+            {
+                foreach (uint nKey in new ArrayList(TransactionTable.transactionTable.Keys))
+                {
+                    SSCPCMSession.m_oTransaction.removeTransaction(nKey);
+                }
+            }
+            lock (SSCPPSSession.m_oTransaction.SyncObject)
+            {
+                foreach (uint nKey in new ArrayList(PSTransactionTable.m_oTransactionTable.Keys))
+                {
+                    SSCPPSSession.m_oTransaction.removeTransaction(nKey);
+                }
+            }
             SSCPCMSession.CloseSession();
             SSCPPSSession.CloseSession();
             Server.Stop();
@@ -142,6 +158,9 @@ namespace SmartAttendantConsole.Tests
                 Field<Timer>(Main, "m_timerPSReconnect").Enabled = false;
                 Field<Timer>(Main, "m_timerCMReconnect").Enabled = false;
             }
+            // the test's forms are finalized now, while nothing else draws; libgdiplus may free a font twice when the test domain is unloaded with them
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }
