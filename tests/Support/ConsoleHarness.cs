@@ -158,9 +158,6 @@ namespace SmartAttendantConsole.Tests
                 Field<Timer>(Main, "m_timerPSReconnect").Enabled = false;
                 Field<Timer>(Main, "m_timerCMReconnect").Enabled = false;
             }
-            // the test's forms are finalized now, while nothing else draws; libgdiplus may free a font twice when the test domain is unloaded with them
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
         }
     }
 }
