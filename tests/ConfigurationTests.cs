@@ -26,29 +26,18 @@ namespace SmartAttendantConsole.Tests
         /// modal loop). An exception closes that form and is kept for Rethrow.</summary>
         static void WhenShown(Func<Form, bool> oMatch, Action<Form> oAction)
         {
-            Timer oTimer = new Timer();
-            oTimer.Interval = 50;
-            oTimer.Tick += delegate
+            ConsoleHarness.WhenShown(oMatch, f =>
             {
-                foreach (Form oForm in Application.OpenForms)
+                try
                 {
-                    if (oForm.Visible && oMatch(oForm))
-                    {
-                        oTimer.Dispose();
-                        try
-                        {
-                            oAction(oForm);
-                        }
-                        catch (Exception e)
-                        {
-                            s_oScriptError = e;
-                            oForm.Close();
-                        }
-                        return;
-                    }
+                    oAction(f);
                 }
-            };
-            oTimer.Start();
+                catch (Exception e)
+                {
+                    s_oScriptError = e;
+                    f.Close();
+                }
+            });
         }
 
         static void Rethrow()

@@ -43,31 +43,10 @@ namespace SmartAttendantConsole.Tests
                 new MouseEventArgs(enButton, nClicks, oNode.Bounds.X + 2, oNode.Bounds.Y + 2, 0));
         }
 
-        /// <summary>Runs oAction on the next shown form that matches; a timer also runs inside a modal loop.</summary>
-        static Timer WhenShown(Func<Form, bool> oMatch, Action<Form> oAction)
-        {
-            Timer oTimer = new Timer();
-            oTimer.Interval = 50;
-            oTimer.Tick += delegate
-            {
-                foreach (Form oForm in Application.OpenForms)
-                {
-                    if (oForm.Visible && oMatch(oForm))
-                    {
-                        oTimer.Dispose();
-                        oAction(oForm);
-                        return;
-                    }
-                }
-            };
-            oTimer.Start();
-            return oTimer;
-        }
-
         /// <summary>Fills the contact dialog (name, e-mail, office, mobile, home; prefix when not null) and presses OK or Cancel.</summary>
         static void AnswerContact(string sValues, string sPrefix, bool bOk = true)
         {
-            WhenShown(f => f is ContactPropFrm, f =>
+            ConsoleHarness.WhenShown(f => f is ContactPropFrm, f =>
             {
                 string[] aBoxes = { "m_tbName", "m_tbEmail", "m_tbOffice", "m_tbMobile", "m_tbHome" };
                 string[] aValues = sValues.Split('|');
@@ -163,7 +142,7 @@ namespace SmartAttendantConsole.Tests
 
                 AddContact(oBook, oGroup, "Alice Kang|alice@example.com|0311234567||", null);
                 string sCaption = null;
-                WhenShown(f => f.GetType().Name == "MessageBoxForm", f => { sCaption = f.Text; f.Close(); });
+                ConsoleHarness.WhenShown(f => f.GetType().Name == "MessageBoxForm", f => { sCaption = f.Text; f.Close(); });
                 Click(oBook, oGroup, MouseButtons.Right);
                 Menu(oBook, "m_cmiPrvAddressGroupRemove_Click");
                 Assert.Equal("Group Delete", sCaption);
@@ -268,10 +247,10 @@ namespace SmartAttendantConsole.Tests
 
                 string sCaption = null;
                 bool bConfig = false;
-                Timer oWatch = WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
+                Timer oWatch = ConsoleHarness.WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
                 {
                     sCaption = f.Text;
-                    WhenShown(g => g is FormConfiguration, g => { bConfig = true; g.DialogResult = DialogResult.Cancel; });
+                    ConsoleHarness.WhenShown(g => g is FormConfiguration, g => { bConfig = true; g.DialogResult = DialogResult.Cancel; });
                     f.Close();
                 });
                 Click(oBook, oContact);

@@ -72,6 +72,27 @@ namespace SmartAttendantConsole.Tests
             }
         }
 
+        /// <summary>Runs oAction on the next shown form that matches; a timer also runs inside a modal loop.</summary>
+        public static Timer WhenShown(Func<Form, bool> oMatch, Action<Form> oAction)
+        {
+            Timer oTimer = new Timer();
+            oTimer.Interval = 50;
+            oTimer.Tick += delegate
+            {
+                foreach (Form oForm in Application.OpenForms)
+                {
+                    if (oForm.Visible && oMatch(oForm))
+                    {
+                        oTimer.Dispose();
+                        oAction(oForm);
+                        return;
+                    }
+                }
+            };
+            oTimer.Start();
+            return oTimer;
+        }
+
         /// <summary>Lets the message loop run for a while.</summary>
         public static void Idle(int nMs)
         {
