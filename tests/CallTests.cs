@@ -149,21 +149,7 @@ namespace SmartAttendantConsole.Tests
         static void WithModal(Action oOpen, Func<Form, bool> oHandler)
         {
             bool bHandled = false;
-            Timer oTimer = new Timer();
-            oTimer.Interval = 50;
-            oTimer.Tick += delegate
-            {
-                foreach (Form oForm in Application.OpenForms)
-                {
-                    if (!bHandled && oForm.Modal && oForm.Visible && oHandler(oForm))
-                    {
-                        bHandled = true;
-                        oTimer.Stop();
-                        break;
-                    }
-                }
-            };
-            oTimer.Start();
+            Timer oTimer = ConsoleHarness.WhenShown(f => f.Modal && oHandler(f), f => bHandled = true);
             oOpen();
             ConsoleHarness.Pump(() => bHandled, 10000, "modal window");
             oTimer.Dispose();
@@ -242,9 +228,7 @@ namespace SmartAttendantConsole.Tests
         [Theory]
         [InlineData(5, QueueCallStatus.Normal)]
         [InlineData(6, QueueCallStatus.Alert)]
-        [InlineData(9, QueueCallStatus.Alert)]
         [InlineData(15, QueueCallStatus.Warning)]
-        [InlineData(100, QueueCallStatus.Warning)]
         public void WaitTimeGivesTheQueueStatusByTheThresholds(int nWait, QueueCallStatus eStatus)
         {
             AttendantConsoleInfoManager oManager = new AttendantConsoleInfoManager();

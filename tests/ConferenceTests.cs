@@ -10,7 +10,6 @@ using SmartAttendantConsole.Data;
 using SmartAttendantConsole.SELDALIO;
 using XPTable.Models;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 
 namespace SmartAttendantConsole.Tests
 {
@@ -119,31 +118,23 @@ namespace SmartAttendantConsole.Tests
         {
             T oSeen = null;
             Exception oFailure = null;
-            using (Timer oTimer = new Timer { Interval = 20 })
+            using (ConsoleHarness.WhenShown(f => f is T, f =>
             {
-                oTimer.Tick += (s, e) =>
+                oSeen = (T)f;
+                try
                 {
-                    T oForm = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (oForm == null)
-                    {
-                        return;
-                    }
-                    oTimer.Stop();
-                    oSeen = oForm;
-                    try
-                    {
-                        oScript(oForm);
-                    }
-                    catch (Exception ex)
-                    {
-                        oFailure = ex;
-                    }
-                    if (!oForm.IsDisposed)
-                    {
-                        oForm.Close();
-                    }
-                };
-                oTimer.Start();
+                    oScript(oSeen);
+                }
+                catch (Exception ex)
+                {
+                    oFailure = ex;
+                }
+                if (!oSeen.IsDisposed)
+                {
+                    oSeen.Close();
+                }
+            }))
+            {
                 oOpen();
                 ConsoleHarness.Pump(() => oSeen != null && (oSeen.IsDisposed || !oSeen.Visible), 20000, typeof(T).Name);
             }

@@ -108,22 +108,20 @@ namespace SmartAttendantConsole.Tests
             Rethrow();
         }
 
-        [Theory]
-        [InlineData("m_tabGeneral", ConfigTabTypes.General)]
-        [InlineData("m_tabCall", ConfigTabTypes.Call)]
-        [InlineData("m_tabAttendant", ConfigTabTypes.Attendant)]
-        [InlineData("m_tabMonitoring", ConfigTabTypes.Monitoring)]
-        [InlineData("m_tabPrivacy", ConfigTabTypes.Privacy)]
-        [InlineData("m_tabCallManager", ConfigTabTypes.CallManager)]
-        [InlineData("m_tabPresenceServer", ConfigTabTypes.PresenceServer)]
-        public void TabStripButtonShowsItsPage(string sButton, ConfigTabTypes enTab)
+        [Fact]
+        public void TabStripButtonShowsItsPage()
         {
             using (ConsoleHarness oHarness = new ConsoleHarness())
             {
-                WithDialog(oHarness, enTab == ConfigTabTypes.General ? ConfigTabTypes.Privacy : ConfigTabTypes.General, oForm =>
+                WithDialog(oHarness, ConfigTabTypes.Privacy, oForm =>
                 {
-                    ConsoleHarness.Call(F<TabStrip>(oForm, "m_tabMenu"), "OnItemClicked", new ToolStripItemClickedEventArgs(F<TabStripButton>(oForm, sButton)));
-                    Assert.Equal((int)enTab, F<TabControl>(oForm, "m_tabConfigFeature").SelectedIndex);
+                    // one button a branch, each after another page
+                    string[] aButtons = { "m_tabGeneral", "m_tabCall", "m_tabAttendant", "m_tabMonitoring", "m_tabPrivacy", "m_tabCallManager", "m_tabPresenceServer" };
+                    for (int i = 0; i < aButtons.Length; i++)
+                    {
+                        ConsoleHarness.Call(F<TabStrip>(oForm, "m_tabMenu"), "OnItemClicked", new ToolStripItemClickedEventArgs(F<TabStripButton>(oForm, aButtons[i])));
+                        Assert.Equal(i, F<TabControl>(oForm, "m_tabConfigFeature").SelectedIndex);
+                    }
                 });
             }
         }
@@ -317,19 +315,20 @@ namespace SmartAttendantConsole.Tests
         }
 
         [Theory]
-        [InlineData("m_udQueueWaitNormal", 60, 60, 70, 90)]
-        [InlineData("m_udQueueWaitAlert", 30, 20, 30, 90)]
-        [InlineData("m_udQueueWaitAlert", 90, 30, 90, 100)]
-        [InlineData("m_udQueueWaitWarning", 60, 30, 50, 60)]
-        public void QueueWaitThresholdsStayInOrder(string sField, int nValue, int nNormal, int nAlert, int nWarning)
+        [InlineData("m_udQueueWait", "Normal", 60, 60, 70, 90)]
+        [InlineData("m_udQueueWait", "Alert", 30, 20, 30, 90)]
+        [InlineData("m_udQueueWait", "Alert", 90, 30, 90, 100)]
+        [InlineData("m_udQueueWait", "Warning", 60, 30, 50, 60)]
+        [InlineData("m_udMonitoringBusy", "Normal", 70, 70, 80, 90)]
+        public void QueueWaitAndMonitoringBusyThresholdsStayInOrder(string sGroup, string sField, int nValue, int nNormal, int nAlert, int nWarning)
         {
             using (ConsoleHarness oHarness = new ConsoleHarness())
             {
                 WithDialog(oHarness, ConfigTabTypes.Attendant, oForm =>
                 {
-                    F<NumericUpDown>(oForm, sField).Value = nValue;
-                    Assert.Equal(new decimal[] { nNormal, nAlert, nWarning }, new decimal[] { F<NumericUpDown>(oForm, "m_udQueueWaitNormal").Value,
-                        F<NumericUpDown>(oForm, "m_udQueueWaitAlert").Value, F<NumericUpDown>(oForm, "m_udQueueWaitWarning").Value });
+                    F<NumericUpDown>(oForm, sGroup + sField).Value = nValue;
+                    Assert.Equal(new decimal[] { nNormal, nAlert, nWarning }, new decimal[] { F<NumericUpDown>(oForm, sGroup + "Normal").Value,
+                        F<NumericUpDown>(oForm, sGroup + "Alert").Value, F<NumericUpDown>(oForm, sGroup + "Warning").Value });
                 });
             }
         }

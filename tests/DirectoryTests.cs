@@ -63,37 +63,14 @@ namespace SmartAttendantConsole.Tests
             {
                 return;
             }
-            Timer oTimer = new Timer();
-            oTimer.Interval = 50;
-            oTimer.Tick += delegate
-            {
-                T oForm = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (oForm != null)
-                {
-                    oTimer.Stop();
-                    oAction(oForm);
-                }
-            };
-            oTimer.Start();
+            ConsoleHarness.WhenShown(f => f is T, f => oAction((T)f));
         }
 
         /// <summary>Closes the next message box that opens; returns a holder of its caption.</summary>
         public static string[] OnNextMessageBox()
         {
             string[] aText = new string[1];
-            Timer oTimer = new Timer();
-            oTimer.Interval = 50;
-            oTimer.Tick += delegate
-            {
-                Form oBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-                if (oBox != null)
-                {
-                    oTimer.Stop();
-                    aText[0] = oBox.Text;
-                    oBox.Close();
-                }
-            };
-            oTimer.Start();
+            ConsoleHarness.WhenShown(f => f.GetType().Name == "MessageBoxForm", f => { aText[0] = f.Text; f.Close(); });
             return aText;
         }
     }

@@ -317,21 +317,64 @@ namespace SmartAttendantConsole.Tests
         }
 
         [Fact]
-        public void ForcedLogoutIsShownOnTheNextLoginWindowWhoseLoginKeepsTheServerLists()
+        public void ForcedLogoutIsShownOnTheNextLoginWindowOnlyAndItsLoginKeepsTheServerLists()
         {
             m_oHarness = new ConsoleHarness();
-            FormMain oMain = m_oHarness.LogInToMain();
-            LogInElsewhere("attendant", "1234");
-            ConsoleHarness.Pump(() => oMain.IsDisposed, 10000, "main window closed by the forced logout");
-            Assert.Equal(DialogResult.Ignore, oMain.DialogResult);
+            // Program.Main itself: the trial notice, then login and main window in turn; the first main
+            // window is logged out from elsewhere, the second by File > Log out, the third login is closed.
+            string sTrialCaption = null;
+            List<string> oLoginStatus = new List<string>();
+            List<Form> oDone = new List<Form>();
+            // one log file: the harness's listener lets it go, Program.Main's own stays for the later tests
+            foreach (LogTraceListener oOld in Trace.Listeners.OfType<LogTraceListener>().ToArray())
+            {
+                Trace.Listeners.Remove(oOld);
+                ConsoleHarness.Field<StreamWriter>(oOld, "m_oOutputWriter").Close();
+            }
+            Timer oScript = new Timer { Interval = 100 };
+            oScript.Tick += delegate
+            {
+                Form oForm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !oDone.Contains(f));
+                if (oForm != null && oForm.GetType().Name == "MessageBoxForm")
+                {
+                    sTrialCaption = oForm.Text;
+                    oForm.Close();
+                }
+                else if (oForm is FormLogin)
+                {
+                    oDone.Add(oForm);
+                    oLoginStatus.Add(ConsoleHarness.Field<Label>(oForm, "m_lbLoginStatus").Text);
+                    ConsoleHarness.Field<TextBox>(oForm, "m_tbxID").Text = "attendant";
+                    ConsoleHarness.Field<TextBox>(oForm, "m_tbxPassword").Text = "1234";
+                    ConsoleHarness.Field<Button>(oForm, oLoginStatus.Count < 3 ? "m_btnLogin" : "m_btnClose").PerformClick();
+                }
+                else if (oForm is FormMain && ConsoleHarness.Field<bool>(oForm, "m_bIsLoginSessionComplete"))
+                {
+                    oDone.Add(oForm);
+                    if (oLoginStatus.Count == 1)
+                    {
+                        LogInElsewhere("attendant", "1234");
+                    }
+                    else
+                    {
+                        ConsoleHarness.Field<MenuItem>(oForm, "m_miLogout").PerformClick();
+                    }
+                }
+            };
+            oScript.Start();
+            try
+            {
+                typeof(FormMain).Assembly.EntryPoint.Invoke(null, null);
+            }
+            finally
+            {
+                oScript.Dispose();
+            }
 
-            // Program.Main's next pass
-            m_oHarness.Manager.LoadData();
-            Open(m_oHarness.Manager, true);
-            Assert.Equal(Text("StringLoginOtherComputer"), m_oHarness.LoginStatus);
-            Get<TextBox>("m_tbxPassword").Text = "1234";
-            Press("m_btnLogin");
-            ConsoleHarness.Pump(() => m_oHarness.Login.DialogResult == DialogResult.OK, 15000, "login again: " + m_oHarness.LoginStatus);
+            Assert.Equal(Text("StringTrialDateCaption"), sTrialCaption);
+            Assert.Equal(3, oLoginStatus.Count);
+            Assert.Equal(Text("StringLoginOtherComputer"), oLoginStatus[1]);
+            Assert.NotEqual(Text("StringLoginOtherComputer"), oLoginStatus[2]);
             Assert.DoesNotContain("PS2_", Ini);
             Assert.DoesNotContain("CM2_", Ini);
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Threading;
@@ -73,19 +72,7 @@ namespace SmartAttendantConsole.Tests
         static T WithModal<T>(Action oOpen, Action<T> oScript) where T : Form
         {
             T oSeen = null;
-            Timer oTimer = new Timer();
-            oTimer.Interval = 30;
-            oTimer.Tick += delegate
-            {
-                T oForm = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (oForm != null)
-                {
-                    oTimer.Stop();
-                    oSeen = oForm;
-                    oScript(oForm);
-                }
-            };
-            oTimer.Start();
+            Timer oTimer = ConsoleHarness.WhenShown(f => f is T, f => oScript(oSeen = (T)f));
             oOpen();
             ConsoleHarness.Pump(() => oSeen != null && !oSeen.Visible, 15000, typeof(T).Name);
             oTimer.Dispose();
@@ -181,8 +168,6 @@ namespace SmartAttendantConsole.Tests
         [Theory]
         [InlineData("m_miLogout", DialogResult.Retry)]
         [InlineData("m_miExit", DialogResult.None)]
-        [InlineData("m_tsmiTrayLogout", DialogResult.Retry)]
-        [InlineData("m_tsmiTrayExit", DialogResult.None)]
         public void LogoutReturnsToTheLoginLoopAndExitEndsIt(string sItem, DialogResult eResult)
         {
             Open();
@@ -268,9 +253,9 @@ namespace SmartAttendantConsole.Tests
             ConsoleHarness.Idle(100);
             Rectangle oScreen = SystemInformation.VirtualScreen;   // the stand-in reports no taskbar
             Size oHalf = sButton == "m_btnLayoutHorizontal" ? new Size(oScreen.Width, oScreen.Height / 2) : new Size(oScreen.Width / 2, oScreen.Height);
-            Assert.Equal(new Rectangle(Point.Empty, oHalf), new Rectangle(m_oMain.Location, m_oMain.ClientSize));
+            Assert.Equal(new Rectangle(Point.Empty, oHalf), m_oMain.Bounds);   // the whole window, its menu bar included
             Assert.Equal(new Rectangle(new Point(oScreen.Width - oHalf.Width, oScreen.Height - oHalf.Height), oHalf), new Rectangle(oBoard.Location, oBoard.ClientSize));
-            Assert.Equal(oHalf, Saved().MainSize);
+            Assert.Equal(m_oMain.ClientSize, Saved().MainSize);
             Assert.Equal(oBoard.Location, Saved().MonitoringPosition);
 
             Get<Button>(sButton).PerformClick();

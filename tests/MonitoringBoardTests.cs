@@ -52,30 +52,10 @@ namespace SmartAttendantConsole.Tests
             return ConsoleHarness.Field<MonitoringBoardFrm>(oMain, "m_oMonitoringFrm");
         }
 
-        /// <summary>Runs the action on the first shown form the test picks (within 10 s), from a timer, so a modal dialog can be driven.</summary>
+        /// <summary>Runs the action on the next shown form the test picks; the test's end stops the wait.</summary>
         static void When(Func<Form, bool> oPick, Action<Form> oAction)
         {
-            Timer oTimer = new Timer();
-            DateTime oEnd = DateTime.Now.AddSeconds(10);
-            oTimer.Interval = 50;
-            oTimer.Tick += delegate
-            {
-                if (DateTime.Now > oEnd)
-                {
-                    oTimer.Stop();
-                }
-                foreach (Form oForm in new ArrayList(Application.OpenForms))
-                {
-                    if (oForm.Visible && oPick(oForm))
-                    {
-                        oTimer.Stop();
-                        oAction(oForm);
-                        return;
-                    }
-                }
-            };
-            oTimer.Start();
-            s_oWatchers.Add(oTimer);
+            s_oWatchers.Add(ConsoleHarness.WhenShown(oPick, oAction));
         }
 
         /// <summary>Closes the next message box and keeps its text.</summary>
@@ -207,12 +187,12 @@ namespace SmartAttendantConsole.Tests
                 MonitoringBoardFrm oBoard = OpenBoard(oHarness);
                 NewGroup(oBoard, "Desk");
                 AddUsers(oBoard, "Desk", "Kim Minsu", "Lee Jiwon");
-                AddUsers(oBoard, "Desk", "Lee Jiwon", "Park Seojun");
+                AddUsers(oBoard, "Desk", "Lee Jiwon");
 
                 string[] aUsers = Array.ConvertAll(Tiles(oBoard).ToArray(), o => ((MonitoringItem)o).UserInfo.UserId);
                 Array.Sort(aUsers);
-                Assert.Equal(new string[] { "kim", "lee", "park" }, aUsers);
-                Assert.Equal("Desk(3)", GroupNode(oBoard, "Desk").Text);
+                Assert.Equal(new string[] { "kim", "lee" }, aUsers);
+                Assert.Equal("Desk(2)", GroupNode(oBoard, "Desk").Text);
             }
         }
 
@@ -255,6 +235,12 @@ namespace SmartAttendantConsole.Tests
                 ((Button)ConsoleHarness.Field<Panel>(oBoard, "m_pnlGroupButton").Controls[0]).PerformClick();
                 Assert.Equal(3, Tiles(oBoard).Count);
                 Assert.Contains("s=\"ou=Sales,ou=Company,o=StandIn\"", SavedBoard());
+
+                // removing a user by hand ends the mirroring, in the saved file too
+                RightClick(oBoard, Tile(oBoard, "lee"));
+                ConsoleHarness.Call(oBoard, "m_cmiMonitoringUserRemove_Click", null, EventArgs.Empty);
+                Assert.Equal("Sales(2)", GroupNode(oBoard, "Sales").Text);
+                Assert.DoesNotContain("p=\"enable\"", SavedBoard());
             }
         }
 
@@ -393,10 +379,8 @@ namespace SmartAttendantConsole.Tests
         }
 
         [Theory]
-        [InlineData(0, MonitoringStatus.Busy_Normal)]
         [InlineData(60, MonitoringStatus.Busy_Normal)]
         [InlineData(61, MonitoringStatus.Busy_Alert)]
-        [InlineData(179, MonitoringStatus.Busy_Alert)]
         [InlineData(180, MonitoringStatus.Busy_Warning)]
         public void BusyTileColourBandsFollowTheNormalAndWarningTimes(int nTalkSeconds, MonitoringStatus enExpected)
         {

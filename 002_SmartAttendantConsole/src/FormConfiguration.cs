@@ -3074,6 +3074,7 @@ namespace SmartAttendantConsole
 			0,
 			0,
 			0});
+			this.m_udMonitoringBusyWarning.ValueChanged += new System.EventHandler(this.m_udMonitoringBusyWarning_ValueChanged);
 			// 
 			// m_pbMonitoringBusyAlert
 			// 
@@ -3105,6 +3106,7 @@ namespace SmartAttendantConsole
 			0,
 			0,
 			0});
+			this.m_udMonitoringBusyAlert.ValueChanged += new System.EventHandler(this.m_udMonitoringBusyAlert_ValueChanged);
 			// 
 			// m_pbMonitoringBusyNormal
 			// 
@@ -3136,6 +3138,7 @@ namespace SmartAttendantConsole
 			0,
 			0,
 			0});
+			this.m_udMonitoringBusyNormal.ValueChanged += new System.EventHandler(this.m_udMonitoringBusyNormal_ValueChanged);
 			// 
 			// pictureBox25
 			// 

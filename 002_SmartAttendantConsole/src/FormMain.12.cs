@@ -19,20 +19,13 @@ namespace SmartAttendantConsole
 {
     public partial class FormMain : Form
     {
-        // These image lists are read by position, not by key. Several keys repeat or are empty, so
-        // looking an image up by key name would pick the wrong one or none. Reordering images in
-        // the resource shifts every index that uses them.
-
-        // m_cmsTerminal and m_cmsAddress get no items here, so they stay empty until items are
-        // added at run time.
-
-        // Only the clock timer (500 ms) and the call-status timer (1000 ms) get an interval here.
-        // The others keep the Windows Forms default of 100 ms unless it is changed before they are
-        // started.
+        /// <summary>
+        /// Only the clock timer (500 ms) and the call-status timer (1000 ms) get an interval here.
+        /// The others keep the Windows Forms default of 100 ms unless it is changed before they are
+        /// started.
+        /// </summary>
         private System.Windows.Forms.Timer m_timerMaximizeChange;
         private System.Windows.Forms.Timer m_timerRefreshCallStatus;
-
-        // ShowAlways is set so tooltips appear even when the form is not the active window.
 
         /// <summary>
         /// Layout stays suspended while every child's properties and resources are applied. It

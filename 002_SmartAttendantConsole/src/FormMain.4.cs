@@ -796,6 +796,8 @@ namespace SmartAttendantConsole
 						m_previousLocation 	= this.Location;
 					}
 					Location = pSize_1stPoint;
+					// The half of the screen holds the whole window, its menu bar included.
+					Size_1stSize.Height -= this.Height - this.ClientSize.Height;
 					ClientSize = Size_1stSize;
 
 					if(m_oMonitoringFrm != null)
@@ -830,6 +832,8 @@ namespace SmartAttendantConsole
 						m_previousLocation 	= this.Location;
 					}
 					Location = pSize_1stPoint;
+					// The half of the screen holds the whole window, its menu bar included.
+					Size_1stSize.Height -= this.Height - this.ClientSize.Height;
 					ClientSize = Size_1stSize;
 
 					if(m_oMonitoringFrm != null)

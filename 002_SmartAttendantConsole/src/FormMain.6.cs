@@ -28,31 +28,31 @@ namespace SmartAttendantConsole
 
 				if(promptInfo == null)
 				{
-					Logger.Warn("UI", "Argument is null!. Skip event");
+					Logger.Warn(Logger.LogCategory.UI, "Argument is null!. Skip event");
 					return;
 				}
 
-				Logger.Debug("UI", "===========================================================================================");
-				Logger.Debug("UI", "===== Session Event Prompt");
-				Logger.Debug("UI", "===========================================================================================");
-				Logger.Debug("UI", "===== Name                     : " + promptInfo.Name);
-				Logger.Debug("UI", "===== DisplayValue             : " + promptInfo.DisplayValue);
-				Logger.Debug("UI", "===== InputType                : " + promptInfo.InputType);
-				Logger.Debug("UI", "===== PromptId                 : " + promptInfo.PromptId);
-				Logger.Debug("UI", "===== ReasonType               : " + promptInfo.ReasonType);
-				Logger.Debug("UI", "===== OutputValue              : " + promptInfo.OutputValue);
-				Logger.Debug("UI", "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===== Session Event Prompt");
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===== Name                     : " + promptInfo.Name);
+				Logger.Debug(Logger.LogCategory.UI, "===== DisplayValue             : " + promptInfo.DisplayValue);
+				Logger.Debug(Logger.LogCategory.UI, "===== InputType                : " + promptInfo.InputType);
+				Logger.Debug(Logger.LogCategory.UI, "===== PromptId                 : " + promptInfo.PromptId);
+				Logger.Debug(Logger.LogCategory.UI, "===== ReasonType               : " + promptInfo.ReasonType);
+				Logger.Debug(Logger.LogCategory.UI, "===== OutputValue              : " + promptInfo.OutputValue);
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
 
 				Terminal terminalInfo = TerminalManager.getTerminalByTerminalId(m_nTerminal);
 				if(terminalInfo == null)
 				{
-					Logger.Info("UI", "Terminal[" + m_nTerminal + "] 정보를 얻어올 수 없습니다.");
+					Logger.Info(Logger.LogCategory.UI, "Terminal[" + m_nTerminal + "] 정보를 얻어올 수 없습니다.");
 					return;
 				}					
 
 				if(terminalInfo._selectedAddress != promptInfo.Address)
 				{
-					Logger.Info("UI", "Prompt Address[" + promptInfo.Address + "]와 선택된 Address[" + terminalInfo._selectedAddress + "]일치하지 않습니다.");
+					Logger.Info(Logger.LogCategory.UI, "Prompt Address[" + promptInfo.Address + "]와 선택된 Address[" + terminalInfo._selectedAddress + "]일치하지 않습니다.");
 					return;
 				}
 
@@ -76,31 +76,31 @@ namespace SmartAttendantConsole
 
 				if(promptInfo == null)
 				{
-					Logger.Warn("UI", "Argument is null!. Skip event");
+					Logger.Warn(Logger.LogCategory.UI, "Argument is null!. Skip event");
 					return;
 				}
 
-				Logger.Debug("UI", "===========================================================================================");
-				Logger.Debug("UI", "===== Session Event Prompt Cancel");
-				Logger.Debug("UI", "===========================================================================================");
-				Logger.Debug("UI", "===== Name                     : " + promptInfo.Name);
-				Logger.Debug("UI", "===== DisplayValue             : " + promptInfo.DisplayValue);
-				Logger.Debug("UI", "===== InputType                : " + promptInfo.InputType);
-				Logger.Debug("UI", "===== PromptId                 : " + promptInfo.PromptId);
-				Logger.Debug("UI", "===== ReasonType               : " + promptInfo.ReasonType);
-				Logger.Debug("UI", "===== OutputValue              : " + promptInfo.OutputValue);
-				Logger.Debug("UI", "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===== Session Event Prompt Cancel");
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===== Name                     : " + promptInfo.Name);
+				Logger.Debug(Logger.LogCategory.UI, "===== DisplayValue             : " + promptInfo.DisplayValue);
+				Logger.Debug(Logger.LogCategory.UI, "===== InputType                : " + promptInfo.InputType);
+				Logger.Debug(Logger.LogCategory.UI, "===== PromptId                 : " + promptInfo.PromptId);
+				Logger.Debug(Logger.LogCategory.UI, "===== ReasonType               : " + promptInfo.ReasonType);
+				Logger.Debug(Logger.LogCategory.UI, "===== OutputValue              : " + promptInfo.OutputValue);
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
 
 				Terminal terminalInfo = TerminalManager.getTerminalByTerminalId(m_nTerminal);
 				if(terminalInfo == null)
 				{
-					Logger.Info("UI", "Terminal[" + m_nTerminal + "] 정보를 얻어올 수 없습니다.");
+					Logger.Info(Logger.LogCategory.UI, "Terminal[" + m_nTerminal + "] 정보를 얻어올 수 없습니다.");
 					return;
 				}
 
 				if(terminalInfo._selectedAddress != promptInfo.Address)
 				{
-					Logger.Info("UI", "Prompt Address[" + promptInfo.Address + "]와 선택된 Address[" + terminalInfo._selectedAddress + "]일치하지 않습니다.");
+					Logger.Info(Logger.LogCategory.UI, "Prompt Address[" + promptInfo.Address + "]와 선택된 Address[" + terminalInfo._selectedAddress + "]일치하지 않습니다.");
 					return;
 				}
 			}
@@ -120,17 +120,17 @@ namespace SmartAttendantConsole
 
 				if(parkGroupList == null)
 				{
-					Logger.Warn("UI", "Argument is null!. Skip event");
+					Logger.Warn(Logger.LogCategory.UI, "Argument is null!. Skip event");
 					return;
 				}
 
-				Logger.Debug("UI", "===========================================================================================");
-				Logger.Debug("UI", "===== Session Event ParkGroupAllList");
-				Logger.Debug("UI", "===========================================================================================");
-				Logger.Debug("UI", "===== ResultId                 : " + parkGroupList.ResultId);
-				Logger.Debug("UI", "===== ResultName               : " + parkGroupList.ResultName);
-				Logger.Debug("UI", "===== ParkGroupList.Count      : " + parkGroupList.ParkGroupList.Count);
-				Logger.Debug("UI", "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===== Session Event ParkGroupAllList");
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===== ResultId                 : " + parkGroupList.ResultId);
+				Logger.Debug(Logger.LogCategory.UI, "===== ResultName               : " + parkGroupList.ResultName);
+				Logger.Debug(Logger.LogCategory.UI, "===== ParkGroupList.Count      : " + parkGroupList.ParkGroupList.Count);
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
 
 				if(parkGroupList.ResultId != 0)
 				{
@@ -144,7 +144,7 @@ namespace SmartAttendantConsole
 
 				if(m_oParkGroupListManager.Filled)		// Total Page가 다 찼으면
 				{					
-					Logger.Info("UI", "=== Park Group List 수신 완료");			
+					Logger.Info(Logger.LogCategory.UI, "=== Park Group List 수신 완료");			
 
 					// Park Group List의 Row들을 지운다
 					ClearParkGroupList();
@@ -176,22 +176,22 @@ namespace SmartAttendantConsole
 
 				if(parkGroupList == null)
 				{
-					Logger.Warn("UI", "Argument is null!. Skip event");
+					Logger.Warn(Logger.LogCategory.UI, "Argument is null!. Skip event");
 					return;
 				}
 				
-				Logger.Debug("UI", "===========================================================================================");
-				Logger.Debug("UI", "===== Session Event ParkGroupList");
-				Logger.Debug("UI", "===========================================================================================");
-				Logger.Debug("UI", "===== ResultId                 : " + parkGroupList.ResultId);
-				Logger.Debug("UI", "===== ResultName               : " + parkGroupList.ResultName);
-				Logger.Debug("UI", "===== ParkGroupList.Count      : " + parkGroupList.ParkGroupList.Count);
-				Logger.Debug("UI", "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===== Session Event ParkGroupList");
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===== ResultId                 : " + parkGroupList.ResultId);
+				Logger.Debug(Logger.LogCategory.UI, "===== ResultName               : " + parkGroupList.ResultName);
+				Logger.Debug(Logger.LogCategory.UI, "===== ParkGroupList.Count      : " + parkGroupList.ParkGroupList.Count);
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
 
 				Terminal terminalInfo = TerminalManager.getTerminalByTerminalId(m_nTerminal);
 				if(terminalInfo == null)
 				{
-					Logger.Info("UI", "Terminal[" + m_nTerminal + "] 정보를 얻어올 수 없습니다.");
+					Logger.Info(Logger.LogCategory.UI, "Terminal[" + m_nTerminal + "] 정보를 얻어올 수 없습니다.");
 					return;
 				}
 
@@ -221,22 +221,22 @@ namespace SmartAttendantConsole
 
 				if(parkCallList == null)
 				{
-					Logger.Warn("UI", "Argument is null!. Skip event");
+					Logger.Warn(Logger.LogCategory.UI, "Argument is null!. Skip event");
 					return;
 				}
 				
-				Logger.Debug("UI", "===========================================================================================");
-				Logger.Debug("UI", "===== Session Event ParkCallList");
-				Logger.Debug("UI", "===========================================================================================");
-				Logger.Debug("UI", "===== ResultId                 : " + parkCallList.ResultId);
-				Logger.Debug("UI", "===== ResultName               : " + parkCallList.ResultName);
-				Logger.Debug("UI", "===== ParkGroupList.Count      : " + parkCallList.ParkCallList.Count);
-				Logger.Debug("UI", "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===== Session Event ParkCallList");
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===== ResultId                 : " + parkCallList.ResultId);
+				Logger.Debug(Logger.LogCategory.UI, "===== ResultName               : " + parkCallList.ResultName);
+				Logger.Debug(Logger.LogCategory.UI, "===== ParkGroupList.Count      : " + parkCallList.ParkCallList.Count);
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
 
 				Terminal terminalInfo = TerminalManager.getTerminalByTerminalId(m_nTerminal);
 				if(terminalInfo == null)
 				{
-					Logger.Info("UI", "Terminal[" + m_nTerminal + "] 정보를 얻어올 수 없습니다.");
+					Logger.Info(Logger.LogCategory.UI, "Terminal[" + m_nTerminal + "] 정보를 얻어올 수 없습니다.");
 					return;
 				}
 
@@ -266,22 +266,22 @@ namespace SmartAttendantConsole
 
 				if(participantList == null)
 				{
-					Logger.Warn("UI", "Argument is null!. Skip event");
+					Logger.Warn(Logger.LogCategory.UI, "Argument is null!. Skip event");
 					return;
 				}
 				
-				Logger.Debug("UI", "===========================================================================================");
-				Logger.Debug("UI", "===== Session Event ParticipantList");
-				Logger.Debug("UI", "===========================================================================================");
-				Logger.Debug("UI", "===== ResultId                 : " + participantList.ResultId);
-				Logger.Debug("UI", "===== ResultName               : " + participantList.ResultName);
-				Logger.Debug("UI", "===== ParkGroupList.Count      : " + participantList.ParticipantList.Count);
-				Logger.Debug("UI", "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===== Session Event ParticipantList");
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
+				Logger.Debug(Logger.LogCategory.UI, "===== ResultId                 : " + participantList.ResultId);
+				Logger.Debug(Logger.LogCategory.UI, "===== ResultName               : " + participantList.ResultName);
+				Logger.Debug(Logger.LogCategory.UI, "===== ParkGroupList.Count      : " + participantList.ParticipantList.Count);
+				Logger.Debug(Logger.LogCategory.UI, "===========================================================================================");
 
 				Terminal terminalInfo = TerminalManager.getTerminalByTerminalId(m_nTerminal);
 				if(terminalInfo == null)
 				{
-					Logger.Info("UI", "Terminal[" + m_nTerminal + "] 정보를 얻어올 수 없습니다.");
+					Logger.Info(Logger.LogCategory.UI, "Terminal[" + m_nTerminal + "] 정보를 얻어올 수 없습니다.");
 					return;
 				}
 
@@ -302,13 +302,13 @@ namespace SmartAttendantConsole
 			SELDALIOConferenceListInfo conferenceListInfo = argument as SELDALIOConferenceListInfo;
 			if(conferenceListInfo == null)
 			{
-				Logger.Warn("UI", "Argument is null!. Skip event");
+				Logger.Warn(Logger.LogCategory.UI, "Argument is null!. Skip event");
 				return;
 			}
 
 			if(conferenceListInfo.ResultId != 0)
 			{
-				Logger.Info("UI", "Conference List 요청 실패");
+				Logger.Info(Logger.LogCategory.UI, "Conference List 요청 실패");
 				return;
 			}
 
@@ -319,28 +319,28 @@ namespace SmartAttendantConsole
 		private void Event_PSLogout(object argument)
 		{
 			SELDALIOResult logoutResult = argument as SELDALIOResult;
-			Logger.Info("UI", "===========================================================================================");
-			Logger.Info("UI", "===== Session Event PS Logout");
-			Logger.Info("UI", "===========================================================================================");
+			Logger.Info(Logger.LogCategory.UI, "===========================================================================================");
+			Logger.Info(Logger.LogCategory.UI, "===== Session Event PS Logout");
+			Logger.Info(Logger.LogCategory.UI, "===========================================================================================");
 
 			if(logoutResult == null)
 			{
-				Logger.Warn("UI", "Argument is null!. Skip event");				
+				Logger.Warn(Logger.LogCategory.UI, "Argument is null!. Skip event");				
 				return;
 			}
 
 			if(logoutResult.ResultId != 0)
 			{
-				Logger.Info("UI", "Logout 실패! resultCode[" + logoutResult.ResultId + "]");
+				Logger.Info(Logger.LogCategory.UI, "Logout 실패! resultCode[" + logoutResult.ResultId + "]");
 				return;
 			}
 		}
 
 		public void Event_PSConnedtOk(object argument)
 		{
-			Logger.Info("UI", "==================================================================");
-			Logger.Info("UI", "===== Messenger PS Connected!!");
-			Logger.Info("UI", "==================================================================");
+			Logger.Info(Logger.LogCategory.UI, "==================================================================");
+			Logger.Info(Logger.LogCategory.UI, "===== Messenger PS Connected!!");
+			Logger.Info(Logger.LogCategory.UI, "==================================================================");
 
 			// PreferenceServer 요청
 			int localPort			= SSCPPSSession.getBindLocalPort();
@@ -352,12 +352,12 @@ namespace SmartAttendantConsole
 
 			if(tryingServer.IP.LastIndexOf(":") != -1)
 			{
-				Logger.Info("UI", "==== SELDALIO IPv6 Type Prefernce 요청");
+				Logger.Info(Logger.LogCategory.UI, "==== SELDALIO IPv6 Type Prefernce 요청");
 				isIPV4 = false;
 			}
 			else
 			{
-				Logger.Info("UI", "==== SELDALIO IPv4 Type Prefernce 요청");
+				Logger.Info(Logger.LogCategory.UI, "==== SELDALIO IPv4 Type Prefernce 요청");
 				isIPV4 = true;
 			}
 
@@ -367,9 +367,9 @@ namespace SmartAttendantConsole
 
 		public void Event_PSConnectFail(object argument)
 		{
-			Logger.Info("UI", "==================================================================");
-			Logger.Info("UI", "===== PS MSConnectFail!!");
-			Logger.Info("UI", "==================================================================");
+			Logger.Info(Logger.LogCategory.UI, "==================================================================");
+			Logger.Info(Logger.LogCategory.UI, "===== PS MSConnectFail!!");
+			Logger.Info(Logger.LogCategory.UI, "==================================================================");
 
 			m_oAttendantConsoleInfoManager.setTryNextCallManagerServer();
 
@@ -385,14 +385,14 @@ namespace SmartAttendantConsole
 		{
 			SELDALIOLogin loginResult = (SELDALIOLogin)argument;
 
-			Logger.Info("UI", "===========================================================================================");
-			Logger.Info("UI", "===== Session Event PS Login");
-			Logger.Info("UI", "===========================================================================================");
-			Logger.Info("UI", "**** Event_Login Time:" + DateTime.Now.ToString());
+			Logger.Info(Logger.LogCategory.UI, "===========================================================================================");
+			Logger.Info(Logger.LogCategory.UI, "===== Session Event PS Login");
+			Logger.Info(Logger.LogCategory.UI, "===========================================================================================");
+			Logger.Info(Logger.LogCategory.UI, "**** Event_Login Time:" + DateTime.Now.ToString());
 
 			if(loginResult == null)
 			{
-				Logger.Warn("UI", "Argument is null!. Skip event");				
+				Logger.Warn(Logger.LogCategory.UI, "Argument is null!. Skip event");				
 				return;
 			}
 
@@ -400,7 +400,7 @@ namespace SmartAttendantConsole
 
 			if(loginResult.ResultId != 0)
 			{
-				Logger.Info("UI", "Login 실패! resultCode[" + loginResult.ResultId + "]");
+				Logger.Info(Logger.LogCategory.UI, "Login 실패! resultCode[" + loginResult.ResultId + "]");
 
 				string strResult = string.Empty;
 				switch(loginResult.ResultId)
@@ -439,14 +439,14 @@ namespace SmartAttendantConsole
 					case 18 :
 						if(loginResult.AuthencationKey != string.Empty)
 						{
-							Logger.Info("UI", "Login AuthenticationKey[" + loginResult.AuthencationKey + "]");
+							Logger.Info(Logger.LogCategory.UI, "Login AuthenticationKey[" + loginResult.AuthencationKey + "]");
 							isUserAuthenticationTime = true;
 							strResult = m_oResources.GetString("StringAuthenticationPassword", GlobalizationManager.GetCultureInfo());
 						}
 						else
 						{
 							strResult = m_oResources.GetString("StringAuthenticationFail", GlobalizationManager.GetCultureInfo());
-							Logger.Info("UI", "Login 실패! AuthencationKey is empty...");
+							Logger.Info(Logger.LogCategory.UI, "Login 실패! AuthencationKey is empty...");
 						}	
 
 						break;
@@ -504,13 +504,13 @@ namespace SmartAttendantConsole
 		{
 			SSCPPSPreference preference = argument as SSCPPSPreference;
 
-			Logger.Info("UI", "===========================================================================================");
-			Logger.Info("UI", "===== Session Event PSPreference");
-			Logger.Info("UI", "===========================================================================================");
+			Logger.Info(Logger.LogCategory.UI, "===========================================================================================");
+			Logger.Info(Logger.LogCategory.UI, "===== Session Event PSPreference");
+			Logger.Info(Logger.LogCategory.UI, "===========================================================================================");
 
 			if(preference == null)
 			{
-				Logger.Warn("UI", "Argument is null!. Skip event");				
+				Logger.Warn(Logger.LogCategory.UI, "Argument is null!. Skip event");				
 				PSReconnect(true);
 
 				m_bIsPSLogging				= false;
@@ -530,9 +530,9 @@ namespace SmartAttendantConsole
 
 			if(preference.PresenceServerList.Count == 0)
 			{
-				Logger.Info("UI", "PS Preference 정보 없음");
+				Logger.Info(Logger.LogCategory.UI, "PS Preference 정보 없음");
 				SSCPPSProvider.SeldalioReqLogin(m_oAttendantConsoleInfoManager.UserId, m_oAttendantConsoleInfoManager.UserPassword, clientVersionStr, localIp, localPort, m_oAttendantConsoleInfoManager.UpdateTryCount, "", 0);
-				Logger.Info("UI", "**** SeldalioReqLogin Time:" + DateTime.Now.ToString());
+				Logger.Info(Logger.LogCategory.UI, "**** SeldalioReqLogin Time:" + DateTime.Now.ToString());
 				return;
 			}
 
@@ -547,7 +547,7 @@ namespace SmartAttendantConsole
 
 			if(currentConnectedServer.IP != preferencePS1.IP)
 			{
-				Logger.Info("UI", "현재 연결 PS[" + currentConnectedServer.IP + "] Preference PS1[" + preferencePS1.IP + "] 불일치, PS 1로 다시 접속");
+				Logger.Info(Logger.LogCategory.UI, "현재 연결 PS[" + currentConnectedServer.IP + "] Preference PS1[" + preferencePS1.IP + "] 불일치, PS 1로 다시 접속");
 
 
 				// PS Preference 결과값 불일치 시에 다시 조정한다.
@@ -567,7 +567,7 @@ namespace SmartAttendantConsole
 				m_oAttendantConsoleInfoManager.SaveData();
 
 				SSCPPSProvider.SeldalioReqLogin(m_oAttendantConsoleInfoManager.UserId, m_oAttendantConsoleInfoManager.UserPassword, clientVersionStr, localIp, localPort, m_oAttendantConsoleInfoManager.UpdateTryCount, "", 0);
-				Logger.Info("UI", "**** SeldalioReqLogin Time:" + DateTime.Now.ToString());
+				Logger.Info(Logger.LogCategory.UI, "**** SeldalioReqLogin Time:" + DateTime.Now.ToString());
 			}
 		}
 
@@ -577,9 +577,9 @@ namespace SmartAttendantConsole
 		/// <param name="argument"></param>
 		private void Event_PSDisconnect(object argument)
 		{
-			Logger.Info("UI", "==================================================================");
-			Logger.Info("UI", "===== Messenger PS Disconnect!!");
-			Logger.Info("UI", "==================================================================");
+			Logger.Info(Logger.LogCategory.UI, "==================================================================");
+			Logger.Info(Logger.LogCategory.UI, "===== Messenger PS Disconnect!!");
+			Logger.Info(Logger.LogCategory.UI, "==================================================================");
 
 			SetControlText(m_lbLoginStatus, "Disconnected from presence server");
 
@@ -596,17 +596,17 @@ namespace SmartAttendantConsole
 		{
 			SELDALIOResult logoutResult = (SELDALIOResult)argument;
 
-			Logger.Info("UI", "===========================================================================================");
-			Logger.Info("UI", "===== Session Event PS ForceLogout");
-			Logger.Info("UI", "===========================================================================================");
+			Logger.Info(Logger.LogCategory.UI, "===========================================================================================");
+			Logger.Info(Logger.LogCategory.UI, "===== Session Event PS ForceLogout");
+			Logger.Info(Logger.LogCategory.UI, "===========================================================================================");
 
 			if(logoutResult == null)
 			{
-				Logger.Warn("UI", "Argument is null!. Skip event");
+				Logger.Warn(Logger.LogCategory.UI, "Argument is null!. Skip event");
 				return;
 			}
 
-			Logger.Info("UI", "Force Logout! resultCode[" + logoutResult.ResultId + "]");
+			Logger.Info(Logger.LogCategory.UI, "Force Logout! resultCode[" + logoutResult.ResultId + "]");
 
 			string strResult = string.Empty;
 			switch(logoutResult.ResultId)
@@ -634,18 +634,18 @@ namespace SmartAttendantConsole
 
 			if(addressListVersion == null)
 			{
-				Logger.Warn("UI", "Argument is null!. Skip event");				
+				Logger.Warn(Logger.LogCategory.UI, "Argument is null!. Skip event");				
 				return;
 			}
 
-			Logger.Info("UI", "===========================================================================================");
-			Logger.Info("UI", "===== Session Event AddressList");
-			Logger.Info("UI", "===== AddressList Version Count :" + addressListVersion.AddressVersionList.Count.ToString());
-			Logger.Info("UI", "===========================================================================================");
+			Logger.Info(Logger.LogCategory.UI, "===========================================================================================");
+			Logger.Info(Logger.LogCategory.UI, "===== Session Event AddressList");
+			Logger.Info(Logger.LogCategory.UI, "===== AddressList Version Count :" + addressListVersion.AddressVersionList.Count.ToString());
+			Logger.Info(Logger.LogCategory.UI, "===========================================================================================");
 
 			if(addressListVersion.ResultId != 0)
 			{
-				Logger.Info("UI", "AddressListVersion 실패! resultCode[" + addressListVersion.ResultId + "]");
+				Logger.Info(Logger.LogCategory.UI, "AddressListVersion 실패! resultCode[" + addressListVersion.ResultId + "]");
 				SetControlText(m_lbLoginStatus, m_oResources.GetString("StringFailReceiveContactVersion", GlobalizationManager.GetCultureInfo()));				// Fail Receive Contact Version
 				InitAfterPSDisconnect();
 				PSReconnect(true);
@@ -689,16 +689,16 @@ namespace SmartAttendantConsole
 			// true 이여야 한다. 값 셋팅시점이 문제가 발생할수있다..
 			if(!m_bIsUserListUpdateSessionComplete)
 			{
-				Logger.Info("UI", "=== Public Intra/Extra Address List 갱신 비교..");
+				Logger.Info(Logger.LogCategory.UI, "=== Public Intra/Extra Address List 갱신 비교..");
 				
 				if(m_oAttendantConsoleInfoManager.isNeedIntraPublicUpdate)
 				{
-					Logger.Info("UI", "=== Public Intra 주소록 갱신 요청");
+					Logger.Info(Logger.LogCategory.UI, "=== Public Intra 주소록 갱신 요청");
 					return;
 				}
 				else
 				{
-					Logger.Info("UI", "=== Public Intra/Extra 주소록갱신 무시");				
+					Logger.Info(Logger.LogCategory.UI, "=== Public Intra/Extra 주소록갱신 무시");				
 				}
 			}
 
@@ -706,14 +706,14 @@ namespace SmartAttendantConsole
 
 			if(bIsUpdated == false)
 			{
-				Logger.Info("UI", "======================================================");
-				Logger.Info("UI", "=== IntraPublicAddress 캐싱 로딩 수행");				
+				Logger.Info(Logger.LogCategory.UI, "======================================================");
+				Logger.Info(Logger.LogCategory.UI, "=== IntraPublicAddress 캐싱 로딩 수행");				
 					
 				// Public User Intra List 로딩
 				ArrayList intraPublicList = m_oIntraListManager.LoadIntraPublicAddressFromLocal();
 				if(intraPublicList == null)
 				{
-					Logger.Info("UI", "IntraPublicAddress 로딩 에러..");
+					Logger.Info(Logger.LogCategory.UI, "IntraPublicAddress 로딩 에러..");
 					// IntraPublicAddress file 이 없거나 처리 시 에러가 발생한 경우
 					m_oAttendantConsoleInfoManager.IntraPublicVersion = 0;
 					m_oAttendantConsoleInfoManager.SaveData();
@@ -749,8 +749,8 @@ namespace SmartAttendantConsole
 
 						#region 모니터링 처리
 
-						Logger.Info("UI", "======================================================");
-						Logger.Info("UI", "=== Monitoring 정보 캐싱 로딩 수행");				
+						Logger.Info(Logger.LogCategory.UI, "======================================================");
+						Logger.Info(Logger.LogCategory.UI, "=== Monitoring 정보 캐싱 로딩 수행");				
 					
 						// Monitoring List 로딩
 						ArrayList monitoringList = m_oIntraListManager.LoadMonitoringInfoFromLocal();
@@ -785,7 +785,7 @@ namespace SmartAttendantConsole
 
 						SetControlText(m_lbLoginStatus, m_oResources.GetString("StringSuccessIntraPublicContact", GlobalizationManager.GetCultureInfo()));		// Load Contact Success	
 
-						Logger.Debug("UI", "==========Udpate Treeview (사내공용 List) ==========");
+						Logger.Debug(Logger.LogCategory.UI, "==========Udpate Treeview (사내공용 List) ==========");
 					}
 				}
 			}
@@ -794,8 +794,8 @@ namespace SmartAttendantConsole
 			#region Local에 캐싱되어있는 사외 개인 주소록을 가져온다.
 			if(bIsUpdated == false)
 			{
-				Logger.Info("UI", "======================================================");
-				Logger.Info("UI", "=== ExtraPrivateAddress 캐싱 로딩 수행");				
+				Logger.Info(Logger.LogCategory.UI, "======================================================");
+				Logger.Info(Logger.LogCategory.UI, "=== ExtraPrivateAddress 캐싱 로딩 수행");				
 				
 				ArrayList extraPrivateList = m_oExPrivateListManager.LoadExtraPrivateAddressFromLocal();
 				if(extraPrivateList != null)
@@ -829,7 +829,7 @@ namespace SmartAttendantConsole
 			{
 				// SeldalioNotifyServiceReady
 				SSCPPSProvider.SeldalioNotifyServiceReady();
-				Logger.Info("UI", "PS SeldalioNotifyServiceReady 전송");
+				Logger.Info(Logger.LogCategory.UI, "PS SeldalioNotifyServiceReady 전송");
 				ShowAndRunAfterPSLogin();
 			}
 

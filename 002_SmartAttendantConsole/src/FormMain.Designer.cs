@@ -227,6 +227,9 @@ namespace SmartAttendantConsole {
         private System.Windows.Forms.ImageList m_ImgListCallStatus;
         private System.Windows.Forms.Timer m_timerClock;
         private System.Windows.Forms.ImageList m_imgListTerminalStatus;
+        /// <summary>
+        /// ShowAlways is set so tooltips appear even when the form is not the active window.
+        /// </summary>
         private System.Windows.Forms.ToolTip m_oToolTip;
         private System.Windows.Forms.Panel m_pnlBottomBottomRight;
         private System.Windows.Forms.Panel m_pnlBottomBottomCenter;
@@ -245,6 +248,10 @@ namespace SmartAttendantConsole {
         private System.Windows.Forms.Timer m_oKeepAliveTimer;
         private System.Windows.Forms.Button m_btnSelectAddress;
         private System.Windows.Forms.Button m_btnSelectTerminanl;
+        /// <summary>
+        /// m_cmsTerminal and m_cmsAddress get no items here, so they stay empty until items are
+        /// added at run time.
+        /// </summary>
         private System.Windows.Forms.ContextMenuStrip m_cmsTerminal;
         private System.Windows.Forms.ContextMenuStrip m_cmsAddress;
         private System.Windows.Forms.Panel m_pnlTerminal;
@@ -279,6 +286,11 @@ namespace SmartAttendantConsole {
         private System.Windows.Forms.Button m_btnEmergency;
         private System.Windows.Forms.Button m_btnPhoneBook;
         private System.Windows.Forms.Button m_btnMonitoring;
+        /// <summary>
+        /// These image lists are read by position, not by key. Several keys repeat or are empty, so
+        /// looking an image up by key name would pick the wrong one or none. Reordering images in
+        /// the resource shifts every index that uses them.
+        /// </summary>
         private System.Windows.Forms.ImageList m_ImgListStatus;
         private System.Windows.Forms.ImageList m_ImgListCallType;
         private System.Windows.Forms.ImageList m_ImgListPhoneType;

@@ -125,5 +125,29 @@ namespace SmartAttendantConsole
 		////////////////////////////////////////////////////////////////////////////////
 		#region 외부에 공개된 메서드 ------------------------------------------
 		#endregion ------------------------------------------------------------
+
+		/// <summary>
+		/// 로그 분류: 화면(UI)
+		/// </summary>
+		public class LogCategory
+		{
+			public const string UI = "UI";
+		}
+	}
+
+	/// <summary>
+	/// SELDALIO 요청 로그의 분류
+	/// </summary>
+	public class LogType
+	{
+		public const string UI = Logger.LogCategory.UI;
+	}
+
+	/// <summary>
+	/// 주소록 데이터 로그의 분류
+	/// </summary>
+	public class TagConstant
+	{
+		public const string UI = Logger.LogCategory.UI;
 	}
 }

@@ -2569,7 +2569,6 @@ namespace SmartAttendantConsole
 			if (m_oSelectedMonitoringItem != null && m_oSelectedGroupNodeInfo != null)
 			{
 				m_oIntraListManager.DeleteMonitoringUser(m_oSelectedGroupNodeInfo.GroupId, m_oSelectedMonitoringItem);
-				m_oIntraListManager.SaveMonitoringInfoToLocal();
 				// The same page is redrawn after removal, so the view stays where it was.
 				ChangeMonitoringItemLayout(m_oSelectedGroupNodeInfo, m_nCurrentPage);
 				
@@ -2591,6 +2590,8 @@ namespace SmartAttendantConsole
 				else
 					NodeUpdate(oMonitoringGroupNode, sGroupDisplayName, oMonitoringGroupNode.ImageIndex);
 				ChangeGroupButtonName(m_oSelectedGroupNodeInfo, nSize);
+				// Saved after the Presence marking ends, so the next login keeps the removal.
+				m_oIntraListManager.SaveMonitoringInfoToLocal();
 			}
 		}
 		#endregion Context Menu Event
@@ -2614,16 +2615,18 @@ namespace SmartAttendantConsole
 
 						else
 						{
-							bool bIsUserExist = false;
-							// A user already in the target group is skipped.
+							UserInfo oCheckUserExist = null;
+							// A user already in the target group ends the handler.
 							ArrayList arrTargetItems = m_oIntraListManager.GetMonitoringGroup(oTargetNodeInfo.GroupId);
 							for(int i=0; i< arrTargetItems.Count; i++)
 							{
-								if (((MonitoringItem)arrTargetItems[i]).UserInfo.UserId.CompareTo(oSourceNodeInfo.UserId) == 0)
-									bIsUserExist = true;
+								oCheckUserExist = ((MonitoringItem)arrTargetItems[i]).UserInfo;
+								if (oCheckUserExist != null)
+								{
+									if (oCheckUserExist.UserId.CompareTo(oSourceNodeInfo.UserId) == 0)
+										return;
+								}
 							}
-							if (bIsUserExist)
-								continue;
 
 							TreeNode oMonitoringGroupNode = m_oIntraListManager.GetMonitoringGroupNode(oTargetNodeInfo.GroupId);
 							NodeInfo oUserNodeInfo = m_oIntraListManager.GetUserInfo(oSourceNodeInfo.UserId);
@@ -2668,15 +2671,17 @@ namespace SmartAttendantConsole
 
 						else
 						{
-							bool bIsUserExist = false;
+							UserInfo oCheckUserExist = null;
 							ArrayList arrTargetItems = m_oIntraListManager.GetMonitoringGroup(oTargetNodeInfo.GroupId);
 							for(int i=0; i< arrTargetItems.Count; i++)
 							{
-								if (((MonitoringItem)arrTargetItems[i]).UserInfo.UserId.CompareTo(oSourceNodeInfo.UserId) == 0)
-									bIsUserExist = true;
+								oCheckUserExist = ((MonitoringItem)arrTargetItems[i]).UserInfo;
+								if (oCheckUserExist != null)
+								{
+									if (oCheckUserExist.UserId.CompareTo(oSourceNodeInfo.UserId) == 0)
+										return;
+								}
 							}
-							if (bIsUserExist)
-								continue;
 
 							TreeNode oMonitoringGroupNode = m_oIntraListManager.GetMonitoringGroupNode(oTargetNodeInfo.GroupId);
 							NodeInfo oUserNodeInfo = m_oIntraListManager.GetUserInfo(oSourceNodeInfo.UserId);

@@ -20,8 +20,8 @@ namespace SmartAttendantConsole
         [STAThread]
         static void Main()
         {
-            // Once set by an Ignore result from the main form, this stays true for every later
-            // login pass.
+            // Set by an Ignore result from the main form (a forced logout) for the next login pass;
+            // a Retry result (a normal logout) clears it again.
             bool bIgnoreOptionMonitoring = false;
 
             RegistryManager oRegistryManager = new RegistryManager();
@@ -64,13 +64,13 @@ namespace SmartAttendantConsole
             if(tsResult.Days > 0)
             {
                 MessageBox.Show(tsResult.Days + resMgr.GetString("StringTrialDate", GlobalizationManager.GetCultureInfo()),
-                           resMgr.GetString("StringTrialExpiredCaption", GlobalizationManager.GetCultureInfo()),
+                           resMgr.GetString("StringTrialDateCaption", GlobalizationManager.GetCultureInfo()),
                            MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
                 MessageBox.Show(resMgr.GetString("StringTrialExpired", GlobalizationManager.GetCultureInfo()), 
-                                resMgr.GetString("StringTrialDateCaption", GlobalizationManager.GetCultureInfo()),
+                                resMgr.GetString("StringTrialExpiredCaption", GlobalizationManager.GetCultureInfo()),
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
                 return;
@@ -146,6 +146,7 @@ namespace SmartAttendantConsole
                 // Retry and Ignore both restart at login; any other result ends the loop.
                 if(ret1 == DialogResult.Retry)
                 {
+                    bIgnoreOptionMonitoring = false;
                     continue;
                 }
                 else if(ret1 == DialogResult.Ignore)

@@ -17,13 +17,13 @@ namespace SmartAttendantConsole.Data
 
 		// The CM and PS event threads both save the settings (on login, for one); like the
 		// profile calls this class stands in for, a read or a write is never cut into by another.
-		private static readonly object s_oFileLock = new object();
+		private static readonly object m_oFileLock = new object();
 
 		public IniReader(string sFileName)
 		{
 			m_sFileName = sFileName;
 
-			lock (s_oFileLock)
+			lock (m_oFileLock)
 			{
 				if (File.Exists(m_sFileName))
 				{
@@ -154,7 +154,7 @@ namespace SmartAttendantConsole.Data
 		#region Private
 		private void Save()
 		{
-			lock (s_oFileLock)
+			lock (m_oFileLock)
 			{
 				File.WriteAllLines(m_sFileName, (string[])m_oLines.ToArray(typeof(string)));
 			}

@@ -260,7 +260,7 @@ namespace SmartAttendantConsole.Data
 
 			if(!File.Exists(sPath)) 
 			{
-				Logger.Info("UI", sPath + "이 존재하지 않음.");
+				Logger.Info(TagConstant.UI, sPath + "이 존재하지 않음.");
 				return null;
 			}
 
@@ -437,8 +437,8 @@ namespace SmartAttendantConsole.Data
 			}
 			catch(Exception e)
 			{
-				Logger.Debug("UI", e.StackTrace.ToString());
-				Logger.Debug("UI", "====Xml Source====\r\n" + oXmlNode.OuterXml);
+				Logger.Debug(TagConstant.UI, e.StackTrace.ToString());
+				Logger.Debug(TagConstant.UI, "====Xml Source====\r\n" + oXmlNode.OuterXml);
 				return null;
 			}
 		}
@@ -466,7 +466,7 @@ namespace SmartAttendantConsole.Data
 
 			if(!File.Exists(sPath)) 
 			{
-				Logger.Info("UI", sPath + "이 존재하지 않음.");
+				Logger.Info(TagConstant.UI, sPath + "이 존재하지 않음.");
 				return null;
 			}
 
@@ -674,7 +674,7 @@ namespace SmartAttendantConsole.Data
 			oPrvAddressList.Save(sPath);
 
 			string s = oPrvAddressList.OuterXml;
-			Logger.Debug("UI", "\r\n====Generate Xml====\r\n" + s);
+			Logger.Debug(TagConstant.UI, "\r\n====Generate Xml====\r\n" + s);
 		}
 
 		/// <summary>
@@ -777,7 +777,7 @@ namespace SmartAttendantConsole.Data
 			oPrvAddressList.Save(sPath);
 
 			string s = oPrvAddressList.OuterXml;
-			Logger.Debug("UI", "\r\n====Generate Xml====\r\n" + s);
+			Logger.Debug(TagConstant.UI, "\r\n====Generate Xml====\r\n" + s);
 		}
 
 		/// <summary>
@@ -790,7 +790,7 @@ namespace SmartAttendantConsole.Data
 
 			if(!File.Exists(sPath)) 
 			{
-				Logger.Info("UI", sPath + "이 존재하지 않음.");
+				Logger.Info(TagConstant.UI, sPath + "이 존재하지 않음.");
 				return;
 			}
 
@@ -882,8 +882,8 @@ namespace SmartAttendantConsole.Data
 			}
 			catch(Exception e)
 			{
-				Logger.Debug("UI", e.StackTrace.ToString());
-				Logger.Debug("UI", "====Xml Source====\r\n" + oXmlNode.OuterXml);
+				Logger.Debug(TagConstant.UI, e.StackTrace.ToString());
+				Logger.Debug(TagConstant.UI, "====Xml Source====\r\n" + oXmlNode.OuterXml);
 				return null;
 			}
 		}
@@ -1186,7 +1186,7 @@ namespace SmartAttendantConsole.Data
 
 			if(!File.Exists(sPath)) 
 			{
-				Logger.Info("UI", sPath + "이 존재하지 않음.");
+				Logger.Info(TagConstant.UI, sPath + "이 존재하지 않음.");
 				return null;
 			}
 
@@ -1397,7 +1397,7 @@ namespace SmartAttendantConsole.Data
 			oMonitoringAddressList.Save(sPath);
 
 			string s = oMonitoringAddressList.OuterXml;
-			Logger.Debug("UI", "\r\n====Generate Xml====\r\n" + s);			
+			Logger.Debug(TagConstant.UI, "\r\n====Generate Xml====\r\n" + s);			
 		}
 
 		/// <summary>
@@ -1587,7 +1587,7 @@ namespace SmartAttendantConsole.Data
 			
 			if (oTargetGroupList == null)
 			{
-				Logger.Info("UI", "Monitoring 그룹에 추가할 주소록 그룹이 없습니다.");
+				Logger.Info(TagConstant.UI, "Monitoring 그룹에 추가할 주소록 그룹이 없습니다.");
 				return;
 			}
 			
@@ -1616,7 +1616,7 @@ namespace SmartAttendantConsole.Data
 				else
 				{
 					//PublicGroupList에서 발견되지 않는 notSync 그룹을 삭제해 줌 
-					Logger.Info("UI", "GroupId[" + oNodeInfo.SyncGroupId + "]가 존재하지 않음. 모니터링 그룹[" + oNodeInfo.GroupId + "] 삭제 수행");
+					Logger.Info(TagConstant.UI, "GroupId[" + oNodeInfo.SyncGroupId + "]가 존재하지 않음. 모니터링 그룹[" + oNodeInfo.GroupId + "] 삭제 수행");
 					DeleteMonitoringGroupNode(oNodeInfo.GroupId);
 				}
 			}	
@@ -1799,7 +1799,7 @@ namespace SmartAttendantConsole.Data
 			}
 			catch(Exception e)
 			{
-				Logger.Error("UI", e.StackTrace.ToString());				
+				Logger.Error(TagConstant.UI, e.StackTrace.ToString());				
 				throw e;
 			}
 		}
@@ -1886,7 +1886,7 @@ namespace SmartAttendantConsole.Data
 			
 			if(oSrcTreeNode == null)
 			{
-				Logger.Info("UI","[" + sGroupId + "] 그룹이 존재하지 않습니다");
+				Logger.Info(TagConstant.UI,"[" + sGroupId + "] 그룹이 존재하지 않습니다");
 				return null;
 			}			
 			
@@ -1948,21 +1948,21 @@ namespace SmartAttendantConsole.Data
 		{
 			// 회사 주소록 정렬
 			m_oPublicUserList.Sort();
-			Logger.Debug("UI", "====================================================================");
-			Logger.Debug("UI", "======== Intra Public User List");
+			Logger.Debug(TagConstant.UI, "====================================================================");
+			Logger.Debug(TagConstant.UI, "======== Intra Public User List");
 			for(int i=0; i<m_oPublicUserList.Count; i++)
 			{
 				NodeInfo ni = (NodeInfo) m_oPublicUserList[i];
 				if(ni.IsGroup)
-					Logger.Debug("UI", "Group:" + ni.Name + " " + ni.GroupId + "[" + ni.ParentGroupId + "] " + ni.DisplayOrder);
+					Logger.Debug(TagConstant.UI, "Group:" + ni.Name + " " + ni.GroupId + "[" + ni.ParentGroupId + "] " + ni.DisplayOrder);
 				else
-					Logger.Debug("UI", "User:" + ni.Name + " " + ni.GroupId + "[" + ni.ParentGroupId + "] " + ni.DisplayOrder);
+					Logger.Debug(TagConstant.UI, "User:" + ni.Name + " " + ni.GroupId + "[" + ni.ParentGroupId + "] " + ni.DisplayOrder);
 				
 				// After sorting, the nodes are added in order. Groups and users already present
 				// are skipped inside AddPublicNode.
 				AddPublicNode((NodeInfo) m_oPublicUserList[i]);
 			}
-			Logger.Debug("UI", "====================================================================");
+			Logger.Debug(TagConstant.UI, "====================================================================");
 		}
 
 		/// <summary>
@@ -2041,7 +2041,7 @@ namespace SmartAttendantConsole.Data
 					// UserInfoTable에 없는 사용자만 처리
 					if(m_haUserInfoTable.ContainsKey(userInfo.UserId))
 					{
-						Logger.Warn("UI", "Already " + userInfo.UserId + " is exist. Skip Add Node");
+						Logger.Warn(TagConstant.UI, "Already " + userInfo.UserId + " is exist. Skip Add Node");
 						return null;
 					}
 
@@ -2087,7 +2087,7 @@ namespace SmartAttendantConsole.Data
 			}
 			catch(Exception e)
 			{
-				Logger.Info("UI", e.StackTrace.ToString());
+				Logger.Info(TagConstant.UI, e.StackTrace.ToString());
 				throw e;
 			}
 		}

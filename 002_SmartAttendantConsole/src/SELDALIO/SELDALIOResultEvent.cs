@@ -515,8 +515,8 @@ namespace SmartAttendantConsole.SELDALIO
                 // the same msgKey cannot both find and claim the same request.
                 lock (_eventSync)
                 {
-                    // Indications are matched to the request that caused them; any other message
-                    // type is queued with the caller's target and no request.
+                    // Responses are matched to the request that caused them; any other message
+                    // type, indications among them, is queued with the caller's target and no request.
                     if (cmdType == (int)CommandType.RESPONSE)
                     {
                         // Commands 400, 430 and 431 are queued without a request lookup and keep
@@ -531,7 +531,7 @@ namespace SmartAttendantConsole.SELDALIO
                         }
                         else
                         {
-                            // An indication whose msgKey has no registered requester is logged and
+                            // A response whose msgKey has no registered requester is logged and
                             // dropped, so no handler sees it.
                             if (PSMessageKeyManager.isContainRquester(msgKey) == true)
                             {
@@ -547,7 +547,7 @@ namespace SmartAttendantConsole.SELDALIO
                                 SSCPPSSessionEvent ev = new SSCPPSSessionEvent(cmd, cmdType, reqMsg.Requester, reqMsg, arg);
                                 SessionPSEventQueue.AddEntry(ev);
                                 // The requester is removed only after its event is queued, so a
-                                // later indication with the same key is dropped as unmatched.
+                                // later response with the same key is dropped as unmatched.
                                 PSMessageKeyManager.removeRequester(msgKey);
                             }
                             else

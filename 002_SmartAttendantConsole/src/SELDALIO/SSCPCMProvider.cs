@@ -138,9 +138,9 @@ namespace SmartAttendantConsole.SELDALIO
 			
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
 			// The password and key go out in clear in the request but are logged as "****".
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + GetMaskedXml(oRequestMessageDoc, "password", "key"));
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + GetMaskedXml(oRequestMessageDoc, "password", "key"));
 
 			// The first argument is the message code for the session. Each request method passes
 			// its own fixed code.
@@ -174,8 +174,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType );
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType );
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(13, nMsgKey, 0, 0, sMessage);	
 
@@ -195,8 +195,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType );
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType );
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(61, nMsgKey, 0, 0, sMessage);	
 
@@ -215,8 +215,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(14, nMsgKey, 0, 0, sMessage);	
 
@@ -245,8 +245,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(200, nMsgKey, 0, 0, sMessage);	
 
@@ -283,8 +283,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(51, nMsgKey, 0, 0, sMessage);	
 
@@ -322,8 +322,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(52, nMsgKey, 0, 0, sMessage);	
 
@@ -352,8 +352,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(20, nMsgKey, 0, 0, sMessage);	
 
@@ -413,8 +413,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(27, nMsgKey, 0, 0, sMessage);	
 
@@ -452,8 +452,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + GetMaskedXml(oRequestMessageDoc, "cur-password", "new-password"));
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + GetMaskedXml(oRequestMessageDoc, "cur-password", "new-password"));
 
 			SSCPCMSession.RequestSend(204, nMsgKey, 0, 0, sMessage);	
 
@@ -491,8 +491,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + GetMaskedXml(oRequestMessageDoc, "cur-password", "new-password"));
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + GetMaskedXml(oRequestMessageDoc, "cur-password", "new-password"));
 
 			SSCPCMSession.RequestSend(205, nMsgKey, 0, 0, sMessage);	
 
@@ -554,8 +554,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(202, nMsgKey, 0, 0, sMessage);	
 
@@ -632,8 +632,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(219, nMsgKey, 0, 0, sMessage);	
 
@@ -675,8 +675,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(24, nMsgKey, 0, 0, sMessage);	
 
@@ -741,8 +741,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(22, nMsgKey, 0, 0, sMessage);	
 
@@ -828,8 +828,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(46, nMsgKey, 0, 0, sMessage);	
 
@@ -863,8 +863,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(33, nMsgKey, 0, 0, sMessage);	
 
@@ -892,8 +892,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(31, nMsgKey, 0, 0, sMessage);	
 
@@ -938,8 +938,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(32, nMsgKey, 0, 0, sMessage);	
 
@@ -974,8 +974,8 @@ namespace SmartAttendantConsole.SELDALIO
 		
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(34, nMsgKey, 0, 0, sMessage);	
 
@@ -1022,8 +1022,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(35, nMsgKey, 0, 0, sMessage);	
 
@@ -1075,8 +1075,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(203, nMsgKey, 0, 0, sMessage);	
 
@@ -1096,8 +1096,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(30, nMsgKey, 0, 0, sMessage);				
 	
@@ -1146,8 +1146,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 			
 			SSCPCMSession.RequestSend(36, nMsgKey, 0, 0, sMessage);	
 
@@ -1193,8 +1193,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(37, nMsgKey, 0, 0, sMessage);	
 	
@@ -1240,8 +1240,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(38, nMsgKey, 0, 0, sMessage);	
 	
@@ -1294,8 +1294,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(65, nMsgKey, 0, 0, sMessage);	
 
@@ -1347,8 +1347,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(64, nMsgKey, 0, 0, sMessage);	
 
@@ -1393,8 +1393,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(67, nMsgKey, 0, 0, sMessage);	
 	
@@ -1470,8 +1470,8 @@ namespace SmartAttendantConsole.SELDALIO
 			
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(66, nMsgKey, 0, 0, sMessage);	
 	
@@ -1516,8 +1516,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(63, nMsgKey, 0, 0, sMessage);	
 	
@@ -1557,8 +1557,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(213, nMsgKey, 0, 0, sMessage);	
 
@@ -1622,8 +1622,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(214, nMsgKey, 0, 0, sMessage);	
 		
@@ -1716,8 +1716,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(29, nMsgKey, 0, 0, sMessage);	
 
@@ -1780,8 +1780,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(25, nMsgKey, 0, 0, sMessage);	
 
@@ -1860,8 +1860,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessageData = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessageData);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessageData);
 
 			SSCPCMSession.RequestSend(207, nMsgKey, 0, 0, sMessageData);	
 
@@ -1921,8 +1921,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessageData = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessageData);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessageData);
 
 			SSCPCMSession.RequestSend(209, nMsgKey, 0, 0, sMessageData);	
 	
@@ -1979,8 +1979,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(210, nMsgKey, 0, 0, sMessage);	
 
@@ -2032,8 +2032,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(211, nMsgKey, 0, 0, sMessage);	
 											   
@@ -2094,8 +2094,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Debug("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Debug(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(212, nMsgKey, 0, 0, sMessage);	
 	
@@ -2113,8 +2113,8 @@ namespace SmartAttendantConsole.SELDALIO
 
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Info("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Info(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(10, 0, 0, 0, "");	
 		}
@@ -2140,8 +2140,8 @@ namespace SmartAttendantConsole.SELDALIO
 		
 			string sMessage = oRequestMessageDoc.OuterXml;
 
-			Logger.Info("UI","====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
-			Logger.Debug("UI","\r\n====Generate Xml====\r\n" + sMessage);
+			Logger.Info(LogType.UI,"====SELDALIO Cmd====\r\n" + sSeldalioCmdType);
+			Logger.Debug(LogType.UI,"\r\n====Generate Xml====\r\n" + sMessage);
 
 			SSCPCMSession.RequestSend(217, 0, 0, 0, sMessage);	
 		}
