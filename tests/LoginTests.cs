@@ -324,7 +324,9 @@ namespace SmartAttendantConsole.Tests
             // window is logged out from elsewhere, the second by File > Log out, the third login is closed.
             string sTrialCaption = null;
             List<string> oLoginStatus = new List<string>();
-            List<Form> oDone = new List<Form>();
+            List<Form> oBefore = Application.OpenForms.Cast<Form>().ToList();   // earlier tests' forms are not Program.Main's
+            List<Form> oDone = new List<Form>(oBefore);
+            DateTime oEnd = DateTime.Now.AddSeconds(60);
             // one log file: the harness's listener lets it go, Program.Main's own stays for the later tests
             foreach (LogTraceListener oOld in Trace.Listeners.OfType<LogTraceListener>().ToArray())
             {
@@ -335,9 +337,14 @@ namespace SmartAttendantConsole.Tests
             oScript.Tick += delegate
             {
                 Form oForm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !oDone.Contains(f));
-                if (oForm != null && oForm.GetType().Name == "MessageBoxForm")
+                if (DateTime.Now > oEnd)
                 {
-                    sTrialCaption = oForm.Text;
+                    // a step that did not come: Program.Main is ended, the asserts tell
+                    Application.OpenForms.Cast<Form>().Where(f => !oBefore.Contains(f)).ToList().ForEach(f => f.Close());
+                }
+                else if (oForm != null && oForm.GetType().Name == "MessageBoxForm")
+                {
+                    sTrialCaption = sTrialCaption ?? oForm.Text;
                     oForm.Close();
                 }
                 else if (oForm is FormLogin)
