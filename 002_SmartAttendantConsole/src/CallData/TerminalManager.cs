@@ -11,9 +11,10 @@ namespace SmartAttendantConsole.CallData
 	{
 		public TerminalManager()
 		{
-			// Every new instance replaces the shared static list, so any terminals added before
-			// are dropped.
-			_terminalList = new ArrayList();
+			// The shared static list is created only when none exists, so any terminals added
+			// before are kept.
+			if (_terminalList == null)
+				_terminalList = new ArrayList();
 		}
 
 		~TerminalManager()
