@@ -1524,6 +1524,12 @@ namespace SmartAttendantConsole.Data
                 return;
             }
 
+            if (m_oPresenceServerList.Count == 0)
+            {
+                Logger.Info("UI", "Presence Server 정보가 존재하지 않음");
+                return;
+            }
+
             m_nKeepAlivePresenceServerIndex++;
 
             if (m_nKeepAlivePresenceServerIndex >= m_oPresenceServerList.Count)
