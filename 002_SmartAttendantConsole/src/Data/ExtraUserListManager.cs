@@ -141,7 +141,7 @@ namespace SmartAttendantConsole.Data
 			for (int i=0; i<oParentNode.Nodes.Count; i++)
 			{
 				oUserInfo = oParentNode.Nodes[i].Tag as UserInfo;
-				if (oUserInfo.UserId.CompareTo(sUserId) == 0)
+				if (oUserInfo != null && oUserInfo.UserId.CompareTo(sUserId) == 0)
 				{
 					oNode = oParentNode.Nodes[i];
 					m_oUserNodeList.Remove(oNode);
