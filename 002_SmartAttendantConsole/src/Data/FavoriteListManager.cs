@@ -195,7 +195,7 @@ namespace SmartAttendantConsole.Data
             ArrayList arrFavoriteList = new ArrayList();
 
             // Each root child yields either a list of items or null. Null comes from a child with
-            // no name attribute or with a bad Favorite, and it is skipped.
+            // no name attribute, and it is skipped.
             for (int tempIndex = 0; tempIndex < itemList.Count; tempIndex++)
             {
                 // 임시 변수.
@@ -262,13 +262,22 @@ namespace SmartAttendantConsole.Data
                     // Children with any other name are ignored.
                     if (subNode.Name.CompareTo("Favorite") == 0)
                     {
-                        // A missing attribute or a non-numeric id throws, and the whole node is
-                        // dropped, including favourites already parsed from it. m_nMaxId may
-                        // already have been raised by those favourites.
-                        int nId = int.Parse(subNode.Attributes["id"].Value);
-                        string sName = subNode.Attributes["name"].Value;
-                        string sAddress = subNode.Attributes["address"].Value;
-                        string sDescription = subNode.Attributes["desc"].Value;
+                        // A missing attribute or a non-numeric id skips only that favourite.
+                        int nId;
+                        string sName, sAddress, sDescription;
+                        try
+                        {
+                            nId = int.Parse(subNode.Attributes["id"].Value);
+                            sName = subNode.Attributes["name"].Value;
+                            sAddress = subNode.Attributes["address"].Value;
+                            sDescription = subNode.Attributes["desc"].Value;
+                        }
+                        catch(Exception ex)
+                        {
+                            Logger.Debug("UI",ex.StackTrace.ToString());
+                            Logger.Debug("UI","====Xml Source====\r\n" + subNode.OuterXml);
+                            continue;
+                        }
 
                         // The constructor takes the description before the address.
                         FavoriteItem oFavoriteItem = new FavoriteItem(nId, sName, sDescription, sAddress);
