@@ -1811,18 +1811,18 @@ namespace SmartAttendantConsole.Data
 		/// <param name="sGroupId"></param>
 		public MonitoringItem DeleteMonitoringGroupNode(string sUserId, string sGroupId)
 		{
-			// This overload casts the group table value to Panel, but AddMonitoringItem stores an
-			// ArrayList there. It also throws when the group id is unknown.
-			Panel panelTemp = (Panel) m_haMonitoringGroupTable[sGroupId];
+			// This overload reads the group's ArrayList of monitoring items that AddMonitoringItem
+			// stores. It throws when the group id is unknown.
+			ArrayList panelTemp = (ArrayList) m_haMonitoringGroupTable[sGroupId];
 			MonitoringItem oDeleteMonitoringItem = null;
 			UserInfo oTempUserInfo = null;
 
-			for(int i=0; i<panelTemp.Controls.Count; i++)
+			for(int i=0; i<panelTemp.Count; i++)
 			{
-				oTempUserInfo = panelTemp.Controls[i].Tag as UserInfo;
+				oTempUserInfo = ((MonitoringItem) panelTemp[i]).Tag as UserInfo;
 				if (oTempUserInfo.UserId.CompareTo(sUserId) == 0)
 				{
-					oDeleteMonitoringItem = (MonitoringItem) panelTemp.Controls[i];
+					oDeleteMonitoringItem = (MonitoringItem) panelTemp[i];
 
 					m_oMonitoringUserItemList.Remove(oDeleteMonitoringItem);
 					break;
@@ -2697,8 +2697,8 @@ namespace SmartAttendantConsole.Data
 		/// <param name="sGroupId"></param>
 		public TreeNode DeletePrivateUserNode(string sUserId, string sGroupId)
 		{
-			// Throws when the group id is unknown or a child tag is not a UserInfo. The node is
-			// not removed from the parent's Nodes here.
+			// Throws when the group id is unknown; a child that is not a UserInfo is passed over.
+			// The node is not removed from the parent's Nodes here.
 			TreeNode panelTemp = (TreeNode) m_haPrvGroupNodeTable[sGroupId];
 			TreeNode oDeleteTreeNode = null;
 			UserInfo oUserInfo = null;
@@ -2706,7 +2706,7 @@ namespace SmartAttendantConsole.Data
 			for(int i=0; i<panelTemp.Nodes.Count; i++)
 			{
 				oUserInfo = panelTemp.Nodes[i].Tag as UserInfo;
-				if (oUserInfo.UserId.CompareTo(sUserId) == 0)
+				if (oUserInfo != null && oUserInfo.UserId.CompareTo(sUserId) == 0)
 				{
 					oDeleteTreeNode = panelTemp.Nodes[i];		
 
