@@ -297,9 +297,9 @@ namespace SmartAttendantConsole.Data
 					
 					// ShortMessageItem - Attributes
 					msgBoxTypeAttr = xmlDoc.CreateAttribute("id");
-					// Short items store their list position ("0", "1", ...) as id, not MessageId.
-					// After a reload those positions become their MessageId.
-					msgBoxTypeAttr.Value = i.ToString();
+					// Short items store their MessageId as id.
+					// After a reload it becomes their MessageId again.
+					msgBoxTypeAttr.Value = oTmp.MessageId;
 					msgItem.Attributes.Append(msgBoxTypeAttr);
 
 					msgBoxTypeAttr = xmlDoc.CreateAttribute("read");
