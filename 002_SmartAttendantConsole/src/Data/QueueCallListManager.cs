@@ -293,10 +293,11 @@ namespace SmartAttendantConsole.Data
 			Row oRow = null;
 			for (int i = 0; i < m_oQueueCallRowList.Count; i++)
 			{
-				oRow = (Row) m_oQueueCallRowList[i];
-				oQueueCallItem = (QueueCallItem) oRow.Tag;
+				Row oCurRow = (Row) m_oQueueCallRowList[i];
+				oQueueCallItem = (QueueCallItem) oCurRow.Tag;
 				if (oQueueCallItem.CallId == sCallId)
 				{
+					oRow = oCurRow;
 					m_oQueueCallRowList.Remove(oRow);
 					// Only the first matching row is removed and returned, so the caller can take
 					// that same row off the table.
@@ -344,7 +345,10 @@ namespace SmartAttendantConsole.Data
 			m_oQueueCallRowList.Add(oRow);
 
 			// Control들은 현재 보여지는 리스트, 여기서는 전체 호에 대한 정보 관리
-			m_oQueueCallList.Add(oQueueCallItem);
+			if (!m_oQueueCallList.Contains(oQueueCallItem))
+			{
+				m_oQueueCallList.Add(oQueueCallItem);
+			}
 			// Hashtable.Add throws ArgumentException if the CallId is already a key, so callers
 			// must pass a call id not yet in the table.
 			m_haQueueCallTable.Add(oQueueCallItem.CallId,  oQueueCallItem);
@@ -377,7 +381,10 @@ namespace SmartAttendantConsole.Data
 			for (int i = 0; i < m_oQueueCallList.Count; i++)
 			{
 				oQueueCallItem = (QueueCallItem) m_oQueueCallList[i];
-				AddQueueCallRow(oQueueCallItem);
+				if (!m_haQueueCallTable.ContainsKey(oQueueCallItem.CallId))
+				{
+					AddQueueCallRow(oQueueCallItem);
+				}
 			}
 			return m_oQueueCallRowList;
 		}
