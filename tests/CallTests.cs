@@ -500,6 +500,9 @@ namespace SmartAttendantConsole.Tests
                 ClickRow("m_oTableParkCall", 0, 2);
                 WaitFor("2101 connected 2000 connected");
                 WaitForNodes("Talk Kim Minsu[2101];");
+                // the same call parked again is listed again
+                Drop(oTable, RowPoint(oTable, 0), CallDrag(TalkingCallId()));
+                ConsoleHarness.Pump(() => oParked.Rows.Count == 1, 10000, "parked again");
                 return;
             }
             WaitFor("2101 ringback 2102 ringing");

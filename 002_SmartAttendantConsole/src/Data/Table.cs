@@ -117,14 +117,16 @@ namespace SmartAttendantConsole.Data
 				oParkCallItem = (ParkCallItem)m_haParkCallTable[sCallId];
 
 				m_oParkCallList.Remove(oParkCallItem);
+				m_haParkCallTable.Remove(sCallId);
 
 				for(int i = 0; i < m_oParkCallRowList.Count; i++)
 				{
-					oRow = (XPTable.Models.Row)m_oParkCallRowList[i];
-					oParkCallItem = (ParkCallItem)oRow.Tag;
+					XPTable.Models.Row oCurRow = (XPTable.Models.Row)m_oParkCallRowList[i];
+					oParkCallItem = (ParkCallItem)oCurRow.Tag;
 					
 					if(oParkCallItem.CallId == sCallId)
 					{
+						oRow = oCurRow;
 						m_oParkCallRowList.Remove(oRow);
 						break;
 					}
