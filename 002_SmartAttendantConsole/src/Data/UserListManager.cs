@@ -503,6 +503,15 @@ namespace SmartAttendantConsole.Data
 				oGroupElement.Attributes.Append( oAttribute );
 				//----<< 165, 전체사용자 순차정렬
 
+				for( int j = 0; j < oUserInfo.AddressList.Count; j++ )
+				{
+					oElement = oXmlDoc.CreateElement( "AD" );
+					oAttribute = oXmlDoc.CreateAttribute( "v" );
+					oAttribute.Value = ((AddressInfo) oUserInfo.AddressList[j]).Address;
+					oElement.Attributes.Append( oAttribute );
+					oGroupElement.AppendChild( oElement );
+				}
+
 				oXmlDoc.DocumentElement.FirstChild.AppendChild( oGroupElement );
 			}
 
@@ -906,7 +915,7 @@ namespace SmartAttendantConsole.Data
 			{
 				oUserInfo = oGroupNode.Nodes[i].Tag as UserInfo;
 
-				if( oUserInfo.UserId.CompareTo( sUserId ) == 0 )
+				if( oUserInfo != null && oUserInfo.UserId.CompareTo( sUserId ) == 0 )
 				{
 					oUserNode = oGroupNode.Nodes[i];
 
