@@ -230,8 +230,8 @@ namespace SmartAttendantConsole
 		}
 
 		/// <summary>
-		/// When called off the UI thread this re-posts DeleteTableRow rather than itself, which
-		/// does the same table removal.
+		/// When called off the UI thread this re-posts itself, so the row also leaves
+		/// m_htSearchListTable.
 		/// </summary>
 		private void DeleteSearchTableRow(XPTable.Models.TableModel oTableModel, Row oRow)
 		{
@@ -240,10 +240,11 @@ namespace SmartAttendantConsole
 				oTableModel.Table.BeginUpdate();
 				oTableModel.Rows.Remove(oRow);
 				oTableModel.Table.EndUpdate();
+				m_htSearchListTable.Remove(oRow);
 			}
 			else
 			{		
-				this.BeginInvoke(new m_evtDeleteTableRow(DeleteTableRow), new object[]{oTableModel, oRow});
+				this.BeginInvoke(new m_evtDeleteTableRow(DeleteSearchTableRow), new object[]{oTableModel, oRow});
 			}	
 		}
 
@@ -283,7 +284,7 @@ namespace SmartAttendantConsole
 				// Updates are batched only for rows present in the search list. The same test
 				// guards EndUpdate below, so the two calls stay paired as long as nothing between
 				// them changes the list.
-				if(m_htSearchListTable.Contains(oRow))
+				if(oRow != null && m_htSearchListTable.Contains(oRow))
 				{
 					oTableModel.Table.BeginUpdate();
 				}
@@ -373,7 +374,7 @@ namespace SmartAttendantConsole
 					}
 				}
 
-				if(m_htSearchListTable.Contains(oRow))
+				if(oRow != null && m_htSearchListTable.Contains(oRow))
 				{
 					oTableModel.Table.EndUpdate();
 				}
