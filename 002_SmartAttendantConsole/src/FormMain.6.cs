@@ -371,7 +371,7 @@ namespace SmartAttendantConsole
 			Logger.Info(Logger.LogCategory.UI, "===== PS MSConnectFail!!");
 			Logger.Info(Logger.LogCategory.UI, "==================================================================");
 
-			m_oAttendantConsoleInfoManager.setTryNextCallManagerServer();
+			m_oAttendantConsoleInfoManager.setTryNextPresenceServer();
 
 			m_bIsPSLogging				= false;
 			m_bIsLoginSessionComplete	= false;
