@@ -78,7 +78,7 @@ namespace SmartAttendantConsole
                             UserInfo oTempUser = (UserInfo)oArrayTargetUser[j];
                             if (oTempUser == null)
                             {
-                                Logger.Info("UI", "===== [" + oTempUser.UserId + "] is not found. Skip presence status");
+                                Logger.Info("UI", "===== [" + oAddressInfo.Address + "] user[" + j + "] is not found. Skip presence status");
                                 continue;
                             }
                             oTempUser.SetUserAddresssStatus(oAddressInfo);						
