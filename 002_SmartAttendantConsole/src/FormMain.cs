@@ -439,6 +439,8 @@ namespace SmartAttendantConsole
         {
             if (!m_bIsMouseDown)
             {
+                m_oShadowForm.Hide();
+                m_bIsStartThread = false;
                 return;
             }
 
