@@ -355,6 +355,8 @@ namespace SmartAttendantConsole {
 					_nItemHeight);
 			}
 			nativeGraphics.DrawImage (memBitmap, 0, 0);
+			memGraphics.Dispose ();
+			memBitmap.Dispose ();
 		}
 	}
 }
