@@ -262,6 +262,7 @@ namespace SmartAttendantConsole.Tests
                     break;
                 case 67:
                     Assert.NotNull(oShown.Cells[1].Image);
+                    Assert.True(oParty.IsFloor);
                     Assert.True(oReloaded.IsFloor);
                     break;
                 case 66:

@@ -1172,8 +1172,11 @@ namespace SmartAttendantConsole
                 // it runs on the UI thread after this handler returns.
                 if (seldaLioParticipantList.ResultId != 0)
                 {
-                    FormMain frmMain = (FormMain)Owner;
-                    frmMain.DisplayTerminalNotification("ParticipantList Fail");
+                    FormMain frmMain = Owner as FormMain;
+                    if (frmMain != null)
+                    {
+                        frmMain.DisplayTerminalNotification("ParticipantList Fail");
+                    }
 
                     BeginInvoke(new m_evtFrmClose(Close));
 
@@ -1411,7 +1414,7 @@ namespace SmartAttendantConsole
                     oPartyTmp = (Data.PartyItem)oRow.Tag;
                     if (oPartyTmp.Address == oParty.Address)
                     {
-                        oPartyTmp.UserClassType = oParty.UserClassType;
+                        oPartyTmp.IsFloor = true;
 
                         //Attach the party to the row
                         oRow.Tag = oPartyTmp;
@@ -1424,7 +1427,7 @@ namespace SmartAttendantConsole
                     }
                     else
                     {
-                        oPartyTmp.UserClassType = oParty.UserClassType;
+                        oPartyTmp.IsFloor = false;
 
                         //Attach the party to the row
                         oRow.Tag = oPartyTmp;
