@@ -82,6 +82,15 @@ namespace SmartAttendantConsole
             endSessionPending = false;
             base.OnClosing(e); 
         }
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // Application.Exit closes this form too
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+            {
+                e.Cancel = false;
+            }
+            base.OnFormClosing(e);
+        }
         
         private void LoadBitmap()
         {
@@ -1873,6 +1882,7 @@ namespace SmartAttendantConsole
                             AddTreeNode(pTempDestTreeNode.Nodes, pNewNode);
                         }
                     }
+                    m_oExPrivateListManager.SaveExtraPrivateAddressToLocal();
                     m_tvPrvAddressList.ClearSelNodes();
                 }
             }
