@@ -30,9 +30,9 @@ namespace SmartAttendantConsole
 			
 			try
 			{
-				minetorKey = rootKey.OpenSubKey("Software\\Minetor", true);
+				minetorKey = rootKey.OpenSubKey("Software\\Minetor", false);
 
-				tmpKey = minetorKey.OpenSubKey(key, true);
+				tmpKey = minetorKey.OpenSubKey(key, false);
 				
 				if(tmpKey == null) return -1;
 				
@@ -62,10 +62,10 @@ namespace SmartAttendantConsole
 			if(key.Length == 0) return -1;
 			
 			RegistryKey rootKey = Registry.LocalMachine;
-			RegistryKey hardwareKey = rootKey.OpenSubKey("Hardware", true);
-			RegistryKey deviceMapKey = hardwareKey.OpenSubKey("DeviceMap", true);
+			RegistryKey hardwareKey = rootKey.OpenSubKey("Hardware", false);
+			RegistryKey deviceMapKey = hardwareKey.OpenSubKey("DeviceMap", false);
 			
-			RegistryKey tmpKey = deviceMapKey.OpenSubKey(key, true);
+			RegistryKey tmpKey = deviceMapKey.OpenSubKey(key, false);
 			
 			if(tmpKey == null) return -1;
 			
@@ -224,9 +224,9 @@ namespace SmartAttendantConsole
 			
 			try
 			{
-				minetorKey = rootKey.OpenSubKey("Software\\Minetor", true);
+				minetorKey = rootKey.OpenSubKey("Software\\Minetor", false);
 
-				tmpKey = minetorKey.OpenSubKey(key, true);
+				tmpKey = minetorKey.OpenSubKey(key, false);
 				if(tmpKey == null) return string.Empty;
 				
 				returnValue = (string)tmpKey.GetValue(name);
@@ -260,9 +260,9 @@ namespace SmartAttendantConsole
 			
 			try
 			{
-				minetorKey = rootKey.OpenSubKey("Software\\Minetor", true);
+				minetorKey = rootKey.OpenSubKey("Software\\Minetor", false);
 
-				tmpKey = minetorKey.OpenSubKey(key, true);
+				tmpKey = minetorKey.OpenSubKey(key, false);
 				if(tmpKey == null) return -1;
 				
 				returnValue = (int)tmpKey.GetValue(name);
@@ -340,12 +340,12 @@ namespace SmartAttendantConsole
 			RegistryKey rootKey = Registry.LocalMachine;
 			RegistryKey tmpKey;
 			
-			tmpKey = rootKey.OpenSubKey("HARDWARE\\DEVICEMAP\\VIDEO", true);
+			tmpKey = rootKey.OpenSubKey("HARDWARE\\DEVICEMAP\\VIDEO", false);
 			if(tmpKey == null) return -1;
 			
-			// The second argument is the default; if "\Device\Video0" is absent the default is
-			// returned instead of a string.
-			string subKeyName = (string)tmpKey.GetValue("\\Device\\Video0", true);
+			// The second argument is the default; if "\Device\Video0" is absent the empty default
+			// string is returned.
+			string subKeyName = (string)tmpKey.GetValue("\\Device\\Video0", string.Empty);
 
 			tmpKey.Close();
 			
@@ -367,7 +367,7 @@ namespace SmartAttendantConsole
 				i++;
 			}
 
-			RegistryKey tmpKey2 = rootKey.OpenSubKey(surfix, true);
+			RegistryKey tmpKey2 = rootKey.OpenSubKey(surfix, false);
 			int nRegValue;
 			
 			// A missing subkey, a missing value or a non-DWORD value all land here and read as
@@ -395,7 +395,7 @@ namespace SmartAttendantConsole
 			tmpKey = rootKey.OpenSubKey("HARDWARE\\DEVICEMAP\\VIDEO", true);
 			if(tmpKey == null) return -1;
 			
-			string subKeyName = (string)tmpKey.GetValue("\\Device\\Video0", true);
+			string subKeyName = (string)tmpKey.GetValue("\\Device\\Video0", string.Empty);
 
 			tmpKey.Close();
 			
@@ -414,9 +414,14 @@ namespace SmartAttendantConsole
 				i++;
 			}
 			
-			// DeleteSubKey removes the whole key, not just Acceleration.Level, and throws if that
-			// key has subkeys. Returns 0 on success and -1 only when the VIDEO key is missing.
-			rootKey.DeleteSubKey(surfix);
+			// Removes only the Acceleration.Level value; a missing key or value is ignored.
+			// Returns 0 on success and -1 only when the VIDEO key is missing.
+			RegistryKey tmpKey2 = rootKey.OpenSubKey(surfix, true);
+			if(tmpKey2 != null)
+			{
+				tmpKey2.DeleteValue("Acceleration.Level", false);
+				tmpKey2.Close();
+			}
 			return 0;
 		}
 		
@@ -428,7 +433,7 @@ namespace SmartAttendantConsole
 			tmpKey = rootKey.OpenSubKey("HARDWARE\\DEVICEMAP\\VIDEO", true);
 			if(tmpKey == null) return -1;
 			
-			string subKeyName = (string)tmpKey.GetValue("\\Device\\Video0", true);
+			string subKeyName = (string)tmpKey.GetValue("\\Device\\Video0", string.Empty);
 
 			tmpKey.Close();
 			
