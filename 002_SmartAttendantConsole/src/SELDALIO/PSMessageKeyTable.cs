@@ -27,7 +27,7 @@ namespace SmartAttendantConsole.SELDALIO
 		}
 
 		/// <summary>
-		/// A missing key returns boxed int 0, not null; a stored value that is not a RequestMsg
+		/// A missing key returns null; a stored value that is not a RequestMsg
 		/// throws on the cast.
 		/// </summary>
 		public static Object GetEntry(uint key)
@@ -41,7 +41,7 @@ namespace SmartAttendantConsole.SELDALIO
 				}
 				return retObj;
 			}
-			return 0;
+			return null;
 		}
 
 		public static bool IsEntryExist(uint key)
