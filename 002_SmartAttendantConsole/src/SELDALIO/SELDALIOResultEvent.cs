@@ -449,10 +449,16 @@ namespace SmartAttendantConsole.SELDALIO
                     // has to marshal to its own thread before touching controls.
                     if (k != null)
                     {
-                        // An exception from any handler leaves the loop through the catch below
-                        // and ends the thread; events queued afterwards are not delivered until
-                        // InitializeSessionEvent runs again.
-                        k(ev._cmd, ev._cmdType, ev._target, ev._requestmsg, ev._arg);
+                        // An exception from any handler is logged here and the loop goes on
+                        // with the next queued event.
+                        try
+                        {
+                            k(ev._cmd, ev._cmdType, ev._target, ev._requestmsg, ev._arg);
+                        }
+                        catch (Exception hex)
+                        {
+                            Logger.Info("UI", hex.StackTrace);
+                        }
                     }
 
                     Logger.Info("UI", "###############################################################");
