@@ -1001,7 +1001,7 @@ namespace SmartAttendantConsole.SELDALIO
 			oXmlNodeCommand.Attributes.Append(oXmlAttribute);
 			oRequestMessageDoc.DocumentElement.FirstChild.AppendChild(oXmlNodeCommand);
 
-			oXmlNodeCommand				= oRequestMessageDoc.CreateElement("Conference ");
+			oXmlNodeCommand				= oRequestMessageDoc.CreateElement("Conference");
 			oXmlAttribute				= oRequestMessageDoc.CreateAttribute("type");
 			oXmlAttribute.Value			= nType.ToString();
 			oXmlNodeCommand.Attributes.Append(oXmlAttribute);
