@@ -600,9 +600,9 @@ namespace SmartAttendantConsole.SELDALIO
 					Logger.Debug("SELDALIO", "======= Total nMessageSize[" + nMessageSize + "]");
 					for (; ; )   //TCP Multiplexing 수신을 고려 한 Loop. 무조건 한번은 처리를 수행하도록 한다.
 					{
-						// Strictly more than 57 bytes are needed, so a header-only message of
-						// exactly 57 bytes waits for more data.
-						if (nMessageSize > 57)
+						// At least 57 bytes are needed, so a header-only message of exactly
+						// 57 bytes is handled at once.
+						if (nMessageSize >= 57)
 						{
 							int version = IPAddress.NetworkToHostOrder(BitConverter.ToInt16(tempOffset, 1));
 							// The version is compared with SSCPPSSession's value, not with this
