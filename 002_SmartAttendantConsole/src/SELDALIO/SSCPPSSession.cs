@@ -373,8 +373,9 @@ namespace SmartAttendantConsole.SELDALIO
 		{
 			byte[]	sendByteBuf = new byte[4096]; 
 			byte[]	dataStreamBuf = new byte[4096];
+			Socket	lockSocket = _seldalioSocket;
 
-			Monitor.Enter(_seldalioSocket);
+			Monitor.Enter(lockSocket);
 			
 			try 
 			{
@@ -473,7 +474,7 @@ namespace SmartAttendantConsole.SELDALIO
 				SessionPSEventManager.addSessionEvent((int)Cmds.SELDALIO_Disconnect, 0, 0, 0, null);
 			}
 
-			Monitor.Exit(_seldalioSocket);
+			Monitor.Exit(lockSocket);
 		}
 		
 		
@@ -485,8 +486,9 @@ namespace SmartAttendantConsole.SELDALIO
 		{
 			byte[]		sendByteBuf = new byte[4096];
 			byte[]		dataStreamBuf = new byte[4096];
+			Socket		lockSocket = _seldalioSocket;
 
-			Monitor.Enter(_seldalioSocket);
+			Monitor.Enter(lockSocket);
 			
 			try 
 			{                              
@@ -577,7 +579,7 @@ namespace SmartAttendantConsole.SELDALIO
 				SessionPSEventManager.addSessionEvent((int)Cmds.SELDALIO_Disconnect, 0, 0, 0, null);
 			}
 
-			Monitor.Exit(_seldalioSocket);
+			Monitor.Exit(lockSocket);
 		}
 		
 		/// <summary>
