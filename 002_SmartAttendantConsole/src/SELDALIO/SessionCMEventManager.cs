@@ -209,8 +209,15 @@ namespace SmartAttendantConsole.SELDALIO
 					if ( _sessionEventHandler != null)
 					{
 						// Handlers run on this worker thread, not the UI thread; an exception from
-						// any handler ends the loop and stops all further dispatch.
-						_sessionEventHandler(cmEvent._cmd, cmEvent._cmdType, cmEvent._target, cmEvent._requestmsg, cmEvent._arg);
+						// a handler is logged and dispatch continues with the next event.
+						try
+						{
+							_sessionEventHandler(cmEvent._cmd, cmEvent._cmdType, cmEvent._target, cmEvent._requestmsg, cmEvent._arg);
+						}
+						catch ( Exception he )
+						{
+							Logger.Info( "UI", he.StackTrace );
+						}
 					}
 					else 
 					{
