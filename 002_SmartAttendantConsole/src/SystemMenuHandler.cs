@@ -16,7 +16,7 @@ namespace SmartAttendantConsole
         // DLL Imports these methodes are User32 for
         // communication with windows-osystem
         [DllImport("user32.Dll")]
-        public static extern IntPtr RemoveMenu(int hMenu, int nPosition, long wFlags);
+        public static extern IntPtr RemoveMenu(int hMenu, int nPosition, int wFlags);
         [DllImport("User32.Dll")]
         public static extern IntPtr GetSystemMenu(int hWnd, bool bRevert);
         [DllImport("User32.Dll")]
