@@ -90,6 +90,7 @@ namespace SmartAttendantConsole
 			uint state;
 
 			abd = new APPBARDATA();
+			abd.cbSize = Marshal.SizeOf(typeof(APPBARDATA));
 			height = 0;
 			taskBarEdge = TaskBarEdge.Bottom;
 			autoHide = false;
