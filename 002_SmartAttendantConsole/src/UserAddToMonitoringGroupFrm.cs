@@ -310,7 +310,6 @@ namespace SmartAttendantConsole
 					oCurTreeNodeInfo = oCurTreeNode.Tag as Data.NodeInfo;
 					if(oCurTreeNodeInfo.IsGroup == true)
 					{
-						oGroupList.Add(oCurTreeNode);
 						GetGroupList(oCurTreeNode, oGroupList);
 					}
 				}
