@@ -60,6 +60,10 @@ namespace SmartAttendantConsole
 		/// </summary>
 		private bool m_bPictureChange = false;
 		private bool m_bModify = false;
+		/// <summary>
+		/// Set when the server rejects a profile set, so the next Ok sends the profile again.
+		/// </summary>
+		private bool m_bProfileSetFailed = false;
 
 		#region Constructor, Destructor
 
@@ -535,6 +539,7 @@ namespace SmartAttendantConsole
 				BeginInvoke(evtDelegate, parList);
 				
 				// Ok is enabled again after a failed set so the user can retry.
+				m_bProfileSetFailed = true;
 				ChanageFormButtonStatus(true);
 				return;
 			}
@@ -703,10 +708,11 @@ namespace SmartAttendantConsole
 			}
 
 			// The profile is sent only when at least one field differs from the copy received from
-			// the server.
-			if(m_tbName.Text != m_oUserProfile.UserName || m_tbHomePhoneNum.Text != m_oUserProfile.HomePhoneNumber || m_tbMobilePhoneNum.Text != m_oUserProfile.MobilePhoneNumber  ||
+			// the server, or when the previous set was rejected.
+			if(m_bProfileSetFailed || m_tbName.Text != m_oUserProfile.UserName || m_tbHomePhoneNum.Text != m_oUserProfile.HomePhoneNumber || m_tbMobilePhoneNum.Text != m_oUserProfile.MobilePhoneNumber  ||
 				m_tbEmail.Text != m_oUserProfile.EmailAddress || m_rtbIntroduction.Text != m_oUserProfile.Introduce) {
 
+				m_bProfileSetFailed = false;
 				m_oUserProfile.UserName = m_tbName.Text;
 				m_oUserProfile.EmailAddress = m_tbEmail.Text;
 				m_oUserProfile.HomePhoneNumber = m_tbHomePhoneNum.Text;
