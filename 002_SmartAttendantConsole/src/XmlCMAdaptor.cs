@@ -1123,7 +1123,7 @@ namespace SmartAttendantConsole
 					else if( xmlNode.Name.CompareTo( "Participant" ) == 0 )
 					{
 						Data.PartyItem item = new Data.PartyItem( xmlNode.Attributes["name"].Value
-							, xmlNode.Attributes["Address"].Value );
+							, xmlNode.Attributes["address"] != null ? xmlNode.Attributes["address"].Value : xmlNode.Attributes["Address"].Value );
 						// chair is optional. Only the exact value "true" sets bIsChair.
 						if( xmlNode.Attributes["chair"] != null )
 							if( xmlNode.Attributes["chair"].Value.CompareTo( "true" ) == 0 )
