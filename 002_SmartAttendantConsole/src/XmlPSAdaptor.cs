@@ -79,7 +79,8 @@ namespace SmartAttendantConsole
 						{
                             TelnetCmd = Cmds.SELDALIO_AddressList;									
 							oBody = AddressListXmlParsing(oXmlNode);
-                            ((SELDALIOAddressList)oBody).AddressXML = sXml;
+                            if (oBody != null)
+                                ((SELDALIOAddressList)oBody).AddressXML = sXml;
 
 						}
 						else if(sType.CompareTo(MsgConstant.SELDALIO_MSG_ADDRESS_LIST_VERSION) == 0)//AddressList Version Command Response
@@ -91,7 +92,8 @@ namespace SmartAttendantConsole
 						{
                             TelnetCmd = Cmds.SELDALIO_UserSearch;
 							oBody = UserSearchXmlParsing(oXmlNode);
-                            ((SELDALIOAddressList)oBody).AddressXML = sXml;
+                            if (oBody != null)
+                                ((SELDALIOAddressList)oBody).AddressXML = sXml;
 
 
                         }
@@ -1231,15 +1233,15 @@ namespace SmartAttendantConsole
 						oUserProfile.MobilePhoneNumber	= oXmlElement.Attributes["m"].Value;
 						if (oXmlElement.Attributes["b"] != null)
 						{
-							oUserProfile.BirthDay		= oXmlElement.Attributes["birthday"].Value;
+							oUserProfile.BirthDay		= oXmlElement.Attributes["b"].Value;
 						}
 						if (oXmlElement.Attributes["j"] != null)
 						{
-							oUserProfile.Job			= oXmlElement.Attributes["job"].Value;
+							oUserProfile.Job			= oXmlElement.Attributes["j"].Value;
 						}
 						if (oXmlElement.Attributes["p"] != null)
 						{
-							oUserProfile.Post			= oXmlElement.Attributes["post"].Value;
+							oUserProfile.Post			= oXmlElement.Attributes["p"].Value;
 						}
 						if (oXmlElement.Attributes["in"] != null)
 						{
