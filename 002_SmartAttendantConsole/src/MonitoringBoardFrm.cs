@@ -1365,7 +1365,11 @@ namespace SmartAttendantConsole
 		private void moveMouseUp(object sender, MouseEventArgs e)
 		{
 			if (!m_bIsMouseDown)
+			{
+				m_oShadowForm.Hide();
+				m_bIsStartThread = false;
 				return;
+			}
 
 			m_bIsMouseDown = false;
 
@@ -2043,6 +2047,16 @@ namespace SmartAttendantConsole
 			}
 			this.endSessionPending = false;
 			base.OnClosing(e);
+		}
+
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			// Application.Exit closes this form too
+			if (e.CloseReason == CloseReason.ApplicationExitCall)
+			{
+				e.Cancel = false;
+			}
+			base.OnFormClosing(e);
 		}
 
 		protected override void OnPaint(PaintEventArgs e)

@@ -867,6 +867,8 @@ namespace SmartAttendantConsole
         {
             if (m_bIsMouseDown == false)
             {
+                m_oShadowForm.Hide();
+                m_bIsStartThread = false;
                 return;
             }
 
