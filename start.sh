@@ -13,8 +13,8 @@ cd "$(dirname "$0")"
 
 PS_PORT=7070
 CM_PORT=7071
-APP_PROJECT=002_SmartAttendantConsole/src/SmartAttendantConsole.csproj
-APP_EXE=002_SmartAttendantConsole/src/bin/Debug/net48/SmartAttendantConsole.exe
+APP_PROJECT=SmartAttendantConsole/SmartAttendantConsole.csproj
+APP_EXE=SmartAttendantConsole/bin/Debug/net48/SmartAttendantConsole.exe
 SERVER_PROJECT=stubs/Server/StandInServer.csproj
 SERVER_EXE=stubs/Server/bin/Debug/net48/StandInServer.exe
 
@@ -26,7 +26,7 @@ build_if_needed() {
         dotnet build "$project"
     fi
 }
-build_if_needed "$APP_PROJECT" "$APP_EXE" 001_apshare 002_SmartAttendantConsole stubs/Controls stubs/Win32
+build_if_needed "$APP_PROJECT" "$APP_EXE" ap.share SmartAttendantConsole stubs/Controls stubs/Win32
 build_if_needed "$SERVER_PROJECT" "$SERVER_EXE" stubs/Server
 
 # True when a socket listens on port $1 (state 0A in /proc/net/tcp).
