@@ -1813,16 +1813,16 @@ namespace SmartAttendantConsole.Data
 		{
 			// This overload reads the group's ArrayList of monitoring items that AddMonitoringItem
 			// stores. It throws when the group id is unknown.
-			ArrayList panelTemp = (ArrayList) m_haMonitoringGroupTable[sGroupId];
+			ArrayList groupItems = (ArrayList) m_haMonitoringGroupTable[sGroupId];
 			MonitoringItem oDeleteMonitoringItem = null;
 			UserInfo oTempUserInfo = null;
 
-			for(int i=0; i<panelTemp.Count; i++)
+			for(int i=0; i<groupItems.Count; i++)
 			{
-				oTempUserInfo = ((MonitoringItem) panelTemp[i]).Tag as UserInfo;
+				oTempUserInfo = ((MonitoringItem) groupItems[i]).Tag as UserInfo;
 				if (oTempUserInfo.UserId.CompareTo(sUserId) == 0)
 				{
-					oDeleteMonitoringItem = (MonitoringItem) panelTemp[i];
+					oDeleteMonitoringItem = (MonitoringItem) groupItems[i];
 
 					m_oMonitoringUserItemList.Remove(oDeleteMonitoringItem);
 					break;
