@@ -436,19 +436,6 @@ namespace SmartAttendantConsole {
         private void PromptFrm_KeyPress(object sender, KeyPressEventArgs e) {
             switch (e.KeyChar) {
                 case (char)8:
-                    if (m_tbxValue.Focused) {
-                        int nStart = m_tbxValue.SelectionStart;
-                        int nLength = m_tbxValue.SelectionLength;
-                        if (nLength == 0 && nStart > 0) {
-                            nStart--;
-                            nLength = 1;
-                        }
-                        if (nLength > 0) {
-                            m_tbxValue.Text = m_tbxValue.Text.Remove(nStart, nLength);
-                            m_tbxValue.SelectionStart = nStart;
-                        }
-                        e.Handled = true;
-                    }
                     break;
                 case (char)13:
                     m_btnOk.Focus();
