@@ -406,11 +406,17 @@ namespace SmartAttendantConsole
 		/// <summary>
 		/// Dispatcher for session replies. Requests from this form pass 0 as their last argument,
 		/// and only events with target 0 are handled; anything else is logged and dropped. Commands
-		/// not listed fall to the default branch and are ignored. Exceptions are logged and
-		/// rethrown to whoever raised the event.
+		/// not listed fall to the default branch and are ignored. An event raised on the session
+		/// thread is handled on the form's thread, where m_btnOk_Click counts the requests.
+		/// Exceptions are logged and rethrown.
 		/// </summary>
 		private void SessionEvent(int cmd, int cmdType, uint target, object requestMsg, object arg)
 		{
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new SmartAttendantConsole.SELDALIO.SessionCMEventManager._sessionEvent(SessionEvent), new object[] {cmd, cmdType, target, requestMsg, arg});
+				return;
+			}
 			try
 			{
 				SmartAttendantConsole.SELDALIO.Cmds enCmd = (SmartAttendantConsole.SELDALIO.Cmds)cmd;
@@ -974,11 +980,6 @@ namespace SmartAttendantConsole
 					{
 						SSCPCMProvider.SeldalioReqCallWatingSet(oPhoneAddressItem.Address, oPhoneAddressItem.CallWaitEnable, 0);
 						m_nRequestCount++;
-					}
-
-					if (m_nRequestCount == 0)
-					{
-						this.Close();
 					}
 				}
 			}
@@ -2863,7 +2864,7 @@ namespace SmartAttendantConsole
 			// 
 			resources.ApplyResources(this.m_udQueueWaitAlert, "m_udQueueWaitAlert");
 			this.m_udQueueWaitAlert.Maximum = new decimal(new int[] {
-			400,
+			390,
 			0,
 			0,
 			0});
@@ -2895,7 +2896,7 @@ namespace SmartAttendantConsole
 			// 
 			resources.ApplyResources(this.m_udQueueWaitNormal, "m_udQueueWaitNormal");
 			this.m_udQueueWaitNormal.Maximum = new decimal(new int[] {
-			400,
+			380,
 			0,
 			0,
 			0});
@@ -3091,7 +3092,7 @@ namespace SmartAttendantConsole
 			// 
 			resources.ApplyResources(this.m_udMonitoringBusyAlert, "m_udMonitoringBusyAlert");
 			this.m_udMonitoringBusyAlert.Maximum = new decimal(new int[] {
-			400,
+			390,
 			0,
 			0,
 			0});
@@ -3123,7 +3124,7 @@ namespace SmartAttendantConsole
 			// 
 			resources.ApplyResources(this.m_udMonitoringBusyNormal, "m_udMonitoringBusyNormal");
 			this.m_udMonitoringBusyNormal.Maximum = new decimal(new int[] {
-			400,
+			380,
 			0,
 			0,
 			0});

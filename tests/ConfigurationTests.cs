@@ -269,8 +269,10 @@ namespace SmartAttendantConsole.Tests
             }
         }
 
-        [Fact]
-        public void CallWaitingChangeAloneKeepsTheDialogOpenUntilItsReply()
+        [Theory]
+        [InlineData(0, "2000")]
+        [InlineData(1, "2009")]
+        public void CallWaitingChangeAloneKeepsTheDialogOpenUntilItsReply(int nLine, string sLine)
         {
             using (ConsoleHarness oHarness = new ConsoleHarness())
             {
@@ -278,6 +280,7 @@ namespace SmartAttendantConsole.Tests
                 WithDialog(oHarness, ConfigTabTypes.Call, oForm =>
                 {
                     ConsoleHarness.Pump(() => F<ComboBox>(oForm, "m_cbxAddress").SelectedIndex == 0, 5000, "the lines' settings");
+                    F<ComboBox>(oForm, "m_cbxAddress").SelectedIndex = nLine;
                     F<CheckBox>(oForm, "m_ckCallWaiting").Checked = false;
                     // the stand-in answers no request while its lock is held
                     lock (ConsoleHarness.Field<object>(oHarness.Server, "m_oLock"))
@@ -288,7 +291,7 @@ namespace SmartAttendantConsole.Tests
                     ConsoleHarness.Pump(() => oForm.IsDisposed, 5000, "the reply");
                     Assert.Equal(0, F<int>(oForm, "m_nRequestCount"));
                 });
-                Assert.False(Line(oHarness, "2000").m_bCallWaiting);
+                Assert.False(Line(oHarness, sLine).m_bCallWaiting);
             }
         }
 
@@ -320,13 +323,17 @@ namespace SmartAttendantConsole.Tests
         [InlineData("m_udQueueWait", "Alert", 90, 30, 90, 100)]
         [InlineData("m_udQueueWait", "Warning", 60, 30, 50, 60)]
         [InlineData("m_udMonitoringBusy", "Normal", 70, 70, 80, 90)]
+        [InlineData("m_udQueueWait", "Normal", 400, 380, 390, 400)]
+        [InlineData("m_udMonitoringBusy", "Alert", 400, 30, 390, 400)]
         public void QueueWaitAndMonitoringBusyThresholdsStayInOrder(string sGroup, string sField, int nValue, int nNormal, int nAlert, int nWarning)
         {
             using (ConsoleHarness oHarness = new ConsoleHarness())
             {
                 WithDialog(oHarness, ConfigTabTypes.Attendant, oForm =>
                 {
-                    F<NumericUpDown>(oForm, sGroup + sField).Value = nValue;
+                    // as a typed value, held to the box's Maximum
+                    NumericUpDown oBox = F<NumericUpDown>(oForm, sGroup + sField);
+                    oBox.Value = Math.Min(nValue, oBox.Maximum);
                     Assert.Equal(new decimal[] { nNormal, nAlert, nWarning }, new decimal[] { F<NumericUpDown>(oForm, sGroup + "Normal").Value,
                         F<NumericUpDown>(oForm, sGroup + "Alert").Value, F<NumericUpDown>(oForm, sGroup + "Warning").Value });
                 });
@@ -385,8 +392,17 @@ namespace SmartAttendantConsole.Tests
                 WithDialog(oHarness, ConfigTabTypes.Privacy, oForm =>
                 {
                     TypePasswords(oForm, "1234", "4321", "4321", "0000", "5555", "5555");
-                    F<Button>(oForm, "m_btnOk").PerformClick();
-                    ConsoleHarness.Pump(() => oForm.IsDisposed, 5000, "the password replies");
+                    // as under a debugger: a handle used off the form's thread throws
+                    Control.CheckForIllegalCrossThreadCalls = true;
+                    try
+                    {
+                        F<Button>(oForm, "m_btnOk").PerformClick();
+                        ConsoleHarness.Pump(() => oForm.IsDisposed, 5000, "the password replies");
+                    }
+                    finally
+                    {
+                        Control.CheckForIllegalCrossThreadCalls = false;
+                    }
                 });
                 User oUser = F<StandInData>(oHarness.Server, "m_oData").FindUser("attendant");
                 Assert.Equal("4321", oUser.m_sPassword);
