@@ -228,6 +228,7 @@ namespace SmartAttendantConsole.Tests
         [Theory]
         [InlineData(5, QueueCallStatus.Normal)]
         [InlineData(6, QueueCallStatus.Alert)]
+        [InlineData(12, QueueCallStatus.Alert)]
         [InlineData(15, QueueCallStatus.Warning)]
         public void WaitTimeGivesTheQueueStatusByTheThresholds(int nWait, QueueCallStatus eStatus)
         {
@@ -237,6 +238,9 @@ namespace SmartAttendantConsole.Tests
             oManager.QueueCallWaitWarningTime = 15;
             QueueCallListManager oQueue = new QueueCallListManager(oManager, new ImageList(), new ImageList(), new ImageList());
             Assert.Equal(eStatus, oQueue.GetWaitCallSatus(nWait));
+            ParkGroupItem oPark = new ParkGroupItem(1, "Lobby");
+            oPark.AttendantConsoleInfoManager = oManager;
+            Assert.Equal(eStatus.ToString(), oPark.GetWaitCallSatus(nWait).ToString());
         }
 
         [Theory]

@@ -522,9 +522,8 @@ namespace SmartAttendantConsole.Data
 				oRow = (Row) m_oQueueCallRowList[i];
 				oQueueCallItem = (QueueCallItem) oRow.Tag;
 
-				// A wait at or above the alert limit but below the warning limit matches no
-				// branch, and its icons are left as they were. GetWaitCallSatus returns Normal for
-				// that gap instead.
+				// Normal up to the normal limit, alert above it and below the warning limit,
+				// warning from the warning limit on.
 				int nWaitTime = oQueueCallItem.WaitElapseTime;
 
 				// 전화가 얼마동안 대기해 있었는가에 따라 call status에 대한 아이콘 변경
@@ -532,7 +531,7 @@ namespace SmartAttendantConsole.Data
 				{
 					ChangeStatusIcon(oRow, QueueCallStatus.Normal);
 				}
-				else if ((nWaitTime > m_oAttendantConsoleInfoManager.QueueCallWaitNormalTime) && (nWaitTime < m_oAttendantConsoleInfoManager.QueueCallWaitAlertTime))
+				else if ((nWaitTime > m_oAttendantConsoleInfoManager.QueueCallWaitNormalTime) && (nWaitTime < m_oAttendantConsoleInfoManager.QueueCallWaitWarningTime))
 				{
 					ChangeStatusIcon(oRow, QueueCallStatus.Alert);
 				}
@@ -554,13 +553,13 @@ namespace SmartAttendantConsole.Data
 				return QueueCallStatus.Normal;
 			}
 
-			// With limits Normal 30, Alert 60 and Warning 90: 30 gives Normal, 45 Alert, 75 falls
-			// to the final else and gives Normal, 90 Warning.
+			// With limits Normal 30, Alert 60 and Warning 90: 30 gives Normal, 45 and 75 Alert,
+			// 90 Warning.
 			if (nWaitTime <= m_oAttendantConsoleInfoManager.QueueCallWaitNormalTime)
 			{
 				return QueueCallStatus.Normal;
 			}
-			else if ((nWaitTime > m_oAttendantConsoleInfoManager.QueueCallWaitNormalTime) && (nWaitTime < m_oAttendantConsoleInfoManager.QueueCallWaitAlertTime))
+			else if ((nWaitTime > m_oAttendantConsoleInfoManager.QueueCallWaitNormalTime) && (nWaitTime < m_oAttendantConsoleInfoManager.QueueCallWaitWarningTime))
 			{
 				return QueueCallStatus.Alert;
 			}

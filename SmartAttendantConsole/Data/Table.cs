@@ -234,14 +234,13 @@ namespace SmartAttendantConsole.Data
 				long elapseTime = oParkCallItem.WaitElapseTime;
 
 				// Bands: at or below the normal time is Normal, strictly between the normal and
-				// alert times is Alert, and at or above the warning time is Warning. With normal
-				// 30, alert 60 and warning 60, waits of 30, 45 and 60 give Normal, Alert and
-				// Warning.
+				// warning times is Alert, and at or above the warning time is Warning. With normal
+				// 30 and warning 90, waits of 30, 75 and 90 give Normal, Alert and Warning.
 				if(elapseTime <= m_oAttendantConsoleInfoManager.QueueCallWaitNormalTime)
 				{
 					ChangeStatusIcon(oRow, ParkCallStatus.Normal);
 				}
-				else if(elapseTime > m_oAttendantConsoleInfoManager.QueueCallWaitNormalTime && elapseTime < m_oAttendantConsoleInfoManager.QueueCallWaitAlertTime)
+				else if(elapseTime > m_oAttendantConsoleInfoManager.QueueCallWaitNormalTime && elapseTime < m_oAttendantConsoleInfoManager.QueueCallWaitWarningTime)
 				{
 					ChangeStatusIcon(oRow, ParkCallStatus.Alert);
 				}
@@ -264,7 +263,7 @@ namespace SmartAttendantConsole.Data
 			{
 				return ParkCallStatus.Normal;
 			}
-			else if(nWaitTime > m_oAttendantConsoleInfoManager.QueueCallWaitNormalTime && nWaitTime < m_oAttendantConsoleInfoManager.QueueCallWaitAlertTime)
+			else if(nWaitTime > m_oAttendantConsoleInfoManager.QueueCallWaitNormalTime && nWaitTime < m_oAttendantConsoleInfoManager.QueueCallWaitWarningTime)
 			{
 				return ParkCallStatus.Alert;
 			}
