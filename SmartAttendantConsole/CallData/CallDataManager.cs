@@ -47,8 +47,8 @@ namespace SmartAttendantConsole.CallData
 	public class SoftKeyDescrtptionList
 	{
 		/// <summary>
-		/// This list is static and shared by every instance. The finalizer clears it whenever any
-		/// instance is collected, which can empty it under live callers.
+		/// This list is static and shared by every instance; only initialize and the remove
+		/// methods empty it.
 		/// </summary>
 		public static ArrayList _softKeyList = new ArrayList();
 
@@ -58,7 +58,6 @@ namespace SmartAttendantConsole.CallData
 		
 		~SoftKeyDescrtptionList()
 		{
-			_softKeyList.Clear();				
 		}
 
 		public static void initialize()
